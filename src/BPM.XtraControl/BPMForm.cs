@@ -1,0 +1,93 @@
+using System;
+using System.Windows.Forms;
+using BPM.DataEntity.Common;
+using BPM.UIProcess.Common;
+
+namespace BPM.XtraControl
+{
+    /// <summary>
+    /// 业务窗体基类：工具栏事件 ue*，增删改通知 BPMShow*，必录检查
+    /// </summary>
+    public class BPMForm : Form
+    {
+        #region 工具栏事件
+        public event EventHandler ueAdd { add { AddUserEvent("ueAdd", value); } remove { RemoveUserEvent("ueAdd", value); } }
+        public event EventHandler ueEdit { add { AddUserEvent("ueEdit", value); } remove { RemoveUserEvent("ueEdit", value); } }
+        public event EventHandler ueDelete { add { AddUserEvent("ueDelete", value); } remove { RemoveUserEvent("ueDelete", value); } }
+        public event EventHandler ueRefresh { add { AddUserEvent("ueRefresh", value); } remove { RemoveUserEvent("ueRefresh", value); } }
+        public event EventHandler ueExit { add { AddUserEvent("ueExit", value); } remove { RemoveUserEvent("ueExit", value); } }
+
+        private void AddUserEvent(string name, EventHandler handler)
+        {
+            Events.AddHandler(string.Intern(name), handler);
+        }
+
+        private void RemoveUserEvent(string name, EventHandler handler)
+        {
+            Events.RemoveHandler(string.Intern(name), handler);
+        }
+
+        /// <summary>
+        /// 触发名为 name 的工具栏事件（ueAdd、ueExit ...）
+        /// </summary>
+        public void RaiseUserEvent(string name)
+        {
+            EventHandler handler = Events[string.Intern(name)] as EventHandler;
+            if (handler != null) handler(this, EventArgs.Empty);
+        }
+        #endregion
+
+        #region 增删改通知
+        /// <summary>
+        /// 本窗体与其编辑窗体共用的UIP
+        /// </summary>
+        public CommonEventUIP CommonEventUIP { get; set; }
+
+        /// <summary>
+        /// CommonEventUIP 保存成功后通知本窗体的 BPMShowAdd/BPMShowUpdte/BPMShowDelete
+        /// </summary>
+        protected void SetBPMShow()
+        {
+            CommonEventUIP.BPMAdd += BPMShowAdd;
+            CommonEventUIP.BPMUpdate += BPMShowUpdte;
+            CommonEventUIP.BPMDelete += BPMShowDelete;
+        }
+
+        protected virtual void BPMShowAdd(object sender, EventBPMArgs e)
+        {
+        }
+
+        protected virtual void BPMShowUpdte(object sender, EventBPMArgs e)
+        {
+        }
+
+        protected virtual void BPMShowDelete(object sender, EventBPMArgs e)
+        {
+        }
+        #endregion
+
+        /// <summary>
+        /// 必录检查：IsCheck 的输入框为空时提示并返回 false
+        /// </summary>
+        protected bool CheckControl()
+        {
+            return CheckControl(this);
+        }
+
+        private bool CheckControl(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                BPMXtraTextBox text = control as BPMXtraTextBox;
+                if (text != null && text.IsCheck && text.Text.Trim() == "")
+                {
+                    Framework.BPM.ShowWarning(text.MessageTitle + "不能为空!");
+                    text.Focus();
+                    return false;
+                }
+                if (!CheckControl(control)) return false;
+            }
+            return true;
+        }
+    }
+}

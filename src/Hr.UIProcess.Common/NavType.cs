@@ -1,0 +1,19 @@
+namespace Hr.UIProcess.Common
+{
+    /// <summary>
+    /// 窗体操作类型：同一种操作的不同名称取同一个值
+    /// </summary>
+    public enum NavType
+    {
+        Add = 1,
+        New = Add,
+
+        Update = 2,
+        Edit = Update,
+
+        Browse = 3,
+        Review = Browse,
+
+        Delete = 4
+    }
+}

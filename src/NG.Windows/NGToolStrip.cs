@@ -1,0 +1,55 @@
+using System.Windows.Forms;
+
+namespace NG.Windows.View.Base
+{
+}
+
+namespace NG.Windows.Forms
+{
+    /// <summary>
+    /// 窗体工具栏：ButtonKey 的每一位对应一个按钮，为1时 CreateButtonByKey() 生成该按钮，点击时触发所在窗体的 ue* 事件
+    /// </summary>
+    public class NGToolStrip : ToolStrip
+    {
+        /// <summary>
+        /// ButtonKey 各位（'#' 之后从0起）对应的按钮：名称、文字、窗体事件
+        /// </summary>
+        private static readonly string[,] KeyButtons =
+        {
+            { "0", "tbb_add", "新增", "ueAdd" },
+            { "1", "tbb_edit", "修改", "ueEdit" },
+            { "2", "tbb_delete", "删除", "ueDelete" },
+            { "6", "tbb_refresh", "刷新", "ueRefresh" },
+            { "15", "tbb_exit", "退出", "ueExit" }
+        };
+
+        public string ButtonKey { get; set; }
+
+        public void CreateButtonByKey()
+        {
+            Items.Clear();
+            string key = (ButtonKey ?? "").TrimStart('#');
+            for (int i = 0; i < KeyButtons.GetLength(0); i++)
+            {
+                int position = int.Parse(KeyButtons[i, 0]);
+                if (position < key.Length && key[position] == '1')
+                {
+                    ToolStripButton button = new ToolStripButton(KeyButtons[i, 2]);
+                    button.Name = KeyButtons[i, 1];
+                    button.Tag = KeyButtons[i, 3];
+                    button.Click += ButtonClick;
+                    Items.Add(button);
+                }
+            }
+        }
+
+        private void ButtonClick(object sender, System.EventArgs e)
+        {
+            BPM.XtraControl.BPMForm form = FindForm() as BPM.XtraControl.BPMForm;
+            if (form != null)
+            {
+                form.RaiseUserEvent((string)((ToolStripItem)sender).Tag);
+            }
+        }
+    }
+}
