@@ -22,6 +22,7 @@ namespace BPM.Presentation.MA
             this.Controls.Add(menuMain);
 
             AddEntry("决策类型", () => new FrmAnalyseTypeList());
+            AddEntry("变元管理", () => new FrmVariableList());
         }
 
         private void AddEntry(string text, Func<Form> open)

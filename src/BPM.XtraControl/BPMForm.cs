@@ -14,6 +14,9 @@ namespace BPM.XtraControl
         public event EventHandler ueAdd { add { AddUserEvent("ueAdd", value); } remove { RemoveUserEvent("ueAdd", value); } }
         public event EventHandler ueEdit { add { AddUserEvent("ueEdit", value); } remove { RemoveUserEvent("ueEdit", value); } }
         public event EventHandler ueDelete { add { AddUserEvent("ueDelete", value); } remove { RemoveUserEvent("ueDelete", value); } }
+        public event EventHandler ueSave { add { AddUserEvent("ueSave", value); } remove { RemoveUserEvent("ueSave", value); } }
+        public event EventHandler ueView { add { AddUserEvent("ueView", value); } remove { RemoveUserEvent("ueView", value); } }
+        public event EventHandler ueQuery { add { AddUserEvent("ueQuery", value); } remove { RemoveUserEvent("ueQuery", value); } }
         public event EventHandler ueRefresh { add { AddUserEvent("ueRefresh", value); } remove { RemoveUserEvent("ueRefresh", value); } }
         public event EventHandler ueExit { add { AddUserEvent("ueExit", value); } remove { RemoveUserEvent("ueExit", value); } }
 

@@ -15,3 +15,14 @@ CREATE TABLE IF NOT EXISTS epm_analysetype (
   remark     TEXT,
   UNIQUE (ocode, typecode)
 );
+
+CREATE TABLE IF NOT EXISTS epm_variable (
+  ccode      TEXT PRIMARY KEY,
+  ocode      TEXT NOT NULL,
+  varcode    TEXT NOT NULL UNIQUE,
+  varname    TEXT NOT NULL,
+  varvalue   TEXT,
+  vartype    INTEGER NOT NULL DEFAULT 0,
+  vargenus   INTEGER NOT NULL DEFAULT 0,
+  varstatus  INTEGER NOT NULL DEFAULT 0
+);

@@ -10,10 +10,13 @@ namespace Hr.UIProcess.Common
 
         Update = 2,
         Edit = Update,
+        Modify = Update,
 
         Browse = 3,
         Review = Browse,
+        View = Browse,
 
-        Delete = 4
+        Delete = 4,
+        Del = Delete
     }
 }

@@ -19,11 +19,19 @@ namespace NG.Windows.Forms
             { "0", "tbb_add", "新增", "ueAdd" },
             { "1", "tbb_edit", "修改", "ueEdit" },
             { "2", "tbb_delete", "删除", "ueDelete" },
+            { "3", "tbb_save", "确定", "ueSave" },
+            { "4", "tbb_view", "查看", "ueView" },
+            { "5", "tbb_query", "查询", "ueQuery" },
             { "6", "tbb_refresh", "刷新", "ueRefresh" },
             { "15", "tbb_exit", "退出", "ueExit" }
         };
 
         public string ButtonKey { get; set; }
+
+        /// <summary>
+        /// 按钮的显示方式（按钮无图像，只显示文字）
+        /// </summary>
+        public ToolStripItemDisplayStyle DisplayStyle { get; set; }
 
         public void CreateButtonByKey()
         {

@@ -36,6 +36,7 @@ namespace DevExpress.XtraGrid
         private readonly GridControlNavigator embeddedNavigator = new GridControlNavigator();
         private readonly RepositoryItemCollection repositoryItems = new RepositoryItemCollection();
         private readonly ViewRepositoryCollection viewCollection = new ViewRepositoryCollection();
+        private readonly DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel();
         private BaseView mainView;
 
         public GridControl()
@@ -49,6 +50,7 @@ namespace DevExpress.XtraGrid
             BackgroundColor = System.Drawing.SystemColors.Window;
         }
 
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public GridControlNavigator EmbeddedNavigator { get { return embeddedNavigator; } }
         public RepositoryItemCollection RepositoryItems { get { return repositoryItems; } }
         public ViewRepositoryCollection ViewCollection { get { return viewCollection; } }
@@ -94,6 +96,8 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFocus { get; set; }
         public DefaultBoolean AllowSort { get; set; }
         public bool FixedWidth { get; set; }
+        public bool AllowSize { get; set; }
+        public DefaultBoolean AllowGroup { get; set; }
     }
 
     public class GridColumn : Component
@@ -153,6 +157,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool multiSelect;
         internal GridOptionsSelection(GridView view) { this.view = view; }
         public GridMultiSelectMode MultiSelectMode { get; set; }
+        public bool EnableAppearanceHideSelection { get; set; }
         public bool MultiSelect
         {
             get { return multiSelect; }
