@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.IO;
@@ -93,6 +94,16 @@ namespace BPM.UIProcess.Common
             {
                 return cmd.ExecuteScalar();
             }
+        }
+
+        /// <summary>
+        /// 查询条件" AND column op @pN"，值为空时不作条件；op 为 LIKE 时按包含匹配
+        /// </summary>
+        public static string And(List<object> args, string column, object value, string op = "=")
+        {
+            if (value == null || value as string == "") return "";
+            args.Add(op == "LIKE" ? "%" + value + "%" : value);
+            return " AND " + column + " " + op + " @p" + (args.Count - 1);
         }
 
         /// <summary>

@@ -18,8 +18,7 @@ namespace BPM.UIProcess.MA
         {
             string sql = "SELECT ccode, typecode, typename, attribute, remark FROM epm_analysetype WHERE 1=1";
             List<object> args = new List<object>();
-            if (!string.IsNullOrEmpty(filter.Ccode)) { sql += " AND ccode=@p" + args.Count; args.Add(filter.Ccode); }
-            if (!string.IsNullOrEmpty(filter.Ocode)) { sql += " AND ocode=@p" + args.Count; args.Add(filter.Ocode); }
+            sql += DbHelper.And(args, "ccode", filter.Ccode) + DbHelper.And(args, "ocode", filter.Ocode);
             return DbHelper.Query(sql + " ORDER BY typecode", args.ToArray());
         }
 

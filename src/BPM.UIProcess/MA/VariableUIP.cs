@@ -18,14 +18,9 @@ namespace BPM.UIProcess.MA
         {
             string sql = "SELECT ccode, varcode, varname, varvalue, vartype, vargenus, varstatus FROM epm_variable WHERE 1=1";
             List<object> args = new List<object>();
-            if (!string.IsNullOrEmpty(filter.Ccode)) { sql += " AND ccode=@p" + args.Count; args.Add(filter.Ccode); }
-            if (!string.IsNullOrEmpty(filter.Ocode)) { sql += " AND ocode=@p" + args.Count; args.Add(filter.Ocode); }
-            if (!string.IsNullOrEmpty(filter.Varcode)) { sql += " AND varcode=@p" + args.Count; args.Add(filter.Varcode); }
-            if (!string.IsNullOrEmpty(filter.Varname)) { sql += " AND varname LIKE @p" + args.Count; args.Add("%" + filter.Varname + "%"); }
-            if (!string.IsNullOrEmpty(filter.Varvalue)) { sql += " AND varvalue LIKE @p" + args.Count; args.Add("%" + filter.Varvalue + "%"); }
-            if (filter.Vartype != null) { sql += " AND vartype=@p" + args.Count; args.Add(filter.Vartype); }
-            if (filter.Vargenus != null) { sql += " AND vargenus=@p" + args.Count; args.Add(filter.Vargenus); }
-            if (filter.Varstatus != null) { sql += " AND varstatus=@p" + args.Count; args.Add(filter.Varstatus); }
+            sql += DbHelper.And(args, "ccode", filter.Ccode) + DbHelper.And(args, "ocode", filter.Ocode) + DbHelper.And(args, "varcode", filter.Varcode)
+                + DbHelper.And(args, "varname", filter.Varname, "LIKE") + DbHelper.And(args, "varvalue", filter.Varvalue, "LIKE")
+                + DbHelper.And(args, "vartype", filter.Vartype) + DbHelper.And(args, "vargenus", filter.Vargenus) + DbHelper.And(args, "varstatus", filter.Varstatus);
             return DbHelper.Query(sql + " ORDER BY varcode", args.ToArray());
         }
 
