@@ -23,6 +23,7 @@ namespace BPM.Presentation.MA
 
             AddEntry("决策类型", () => new FrmAnalyseTypeList());
             AddEntry("变元管理", () => new FrmVariableList());
+            AddEntry("决策项目", () => new FrmAnalyseItemList());
         }
 
         private void AddEntry(string text, Func<Form> open)

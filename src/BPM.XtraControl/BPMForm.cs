@@ -17,6 +17,7 @@ namespace BPM.XtraControl
         public event EventHandler ueSave { add { AddUserEvent("ueSave", value); } remove { RemoveUserEvent("ueSave", value); } }
         public event EventHandler ueView { add { AddUserEvent("ueView", value); } remove { RemoveUserEvent("ueView", value); } }
         public event EventHandler ueQuery { add { AddUserEvent("ueQuery", value); } remove { RemoveUserEvent("ueQuery", value); } }
+        public event EventHandler ueCopy { add { AddUserEvent("ueCopy", value); } remove { RemoveUserEvent("ueCopy", value); } }
         public event EventHandler ueRefresh { add { AddUserEvent("ueRefresh", value); } remove { RemoveUserEvent("ueRefresh", value); } }
         public event EventHandler ueExit { add { AddUserEvent("ueExit", value); } remove { RemoveUserEvent("ueExit", value); } }
 
@@ -39,6 +40,11 @@ namespace BPM.XtraControl
             if (handler != null) handler(this, EventArgs.Empty);
         }
         #endregion
+
+        /// <summary>
+        /// 窗体权限：按钮名 → 是否允许，未设置的按钮不受限
+        /// </summary>
+        public System.Collections.Hashtable FormRights { get; } = new System.Collections.Hashtable();
 
         #region 增删改通知
         /// <summary>
@@ -70,7 +76,7 @@ namespace BPM.XtraControl
         #endregion
 
         /// <summary>
-        /// 必录检查：IsCheck 的输入框为空时提示并返回 false
+        /// 必录检查：IsCheck 的输入控件为空时提示并返回 false
         /// </summary>
         protected bool CheckControl()
         {
@@ -81,11 +87,11 @@ namespace BPM.XtraControl
         {
             foreach (Control control in parent.Controls)
             {
-                BPMXtraTextBox text = control as BPMXtraTextBox;
-                if (text != null && text.IsCheck && text.Text.Trim() == "")
+                ICheckControl check = control as ICheckControl;
+                if (check != null && check.IsCheck && control.Text.Trim() == "")
                 {
-                    Framework.BPM.ShowWarning(text.MessageTitle + "不能为空!");
-                    text.Focus();
+                    Framework.BPM.ShowWarning(check.MessageTitle + "不能为空!");
+                    control.Focus();
                     return false;
                 }
                 if (!CheckControl(control)) return false;

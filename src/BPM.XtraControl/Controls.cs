@@ -27,12 +27,36 @@ namespace BPM.XtraControl
     }
 
     /// <summary>
-    /// 输入框：IsCheck 为必录，MessageTitle 为提示时的名称
+    /// 必录检查的输入控件：IsCheck 为必录，MessageTitle 为提示时的名称
     /// </summary>
-    public class BPMXtraTextBox : DevExpress.XtraEditors.TextEdit
+    public interface ICheckControl
+    {
+        bool IsCheck { get; set; }
+        string MessageTitle { get; set; }
+    }
+
+    public class BPMXtraTextBox : DevExpress.XtraEditors.TextEdit, ICheckControl
     {
         public bool IsCheck { get; set; }
         public string MessageTitle { get; set; }
+    }
+
+    public class BPMXtraButtonEdit : DevExpress.XtraEditors.ButtonEdit, ICheckControl
+    {
+        public bool IsCheck { get; set; }
+        public string MessageTitle { get; set; }
+    }
+
+    public class BPMXtraImageComboBoxEdit : DevExpress.XtraEditors.ImageComboBoxEdit
+    {
+    }
+
+    public class BPMRadioGroup : DevExpress.XtraEditors.RadioGroup
+    {
+    }
+
+    public class BPMTreeView : System.Windows.Forms.TreeView
+    {
     }
 
     /// <summary>

@@ -7,14 +7,20 @@ namespace Hr.UIProcess.Common
     {
         Add = 1,
         New = Add,
+        Append = Add,
+        OfNew = Add,
 
         Update = 2,
         Edit = Update,
         Modify = Update,
+        OfModify = Update,
 
         Browse = 3,
         Review = Browse,
         View = Browse,
+        ViewRecord = Browse,
+        OfBrowse = Browse,
+        None = Browse,
 
         Delete = 4,
         Del = Delete

@@ -23,7 +23,8 @@ namespace NG.Windows.Forms
             { "4", "tbb_view", "查看", "ueView" },
             { "5", "tbb_query", "查询", "ueQuery" },
             { "6", "tbb_refresh", "刷新", "ueRefresh" },
-            { "15", "tbb_exit", "退出", "ueExit" }
+            { "15", "tbb_exit", "退出", "ueExit" },
+            { "21", "tbb_copy", "复制", "ueCopy" }
         };
 
         public string ButtonKey { get; set; }
@@ -32,6 +33,22 @@ namespace NG.Windows.Forms
         /// 按钮的显示方式（按钮无图像，只显示文字）
         /// </summary>
         public ToolStripItemDisplayStyle DisplayStyle { get; set; }
+
+        /// <summary>
+        /// 按钮文字与图像的位置（按钮无图像，只显示文字）
+        /// </summary>
+        public TextImageRelation TextImageRelation { get; set; }
+
+        /// <summary>
+        /// 设置按钮的文字和提示（图像文件不随程序提供）
+        /// </summary>
+        public void SetButtonProperty(string name, string text, string toolTip, string imageFile)
+        {
+            ToolStripItem button = Items[name];
+            if (button == null) return;
+            button.Text = text;
+            button.ToolTipText = toolTip;
+        }
 
         public void CreateButtonByKey()
         {

@@ -46,3 +46,8 @@ namespace DevExpress.LookAndFeel
         public LookAndFeelStyle Style { get; set; }
     }
 }
+
+namespace DevExpress.Data
+{
+    public enum ColumnSortOrder { None, Ascending, Descending }
+}

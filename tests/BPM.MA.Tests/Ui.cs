@@ -38,8 +38,9 @@ namespace BPM.MA.Tests
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            if (!thread.Join(TimeSpan.FromSeconds(60))) throw new TimeoutException("a window was left open");
             if (error != null) throw new Exception(error.Message, error);
         }
 
@@ -88,18 +89,23 @@ namespace BPM.MA.Tests
             }
         }
 
+        /// <summary>How many Modal calls are running; only the innermost one answers windows.</summary>
+        private static int depth;
+
         /// <summary>
         /// Does act; each modal window that it opens (dialog or message box) is handed in turn to the next handler,
         /// which must close it. Returns what the message boxes said.
         /// </summary>
         public static List<string> Modal(Action act, params Action<Form>[] handlers)
         {
+            int level = ++depth;
             List<string> messages = new List<string>();
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             int next = 0;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
+                if (level != depth) return;
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !seen.Contains(f));
                 if (form == null) return;
                 seen.Add(form);
@@ -110,7 +116,7 @@ namespace BPM.MA.Tests
             };
             timer.Start();
             try { act(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally { timer.Stop(); timer.Dispose(); depth--; }
             Assert.Equal(handlers.Length, next);
             Assert.DoesNotContain(messages, m => m.StartsWith("unexpected window"));
             return messages;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using BPM.Framework;
-using BPM.DataEntity.MA.AnalyseItemEntity;
+using static BPM.DataEntity.MA.AnalyseItemEntity;
 using NG.Windows.Interface;
 using NG.ViewControl.Base;
 using NG.Windows.Frame;
