@@ -24,6 +24,7 @@ namespace BPM.Presentation.MA
             AddEntry("决策类型", () => new FrmAnalyseTypeList());
             AddEntry("变元管理", () => new FrmVariableList());
             AddEntry("决策项目", () => new FrmAnalyseItemList());
+            AddEntry("决策模型", () => new FrmAnalyseModelList());
         }
 
         private void AddEntry(string text, Func<Form> open)

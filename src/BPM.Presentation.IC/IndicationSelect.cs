@@ -76,14 +76,7 @@ namespace BPM.Presentation.IC
 
         protected override void Choose(DataRow row)
         {
-            IndicationEntity = new IndicationEntity
-            {
-                Ccode = row["ccode"].ToString(),
-                MeasureCode = row["measurecode"].ToString(),
-                MeasureName = row["measurename"].ToString(),
-                Calcformula = row["calcformula"].ToString(),
-                Remark = row["remark"].ToString()
-            };
+            IndicationEntity = IndicationUIP.ToEntity(row);
         }
     }
 
@@ -102,14 +95,7 @@ namespace BPM.Presentation.IC
 
         protected override void Choose(DataRow row)
         {
-            PerformanceEntity = new PerformanceEntity
-            {
-                Ccode = row["ccode"].ToString(),
-                Performancecode = row["performancecode"].ToString(),
-                Performancename = row["performancename"].ToString(),
-                Calcformula = row["calcformula"].ToString(),
-                Remark = row["remark"].ToString()
-            };
+            PerformanceEntity = PerformanceUIP.ToEntity(row);
         }
     }
 }

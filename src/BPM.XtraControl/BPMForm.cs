@@ -18,6 +18,7 @@ namespace BPM.XtraControl
         public event EventHandler ueView { add { AddUserEvent("ueView", value); } remove { RemoveUserEvent("ueView", value); } }
         public event EventHandler ueQuery { add { AddUserEvent("ueQuery", value); } remove { RemoveUserEvent("ueQuery", value); } }
         public event EventHandler ueCopy { add { AddUserEvent("ueCopy", value); } remove { RemoveUserEvent("ueCopy", value); } }
+        public event EventHandler ueSetup { add { AddUserEvent("ueSetup", value); } remove { RemoveUserEvent("ueSetup", value); } }
         public event EventHandler ueRefresh { add { AddUserEvent("ueRefresh", value); } remove { RemoveUserEvent("ueRefresh", value); } }
         public event EventHandler ueExit { add { AddUserEvent("ueExit", value); } remove { RemoveUserEvent("ueExit", value); } }
 

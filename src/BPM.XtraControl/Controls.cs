@@ -2,8 +2,18 @@ using System.Drawing;
 
 namespace BPM.XtraControl
 {
+    /// <summary>
+    /// 控件所属的编辑状态（设计器里设置，只保存其值）
+    /// </summary>
+    public enum EEditState
+    {
+        Browse,
+        View
+    }
+
     public class BPMGridControl : DevExpress.XtraGrid.GridControl
     {
+        public EEditState EditState { get; set; }
     }
 
     public class BPMXtraPanelContrl : DevExpress.XtraEditors.PanelControl
@@ -12,18 +22,22 @@ namespace BPM.XtraControl
 
     public class BPMXtraButton : DevExpress.XtraEditors.SimpleButton
     {
+        public EEditState EditState { get; set; }
     }
 
     public class BPMXtraCheckEdit : DevExpress.XtraEditors.CheckEdit
     {
+        public EEditState EditState { get; set; }
     }
 
     public class BPMXtraComboBoxEdit : DevExpress.XtraEditors.ComboBoxEdit
     {
+        public EEditState EditState { get; set; }
     }
 
     public class BPMXtraMemoEdit : DevExpress.XtraEditors.MemoEdit
     {
+        public EEditState EditState { get; set; }
     }
 
     /// <summary>
@@ -37,12 +51,14 @@ namespace BPM.XtraControl
 
     public class BPMXtraTextBox : DevExpress.XtraEditors.TextEdit, ICheckControl
     {
+        public EEditState EditState { get; set; }
         public bool IsCheck { get; set; }
         public string MessageTitle { get; set; }
     }
 
     public class BPMXtraButtonEdit : DevExpress.XtraEditors.ButtonEdit, ICheckControl
     {
+        public EEditState EditState { get; set; }
         public bool IsCheck { get; set; }
         public string MessageTitle { get; set; }
     }
@@ -52,6 +68,25 @@ namespace BPM.XtraControl
     }
 
     public class BPMRadioGroup : DevExpress.XtraEditors.RadioGroup
+    {
+        public EEditState EditState { get; set; }
+    }
+
+    public class BPMXtraDateEdit : DevExpress.XtraEditors.DateEdit
+    {
+        public EEditState EditState { get; set; }
+    }
+
+    public class BPMPictureEdit : DevExpress.XtraEditors.PictureEdit
+    {
+        public EEditState EditState { get; set; }
+    }
+
+    public class BPMXtraTabControl : DevExpress.XtraTab.XtraTabControl
+    {
+    }
+
+    public class BMPGroupControl : DevExpress.XtraEditors.GroupControl
     {
     }
 

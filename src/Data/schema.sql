@@ -90,3 +90,114 @@ CREATE TABLE IF NOT EXISTS epm_performance_para (
   paravalue     TEXT,
   PRIMARY KEY (moduletype, code, lineid)
 );
+
+CREATE TABLE IF NOT EXISTS epm_analysemodel (
+  ccode          TEXT PRIMARY KEY,
+  ocode          TEXT NOT NULL,
+  modelcode      TEXT NOT NULL,
+  modelname      TEXT NOT NULL,
+  analysetype    TEXT,
+  modelgroup     TEXT,
+  fullpath       TEXT,
+  itemfullpath   TEXT,
+  isoften        INTEGER NOT NULL DEFAULT 0,
+  islockreport   INTEGER NOT NULL DEFAULT 0,
+  remark         TEXT,
+  refreshman     TEXT,
+  refreshdate    TEXT,
+  defaultmethod  INTEGER NOT NULL DEFAULT 0,
+  defaultchart   INTEGER NOT NULL DEFAULT 0,
+  analysemethod  TEXT,
+  UNIQUE (ocode, modelcode)
+);
+
+-- 模型行、变元：modelcode 为模型 ccode
+CREATE TABLE IF NOT EXISTS epm_analysemodel_item (
+  modelcode     TEXT NOT NULL,
+  lineid        INTEGER NOT NULL,
+  itemcode      TEXT NOT NULL,
+  isindication  INTEGER NOT NULL DEFAULT 0,
+  isforecast    INTEGER NOT NULL DEFAULT 0,
+  PRIMARY KEY (modelcode, lineid)
+);
+
+CREATE TABLE IF NOT EXISTS epm_analysemodel_var (
+  modelcode  TEXT NOT NULL,
+  lineid     INTEGER NOT NULL,
+  varcode    TEXT NOT NULL,
+  PRIMARY KEY (modelcode, lineid)
+);
+
+-- 模型维度：modelcode 为模型代码
+CREATE TABLE IF NOT EXISTS epm_modeldimenselect (
+  ocode      TEXT NOT NULL,
+  modelcode  TEXT NOT NULL,
+  dimencode  TEXT NOT NULL,
+  isselect   INTEGER NOT NULL DEFAULT 0,
+  isdefault  INTEGER NOT NULL DEFAULT 0,
+  PRIMARY KEY (ocode, modelcode, dimencode)
+);
+
+-- 模型共享：source 20 基础模型、21 项目模型
+CREATE TABLE IF NOT EXISTS epm_modelshare (
+  relactioncode  TEXT NOT NULL,
+  source         INTEGER NOT NULL,
+  usercode       TEXT NOT NULL,
+  PRIMARY KEY (relactioncode, source, usercode)
+);
+
+-- 项目模型：以基础模型 modelccode 建立
+CREATE TABLE IF NOT EXISTS epm_groupmodel (
+  ccode          TEXT PRIMARY KEY,
+  ocode          TEXT NOT NULL,
+  modelccode     TEXT NOT NULL,
+  itemmodelname  TEXT NOT NULL,
+  groupccode     TEXT,
+  itemfullpath   TEXT,
+  refreshman     TEXT
+);
+
+-- 发布到管理驾驶舱的模型
+CREATE TABLE IF NOT EXISTS epm_publish (
+  relationccode  TEXT NOT NULL,
+  relationtype   INTEGER NOT NULL,
+  ocode          TEXT,
+  PRIMARY KEY (relationccode, relationtype)
+);
+
+-- 用户：系统管理模块维护，随 seed.sql 提供
+CREATE TABLE IF NOT EXISTS secuser (
+  logid   TEXT PRIMARY KEY,
+  u_name  TEXT NOT NULL
+);
+
+-- 维度、参数注册、信息表定义：基础数据模块维护，随 seed.sql 提供
+CREATE TABLE IF NOT EXISTS epm_dimension (
+  ccode      TEXT PRIMARY KEY,
+  ocode      TEXT NOT NULL,
+  dimencode  TEXT NOT NULL,
+  dimenname  TEXT NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS epm_pararegister (
+  ocode        TEXT NOT NULL,
+  paracode     TEXT NOT NULL,
+  dimenccode   TEXT NOT NULL,
+  PRIMARY KEY (ocode, paracode)
+);
+
+CREATE TABLE IF NOT EXISTS epm_infodefine (
+  ccode     TEXT PRIMARY KEY,
+  ocode     TEXT NOT NULL,
+  infocode  TEXT NOT NULL,
+  infoname  TEXT NOT NULL
+);
+
+-- fieldproperty 0 为维度字段
+CREATE TABLE IF NOT EXISTS epm_infodefine_detail (
+  infoccode      TEXT NOT NULL,
+  fieldcode      TEXT NOT NULL,
+  fieldname      TEXT NOT NULL,
+  fieldproperty  INTEGER NOT NULL DEFAULT 1,
+  PRIMARY KEY (infoccode, fieldcode)
+);

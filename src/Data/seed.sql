@@ -3,7 +3,9 @@ INSERT INTO epm_groups (ccode, ocode, grouptype, groupcode, groupname, fullpath)
   ('G01', '001', 1, '01', '财务分析', '01/'),
   ('G0101', '001', 1, '01', '盈利能力', '01/01/'),
   ('G02', '001', 1, '02', '经营分析', '02/'),
-  ('M01', '001', 2, '01', '基础模型组', '01/');
+  ('M01', '001', 5, '01', '财务模型', '01/'),
+  ('M02', '001', 5, '02', '经营模型', '02/'),
+  ('P01', '001', 6, '01', '项目模型组', '01/');
 
 INSERT INTO epm_indication (ccode, ocode, measurecode, measurename, calcformula, remark) VALUES
   ('I01', '001', 'SR', '营业收入', 'GetValue("fact_finance","income","")', '本期营业收入'),
@@ -11,3 +13,25 @@ INSERT INTO epm_indication (ccode, ocode, measurecode, measurename, calcformula,
 
 INSERT INTO epm_performance (ccode, ocode, performancecode, performancename, calcformula, remark) VALUES
   ('P01', '001', 'LRL', '利润率', '(GetValue("fact_finance","income","")-GetValue("fact_finance","cost",""))/GetValue("fact_finance","income","")', '营业利润率');
+
+INSERT INTO secuser (logid, u_name) VALUES
+  ('admin', '系统管理员'),
+  ('zhangsan', '张三'),
+  ('lisi', '李四');
+
+INSERT INTO epm_dimension (ccode, ocode, dimencode, dimenname) VALUES
+  ('D01', '001', 'year', '年度'),
+  ('D02', '001', 'dept', '部门');
+
+INSERT INTO epm_pararegister (ocode, paracode, dimenccode) VALUES
+  ('001', 'year', 'D01'),
+  ('001', 'dept', 'D02');
+
+INSERT INTO epm_infodefine (ccode, ocode, infocode, infoname) VALUES
+  ('F01', '001', 'fact_finance', '财务数据');
+
+INSERT INTO epm_infodefine_detail (infoccode, fieldcode, fieldname, fieldproperty) VALUES
+  ('F01', 'year', '年度', 0),
+  ('F01', 'dept', '部门', 0),
+  ('F01', 'income', '收入', 1),
+  ('F01', 'cost', '成本', 1);

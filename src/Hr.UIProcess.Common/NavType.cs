@@ -9,6 +9,7 @@ namespace Hr.UIProcess.Common
         New = Add,
         Append = Add,
         OfNew = Add,
+        AddNew = Add,
 
         Update = 2,
         Edit = Update,
@@ -21,8 +22,13 @@ namespace Hr.UIProcess.Common
         ViewRecord = Browse,
         OfBrowse = Browse,
         None = Browse,
+        ReadOnly = Browse,
+        Find = Browse,
+        RowView = Browse,
 
         Delete = 4,
-        Del = Delete
+        Del = Delete,
+
+        Authorize = 5
     }
 }

@@ -24,7 +24,8 @@ namespace NG.Windows.Forms
             { "5", "tbb_query", "查询", "ueQuery" },
             { "6", "tbb_refresh", "刷新", "ueRefresh" },
             { "15", "tbb_exit", "退出", "ueExit" },
-            { "21", "tbb_copy", "复制", "ueCopy" }
+            { "21", "tbb_copy", "复制", "ueCopy" },
+            { "34", "tbb_setup", "共享", "ueSetup" }
         };
 
         public string ButtonKey { get; set; }
@@ -48,6 +49,18 @@ namespace NG.Windows.Forms
             if (button == null) return;
             button.Text = text;
             button.ToolTipText = toolTip;
+        }
+
+        public void SetButtonImage(string name, System.Drawing.Image image)
+        {
+            ToolStripItem button = Items[name];
+            if (button != null) button.Image = image;
+        }
+
+        public void SetButtonEnable(string name, bool enabled)
+        {
+            ToolStripItem button = Items[name];
+            if (button != null) button.Enabled = enabled;
         }
 
         public void CreateButtonByKey()

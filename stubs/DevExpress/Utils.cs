@@ -1,5 +1,6 @@
-// Stand-in for DevExpress.Utils and DevExpress.LookAndFeel (commercial DevExpress WinForms suite, not served by any
-// registry here): the style-only types the Designers set. They hold their values and draw nothing.
+// Stand-in for DevExpress.Utils, DevExpress.Utils.Drawing and DevExpress.LookAndFeel (commercial DevExpress
+// WinForms suite, not served by any registry here): the style-only types the Designers set. They hold their
+// values and draw nothing.
 using System.Drawing;
 
 namespace DevExpress.Utils
@@ -50,4 +51,11 @@ namespace DevExpress.LookAndFeel
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    /// <summary>Named by no form: here only so that the namespace the forms import exists.</summary>
+    [System.Flags]
+    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
 }

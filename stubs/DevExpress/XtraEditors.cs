@@ -16,6 +16,8 @@ namespace DevExpress.XtraEditors.Controls
     public enum ButtonPredefines { Ellipsis, Combo, Glyph, Plus, Minus, Delete, OK, Close, DropDown }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum StyleIndeterminate { Inactive, Unchecked, InactiveChecked }
+    public enum CheckStyles { Standard, Radio, UserDefined }
 
     public class ButtonPressedEventArgs : EventArgs
     {
@@ -119,6 +121,20 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    {
+    }
+
+    public class RepositoryItemDateEdit : RepositoryItemButtonEdit
+    {
+        private readonly RepositoryItemTimeEdit vistaTimeProperties = new RepositoryItemTimeEdit();
+        public RepositoryItemTimeEdit VistaTimeProperties { get { return vistaTimeProperties; } }
+    }
+
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+    }
+
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
         private readonly ComboBoxItemCollection items = new ComboBoxItemCollection();
@@ -133,10 +149,24 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemRadioGroup : RepositoryItem
     {
         private readonly RadioGroupItemCollection items = new RadioGroupItemCollection();
+        private readonly AppearanceObject appearance = new AppearanceObject();
+        private int columns;
         public BorderStyles BorderStyle { get; set; }
         public RadioGroupItemCollection Items { get { return items; } }
+        public AppearanceObject Appearance { get { return appearance; } }
+
+        /// <summary>The number of columns the buttons stand in; 0 puts them all in one row.</summary>
+        public int Columns
+        {
+            get { return columns; }
+            set { columns = value; if (OwnerEdit != null) OwnerEdit.PerformLayout(); }
+        }
     }
 
+    /// <summary>
+    /// The properties of a check box; as a grid column's ColumnEdit the column shows check boxes,
+    /// a click raises Click and then turns the cell's value over (a null value counts as unchecked).
+    /// </summary>
     public class RepositoryItemCheckEdit : RepositoryItem
     {
         private string caption;
@@ -145,6 +175,12 @@ namespace DevExpress.XtraEditors.Repository
             get { return caption; }
             set { caption = value; if (OwnerEdit != null) OwnerEdit.Text = value; }
         }
+        public StyleIndeterminate NullStyle { get; set; }
+        public int RadioGroupIndex { get; set; }
+        public CheckStyles CheckStyle { get; set; }
+        public event EventHandler Click;
+
+        internal void RaiseClick(object sender) { if (Click != null) Click(sender, EventArgs.Empty); }
     }
 }
 
@@ -232,11 +268,15 @@ namespace DevExpress.XtraEditors
         public ImageComboBoxEdit() { DropDownStyle = ComboBoxStyle.DropDownList; }
     }
 
-    /// <summary>Radio buttons made from Properties.Items; SelectedIndex is the checked one (-1 for none).</summary>
+    /// <summary>
+    /// Radio buttons made from Properties.Items; SelectedIndex is the checked one (-1 for none),
+    /// EditValue the checked item's Value (a value set before the items are there is chosen when they come).
+    /// </summary>
     public class RadioGroup : Panel
     {
         private readonly RepositoryItemRadioGroup properties = new RepositoryItemRadioGroup();
         private int selectedIndex = -1;
+        private object pendingValue;
 
         public RadioGroup()
         {
@@ -259,16 +299,44 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        public object EditValue
+        {
+            get { return selectedIndex >= 0 && selectedIndex < properties.Items.Count ? properties.Items[selectedIndex].Value : pendingValue; }
+            set
+            {
+                pendingValue = value;
+                for (int i = 0; i < properties.Items.Count; i++)
+                {
+                    if (Equals(properties.Items[i].Value, value)) { pendingValue = null; SelectedIndex = i; return; }
+                }
+            }
+        }
+
         private void BuildButtons()
         {
             Controls.Clear();
             for (int i = 0; i < properties.Items.Count; i++)
             {
                 int index = i;
-                RadioButton radio = new RadioButton { Text = properties.Items[i].Description, AutoSize = true, Left = 4 + i * 120, Top = 2 };
+                RadioButton radio = new RadioButton { Text = properties.Items[i].Description, AutoSize = true, Checked = i == selectedIndex };
                 radio.CheckedChanged += (sender, e) => { if (radio.Checked) SelectedIndex = index; };
                 Controls.Add(radio);
             }
+            if (pendingValue != null) EditValue = pendingValue;
+            PerformLayout();
+        }
+
+        /// <summary>Puts the buttons in Properties.Columns columns (one row when 0).</summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            int columns = properties.Columns > 0 ? properties.Columns : Math.Max(1, Controls.Count);
+            int width = properties.Columns > 0 ? Math.Max(60, (ClientSize.Width - 8) / columns) : 120;
+            for (int i = 0; i < Controls.Count; i++)
+            {
+                Controls[i].Left = 4 + (i % columns) * width;
+                Controls[i].Top = 2 + (i / columns) * 24;
+            }
+            base.OnLayout(levent);
         }
     }
 
@@ -278,6 +346,78 @@ namespace DevExpress.XtraEditors
         public CheckEdit() { properties.OwnerEdit = this; }
         public RepositoryItemCheckEdit Properties { get { return properties; } }
         public object EditValue { get { return Checked; } set { Checked = Convert.ToBoolean(value); } }
+    }
+
+    /// <summary>A date picker; EditValue is the date, or null when it shows none.</summary>
+    public class DateEdit : DateTimePicker
+    {
+        private readonly RepositoryItemDateEdit properties = new RepositoryItemDateEdit();
+        private bool isNull;
+
+        public DateEdit()
+        {
+            properties.OwnerEdit = this;
+            Format = DateTimePickerFormat.Custom;
+            ShowDate();
+        }
+
+        public RepositoryItemDateEdit Properties { get { return properties; } }
+
+        public object EditValue
+        {
+            get { return isNull ? null : (object)Value.Date; }
+            set
+            {
+                isNull = value == null || value == DBNull.Value || Convert.ToString(value) == "";
+                if (!isNull) Value = Convert.ToDateTime(value);
+                ShowDate();
+            }
+        }
+
+        /// <summary>The date as a short date, "" when there is none.</summary>
+        public override string Text
+        {
+            get { return isNull ? "" : Value.ToShortDateString(); }
+            set { EditValue = value; }
+        }
+
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            if (isNull) { isNull = false; ShowDate(); }
+            base.OnValueChanged(eventargs);
+        }
+
+        private void ShowDate()
+        {
+            CustomFormat = isNull ? " " : System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+        }
+    }
+
+    /// <summary>A picture box; EditValue is the picture (an Image, or the bytes of one).</summary>
+    public class PictureEdit : PictureBox
+    {
+        private readonly RepositoryItemPictureEdit properties = new RepositoryItemPictureEdit();
+        public PictureEdit() { properties.OwnerEdit = this; SizeMode = PictureBoxSizeMode.Zoom; }
+        public RepositoryItemPictureEdit Properties { get { return properties; } }
+
+        public object EditValue
+        {
+            get { return Image; }
+            set
+            {
+                byte[] bytes = value as byte[];
+                if (bytes != null) { Image = Image.FromStream(new System.IO.MemoryStream(bytes)); return; }
+                Image = value as Image;
+            }
+        }
+    }
+
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
+        public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class SimpleButton : Button
@@ -305,9 +445,10 @@ namespace DevExpress.XtraEditors
     }
 }
 
-namespace DevExpress.XtraTab
+namespace DevExpress.XtraEditors.ViewInfo
 {
-    public class XtraTabPage : Panel
+    /// <summary>Named by no form: here only so that the namespace the forms import exists.</summary>
+    public abstract class BaseEditViewInfo
     {
     }
 }

@@ -1,6 +1,8 @@
 // Stand-in for DevExpress.XtraGrid (commercial DevExpress WinForms suite, not served by any registry here):
 // GridControl is a DataGridView that shows its DataSource through the columns of its main GridView
-// (FieldName, Caption, Visible, VisibleIndex, AllowEdit); row handles are the rows shown.
+// (FieldName, Caption, Visible, VisibleIndex, AllowEdit); row handles are the rows shown, in the order of
+// the view's SortInfo. A column whose ColumnEdit is a RepositoryItemCheckEdit shows check boxes: a click
+// raises the item's Click and turns the value over in the bound table at once.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -8,6 +10,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -48,6 +51,8 @@ namespace DevExpress.XtraGrid
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             MultiSelect = false;
             BackgroundColor = System.Drawing.SystemColors.Window;
+            CellFormatting += OnCheckCellFormatting;
+            CellClick += OnCheckCellClick;
         }
 
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
@@ -64,7 +69,63 @@ namespace DevExpress.XtraGrid
         protected override void OnDataSourceChanged(EventArgs e)
         {
             BuildColumns();
+            GridView view = mainView as GridView;
+            if (view != null) view.ApplySort();
             base.OnDataSourceChanged(e);
+        }
+
+        /// <summary>The view of the rows shown: the DataSource itself or its table's DefaultView.</summary>
+        internal DataView BoundView
+        {
+            get
+            {
+                DataTable table = DataSource as DataTable;
+                return table != null ? table.DefaultView : DataSource as DataView;
+            }
+        }
+
+        private RepositoryItemCheckEdit CheckEditOf(int columnIndex)
+        {
+            if (columnIndex < 0 || columnIndex >= Columns.Count) return null;
+            GridColumn column = Columns[columnIndex].Tag as GridColumn;
+            return column == null ? null : column.ColumnEdit as RepositoryItemCheckEdit;
+        }
+
+        private static bool IsChecked(object value)
+        {
+            if (value == null || value == DBNull.Value) return false;
+            if (value is bool) return (bool)value;
+            string text = Convert.ToString(value).Trim();
+            bool flag;
+            if (bool.TryParse(text, out flag)) return flag;
+            decimal number;
+            return decimal.TryParse(text, out number) && number != 0;
+        }
+
+        private void OnCheckCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || CheckEditOf(e.ColumnIndex) == null) return;
+            e.Value = IsChecked(e.Value);
+            e.FormattingApplied = true;
+        }
+
+        /// <summary>A click on a check cell: Click, then the value turned over in the bound row.</summary>
+        private void OnCheckCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            RepositoryItemCheckEdit edit = CheckEditOf(e.ColumnIndex);
+            if (e.RowIndex < 0 || edit == null) return;
+            GridColumn column = (GridColumn)Columns[e.ColumnIndex].Tag;
+            DataRowView rowView = Rows[e.RowIndex].DataBoundItem as DataRowView;
+            if (!column.OptionsColumn.AllowEdit || rowView == null) return;
+            DataRow row = rowView.Row;
+            edit.RaiseClick(this);
+            if (row.RowState == DataRowState.Detached || row.RowState == DataRowState.Deleted) return;
+            bool value = !IsChecked(row[column.FieldName]);
+            Type type = row.Table.Columns[column.FieldName].DataType;
+            if (type == typeof(bool)) row[column.FieldName] = value;
+            else if (type == typeof(string)) row[column.FieldName] = value ? "1" : "0";
+            else row[column.FieldName] = Convert.ChangeType(value ? 1 : 0, type);
+            if (row.HasVersion(DataRowVersion.Proposed)) row.EndEdit();
         }
 
         /// <summary>Makes the shown columns from the visible columns of the main view.</summary>
@@ -75,11 +136,13 @@ namespace DevExpress.XtraGrid
             Columns.Clear();
             foreach (GridColumn column in view.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
-                DataGridViewColumn shown = new DataGridViewTextBoxColumn();
+                bool check = column.ColumnEdit is RepositoryItemCheckEdit;
+                DataGridViewColumn shown = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                shown.Tag = column;
                 shown.Name = column.FieldName;
                 shown.DataPropertyName = column.FieldName;
                 shown.HeaderText = column.Caption;
-                shown.ReadOnly = !column.OptionsColumn.AllowEdit;
+                shown.ReadOnly = check || !column.OptionsColumn.AllowEdit;
                 if (column.Width > 0) shown.Width = column.Width;
                 Columns.Add(shown);
             }
@@ -102,14 +165,27 @@ namespace DevExpress.XtraGrid.Columns
 
     public class GridColumn : Component
     {
+        private string caption;
+        private string fieldName;
+        internal GridView View;
         private readonly OptionsColumn optionsColumn = new OptionsColumn();
         private readonly AppearanceObject appearanceHeader = new AppearanceObject();
         private readonly AppearanceObject appearanceCell = new AppearanceObject();
         private int visibleIndex = -1;
         private bool visible;
 
-        public string Caption { get; set; }
-        public string FieldName { get; set; }
+        public string Caption
+        {
+            get { return caption; }
+            set { caption = value; if (View != null) View.ColumnsChanged(); }
+        }
+
+        public string FieldName
+        {
+            get { return fieldName; }
+            set { fieldName = value; if (View != null) View.ColumnsChanged(); }
+        }
+
         public string Name { get; set; }
         public int Width { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
@@ -132,7 +208,32 @@ namespace DevExpress.XtraGrid.Columns
 
     public class GridColumnCollection : Collection<GridColumn>
     {
+        private readonly GridView view;
+        internal GridColumnCollection(GridView view) { this.view = view; }
+
+        /// <summary>The column bound to the field, or null.</summary>
+        public GridColumn this[string fieldName] { get { return this.FirstOrDefault(c => c.FieldName == fieldName); } }
+
         public void AddRange(GridColumn[] columns) { foreach (GridColumn column in columns) Add(column); }
+
+        protected override void InsertItem(int index, GridColumn item) { base.InsertItem(index, item); item.View = view; }
+        protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); }
+    }
+
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
+        public GridColumn Column { get; private set; }
+        public ColumnSortOrder SortOrder { get; private set; }
+    }
+
+    /// <summary>The columns the rows are sorted by, first one first.</summary>
+    public class GridColumnSortInfoCollection : Collection<GridColumnSortInfo>
+    {
+        private readonly GridView view;
+        internal GridColumnSortInfoCollection(GridView view) { this.view = view; }
+        public void AddRange(GridColumnSortInfo[] sortInfos) { foreach (GridColumnSortInfo info in sortInfos) Add(info); }
+        protected override void InsertItem(int index, GridColumnSortInfo item) { base.InsertItem(index, item); view.ApplySort(); }
     }
 }
 
@@ -172,13 +273,49 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridView : BaseView
     {
-        private readonly GridColumnCollection columns = new GridColumnCollection();
+        private readonly GridColumnCollection columns;
+        private readonly GridColumnSortInfoCollection sortInfo;
         private readonly GridOptionsView optionsView = new GridOptionsView();
         private readonly GridOptionsSelection optionsSelection;
 
-        public GridView() { optionsSelection = new GridOptionsSelection(this); }
+        public GridView()
+        {
+            optionsSelection = new GridOptionsSelection(this);
+            columns = new GridColumnCollection(this);
+            sortInfo = new GridColumnSortInfoCollection(this);
+        }
 
         public GridColumnCollection Columns { get { return columns; } }
+        public GridColumnSortInfoCollection SortInfo { get { return sortInfo; } }
+
+        /// <summary>The rows shown.</summary>
+        public int RowCount { get { return GridControl == null ? 0 : GridControl.Rows.Count; } }
+
+        /// <summary>The data rows shown (the view groups nothing, so all of them).</summary>
+        public int DataRowCount { get { return RowCount; } }
+
+        /// <summary>Removes the row from the bound table.</summary>
+        public void DeleteRow(int rowHandle)
+        {
+            DataRow row = GetDataRow(rowHandle);
+            if (row != null) row.Table.Rows.Remove(row);
+        }
+
+        /// <summary>Sorts the rows shown by SortInfo (columns whose field the bound table lacks are left out).</summary>
+        internal void ApplySort()
+        {
+            DataView shown = GridControl == null ? null : GridControl.BoundView;
+            if (shown == null || shown.Table == null || sortInfo.Count == 0) return;
+            shown.Sort = string.Join(", ", sortInfo
+                .Where(i => i.Column != null && !string.IsNullOrEmpty(i.Column.FieldName) && i.SortOrder != ColumnSortOrder.None && shown.Table.Columns.Contains(i.Column.FieldName))
+                .Select(i => "[" + i.Column.FieldName + "]" + (i.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")));
+        }
+
+        /// <summary>A column's caption or field changed: the grid shows its columns again.</summary>
+        internal void ColumnsChanged()
+        {
+            if (GridControl != null && GridControl.MainView == this) GridControl.BuildColumns();
+        }
         public GridOptionsView OptionsView { get { return optionsView; } }
         public GridOptionsSelection OptionsSelection { get { return optionsSelection; } }
 

@@ -1,7 +1,3 @@
-namespace BPM.DataEntity.BD
-{
-}
-
 namespace BPM.DataEntity.Common
 {
     /// <summary>
@@ -19,7 +15,13 @@ namespace BPM.DataEntity.Common
             itemtype = AnalyseItem,
             分析项目组 = AnalyseItem,
 
-            ModelModule = 2
+            BaseAnalyse = 5,
+            AnalysisModel = BaseAnalyse,
+            Analyzegroup = BaseAnalyse,
+            Report = BaseAnalyse,
+
+            ItemAnalyse = 6,
+            ModelModule = ItemAnalyse
         }
 
         public string Ccode { get; set; } = "";

@@ -1,5 +1,5 @@
-using System;
 using System.Data;
+using BPM.DataEntity.Common;
 
 namespace BPM.DataEntity.IC
 {
@@ -30,6 +30,23 @@ namespace BPM.DataEntity.IC
         public string Performancename { get; set; } = "";
         public string Calcformula { get; set; } = "";
         public string Remark { get; set; } = "";
+
+        /// <summary>
+        /// 公式参数
+        /// </summary>
+        public IndicationItemEntity IndicationItemEntity { get; set; }
+    }
+
+    public class IndicationFilter
+    {
+        public string MeasureCode { get; set; }
+        public string Ocode { get; set; }
+    }
+
+    public class PerformanceFilter
+    {
+        public string Performancecode { get; set; }
+        public string Ocode { get; set; }
     }
 
     /// <summary>
@@ -50,49 +67,26 @@ namespace BPM.DataEntity.IC
         /// <summary>
         /// 公式参数：公式中每个函数的每个参数一行
         /// </summary>
-        public class epm_performance_paraDataTable : DataTable
+        public class epm_performance_paraDataTable : BPMTypedTable<epm_performance_paraRow>
         {
-            private static readonly string[] IntColumns = { "funcpos", "isfixable", "ismeasure", "lineid", "parapos" };
-
-            public epm_performance_paraDataTable() : base("epm_performance_para")
+            public epm_performance_paraDataTable() : base("epm_performance_para", "ccode", "code", "funcname", "funcpos:int", "isfixable:int", "ismeasure:int", "lineid:int", "moduletype", "paracode", "paradescript", "parapos:int", "paravalue", "pcode")
             {
-                foreach (string name in new[] { "ccode", "code", "funcname", "funcpos", "isfixable", "ismeasure", "lineid", "moduletype", "paracode", "paradescript", "parapos", "paravalue", "pcode" })
-                {
-                    Columns.Add(name, Array.IndexOf(IntColumns, name) >= 0 ? typeof(int) : typeof(string));
-                }
             }
 
             public epm_performance_paraRow Newepm_performance_paraRow()
             {
-                return (epm_performance_paraRow)NewRow();
+                return NewTypedRow();
             }
 
             public void Addepm_performance_paraRow(epm_performance_paraRow row)
             {
                 Rows.Add(row);
             }
-
-            protected override DataTable CreateInstance()
-            {
-                epm_performance_paraDataTable table = new epm_performance_paraDataTable();
-                table.Columns.Clear();
-                return table;
-            }
-
-            protected override Type GetRowType()
-            {
-                return typeof(epm_performance_paraRow);
-            }
-
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
-            {
-                return new epm_performance_paraRow(builder);
-            }
         }
 
         public class epm_performance_paraRow : DataRow
         {
-            internal epm_performance_paraRow(DataRowBuilder builder) : base(builder)
+            public epm_performance_paraRow(DataRowBuilder builder) : base(builder)
             {
             }
 

@@ -29,6 +29,7 @@ namespace BPM.DataEntity.MA
         public enum EIsCol
         {
             Row,
+            RowData = Row,
             Col
         }
 
@@ -58,7 +59,11 @@ namespace BPM.DataEntity.MA
         public enum Eitemgenus
         {
             Public,
-            Self_define
+            Ic = Public,
+            全国地区 = Public,
+            Self_define,
+            Sy = Self_define,
+            私有 = Self_define
         }
 
         public string Ccode { get; set; } = "";

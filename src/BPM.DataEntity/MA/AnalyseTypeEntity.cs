@@ -31,5 +31,6 @@ namespace BPM.DataEntity.MA
     {
         public string Ccode { get; set; }
         public string Ocode { get; set; }
+        public string Typecode { get; set; }
     }
 }

@@ -3,10 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using BPM.DataEntity.Common;
 
-namespace BPM.UIProcess.BD
-{
-}
-
 namespace BPM.UIProcess.Common
 {
     /// <summary>

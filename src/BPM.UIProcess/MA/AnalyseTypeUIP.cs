@@ -18,7 +18,7 @@ namespace BPM.UIProcess.MA
         {
             string sql = "SELECT ccode, typecode, typename, attribute, remark FROM epm_analysetype WHERE 1=1";
             List<object> args = new List<object>();
-            sql += DbHelper.And(args, "ccode", filter.Ccode) + DbHelper.And(args, "ocode", filter.Ocode);
+            sql += DbHelper.And(args, "ccode", filter.Ccode) + DbHelper.And(args, "ocode", filter.Ocode) + DbHelper.And(args, "typecode", filter.Typecode);
             return DbHelper.Query(sql + " ORDER BY typecode", args.ToArray());
         }
 
@@ -60,8 +60,15 @@ namespace BPM.UIProcess.MA
             return n;
         }
 
+        /// <summary>
+        /// 删除，决策模型使用的类型不删除并返回 -1
+        /// </summary>
         public int Delete(string ccode)
         {
+            if (DbHelper.Scalar("SELECT m.ccode FROM epm_analysemodel m JOIN epm_analysetype t ON t.typecode=m.analysetype AND t.ocode=m.ocode WHERE t.ccode=@p0", ccode) != null)
+            {
+                return -1;
+            }
             int n = DbHelper.Execute("DELETE FROM epm_analysetype WHERE ccode=@p0", ccode);
             if (n > 0)
             {

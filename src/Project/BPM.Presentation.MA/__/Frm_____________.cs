@@ -34,104 +34,6 @@ namespace BPM.Presentation.MA
 {
     public partial class FrmAnalyseModelEdit : BPMForm
     {
-        private System.ComponentModel.IContainer components;
-        private NGToolStrip ngToolStrip1;
-        private BPMXtraPanelContrl bpmXtraPanelContrl2;
-        private BPMXtraTabControl bpmXtraTabControl1;
-        private XtraTabPage xtraTabPage1;
-        private BPMXtraDateEdit derefreshdate;
-        private BPMXtraButtonEdit ebgenus;
-        private BPMXtraComboBoxEdit cmbanalysetype;
-        private BPMXtraMemoEdit meremark;
-        private BPMXtraLabelControl bpmXtraLabelControl9;
-        private BPMXtraLabelControl lblgroup;
-        private BPMXtraTextBox txtrefreshman;
-        private BPMXtraLabelControl bpmXtraLabelControl5;
-        private BPMXtraLabelControl bpmXtraLabelControl6;
-        private BPMXtraTextBox txtmodelname;
-        private BPMXtraLabelControl bpmXtraLabelControl3;
-        private BPMXtraLabelControl lblname;
-        private BPMXtraTextBox txtmodelcode;
-        private BPMXtraLabelControl lblcode;
-        private BPMXtraCheckEdit ceanalyse6;
-        private BPMXtraCheckEdit ceanalyse5;
-        private BPMXtraCheckEdit ceanalyse4;
-        private BPMXtraCheckEdit ceanalyse3;
-        private BPMXtraCheckEdit ceanalyse2;
-        private BPMXtraCheckEdit ceanalyse1;
-        private BPMXtraButton btnOneNext;
-        private XtraTabPage xtraTabPage2;
-        private BPMXtraButton btn_varEdit;
-        private BPMXtraButton btn_varselect;
-        private BPMXtraButton btn_vardel;
-        private BPMGridControl bpmGridControl1;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
-        private GridColumn varcode;
-        private GridColumn varname;
-        private GridColumn varvalue;
-        private GridColumn vartype;
-        private GridColumn vargenus;
-        private BPMXtraButton btn_varadd;
-        private BPMXtraButton btnTwoUp;
-        private BPMXtraButton btnTwoNext;
-        private XtraTabPage xtraTabPage3;
-        private BPMXtraButton btn_performanceimport;
-        private BPMXtraButton btn_itemSelect;
-        private BPMXtraButton btn_itemEdit;
-        private BPMXtraButton btn_itemdel;
-        private BPMXtraButton btn_itemimport;
-        private BPMGridControl bpmGridControl4;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView4;
-        private GridColumn itemcode;
-        private GridColumn itemname;
-        private GridColumn iscol;
-        private GridColumn gridColumn9;
-        private GridColumn itemgenus;
-        private GridColumn isindication;
-        private BPMXtraButton btn_itemadd;
-        private BPMXtraButton btnThreeUp;
-        private BPMXtraButton btnThreeNext;
-        private XtraTabPage xtraTabPage4;
-        private BPMXtraButton btnFourUp;
-        private BPMXtraButton btnFourNext;
-        private XtraTabPage xtraTabPage5;
-        private XtraTabPage xtraTabPage6;
-        private BPMXtraButton btnSixUp;
-        private BPMXtraButton btnSixOK;
-        private BMPGroupControl bmpGroupControl11;
-        private BPMPictureEdit pechart;
-        private BPMRadioGroup rgchart;
-        private BMPGroupControl bmpGroupControl10;
-        private BPMXtraMemoEdit meanalyse;
-        private BMPGroupControl bmpGroupControl2;
-        private BPMXtraComboBoxEdit cmbdefaultanalyse;
-        private BPMXtraButton btnFiveUp;
-        private BPMXtraButton btnFiveNext;
-        private BPMGridControl bpmGridControl2;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
-        private GridColumn checkbox;
-        private RepositoryItemCheckEdit CheckEdit1;
-        private GridColumn dimencode;
-        private GridColumn dimenname;
-        private GridColumn defaultdim;
-        private RepositoryItemRadioGroup repositoryItemRadioGroup1;
-        private RepositoryItemCheckEdit CheckEdit2;
-        private BPMXtraLabelControl bpmXtraLabelControl1;
-        private BPMGridControl bpmGridControl5;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView5;
-        private GridColumn ccode;
-        private GridColumn lineid;
-        private GridColumn paracode;
-        private GridColumn paradescript;
-        private GridColumn paravalue;
-        private RepositoryItemButtonEdit paravalueEdit;
-        private GridColumn gridColumn1;
-        private BPMXtraButton btn_nextmove;
-        private BPMXtraButton btn_premove;
-        private BMPGroupControl bmpGroupControl1;
-        private BPMXtraLabelControl bpmXtraLabelControl2;
-        private BPMXtraComboBoxEdit cmbrowitemshow;
-
         public NavType nTypes;
         public BPM.DataEntity.Common.GroupsEntity.Egrouptype groutype;
         private DataTable varDT;  //页面二的变量
@@ -145,19 +47,5 @@ namespace BPM.Presentation.MA
 
         private bool _IsIndication; //是否是指标模型
         private DataTable selectDim;
-
-        public FrmAnalyseModelEdit()
-        {
-            InitializeComponent();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -451,7 +451,7 @@ namespace BPM.Presentation.MA
                 {
                     DataRow dr = this.gridView4.GetDataRow(this.gridView4.FocusedRowHandle);
                     string itemgenus = dr["itemgenus"].ToString();
-                    if (itemgenus == "私有")
+                    if (itemgenus == AnalyseItemEntity.Eitemgenus.Sy.ToString())
                     {
                         this.btn_itemEdit.Enabled = true;
                     }
@@ -669,7 +669,7 @@ namespace BPM.Presentation.MA
                         string isindication = dr["isindication"].ToString();
                         string itemexp = dr["itemexpressions"].ToString();
                         int lineid = Convert.ToInt32(dr["lineid"]);
-                        if (itemgenus == "私有")
+                        if (itemgenus == AnalyseItemEntity.Eitemgenus.Sy.ToString())
                         {
                             if (itemcode != "")
                             {
@@ -690,7 +690,7 @@ namespace BPM.Presentation.MA
                                 BPM.DataEntity.IC.IndicationItemEntity.epm_performance_paraDataTable expdt = Expressions.GetExpressionParaList(itemexp);
                                 string detailcode = "";
                                 //基础指标
-                                if (isindication == "基础指标")
+                                if (isindication == AnalyseModelEntity.Eisindication.Yes.ToString())
                                 {
                                     IndicationFilter indicatorfilter = new IndicationFilter();
                                     indicatorfilter.MeasureCode = itemcode;

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System.Data;
+using BPM.DataEntity.MA;
+using BPM.UIProcess.Common;
+
+namespace BPM.UIProcess.MA
+{
+    /// <summary>
+    /// 项目模型：以基础模型建立，挂在项目模型组下
+    /// </summary>
+    public class GroupModelUIP : CommonEventUIP
+    {
+        /// <summary>
+        /// 本人的项目模型和共享给本人的项目模型（Logid 为本人）：ccode, modelccode, modelcode, itemmodelname, groupccode, status（"1"本人的、"0"共享的）
+        /// </summary>
+        public DataTable GetListByShare(GroupModelFilter filter)
+        {
+            List<object> args = new List<object> { filter.Logid ?? "" };
+            string sql = "SELECT g.ccode, g.modelccode, m.modelcode, g.itemmodelname, g.groupccode, CASE WHEN g.refreshman=@p0 THEN '1' ELSE '0' END AS status "
+                + "FROM epm_groupmodel g LEFT JOIN epm_analysemodel m ON m.ccode=g.modelccode WHERE 1=1";
+            if (!string.IsNullOrEmpty(filter.Logid))
+            {
+                sql += " AND (g.refreshman=@p0 OR EXISTS (SELECT 1 FROM epm_modelshare s WHERE s.relactioncode=g.ccode AND s.source=21 AND s.usercode=@p0))";
+            }
+            sql += DbHelper.And(args, "g.ccode", filter.Ccode) + DbHelper.And(args, "g.ccode", filter.Relactioncode) + DbHelper.And(args, "g.ocode", filter.Ocode)
+                + DbHelper.And(args, "g.itemmodelname", filter.ItemModelName, "LIKE");
+            if (!string.IsNullOrEmpty(filter.Itemfullpath) && filter.Itemfullpath != "-1")
+            {
+                sql += " AND g.itemfullpath LIKE @p" + args.Count;
+                args.Add(filter.Itemfullpath + "%");
+            }
+            if (!string.IsNullOrEmpty(filter.MyFoucsWhereStr)) sql += " AND " + filter.MyFoucsWhereStr;
+            return DbHelper.Query(sql + " ORDER BY g.itemmodelname", args.ToArray());
+        }
+    }
+}
