@@ -70,10 +70,24 @@ namespace DevExpress.XtraEditors.Controls
     {
         internal ComboBox Owner;
         public void AddRange(object[] items) { foreach (object item in items) Add(item); }
-        protected override void InsertItem(int index, object item) { base.InsertItem(index, item); if (Owner != null) Owner.Items.Insert(index, item); }
+        protected override void InsertItem(int index, object item)
+        {
+            base.InsertItem(index, item);
+            if (Owner == null) return;
+            Owner.Items.Insert(index, item);
+            DevExpress.XtraEditors.ComboBoxEdit edit = Owner as DevExpress.XtraEditors.ComboBoxEdit;
+            if (edit != null) edit.ItemAdded(item);
+        }
         protected override void SetItem(int index, object item) { base.SetItem(index, item); if (Owner != null) Owner.Items[index] = item; }
         protected override void RemoveItem(int index) { base.RemoveItem(index); if (Owner != null) Owner.Items.RemoveAt(index); }
-        protected override void ClearItems() { base.ClearItems(); if (Owner != null) Owner.Items.Clear(); }
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            if (Owner == null) return;
+            string text = Owner.Text;
+            Owner.Items.Clear();
+            Owner.Text = text;
+        }
     }
 }
 
@@ -204,8 +218,25 @@ namespace DevExpress.XtraEditors
     public class ComboBoxEdit : ComboBox
     {
         private readonly RepositoryItemComboBox properties = new RepositoryItemComboBox();
+        private string pendingText;
         public ComboBoxEdit() { properties.Attach(this); }
         public RepositoryItemComboBox Properties { get { return properties; } }
+
+        /// <summary>The text shown; a text that is not among the items yet is kept, and chosen when such an item is added.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                pendingText = DropDownStyle == ComboBoxStyle.DropDownList && SelectedIndex < 0 && !string.IsNullOrEmpty(value) ? value : null;
+            }
+        }
+
+        internal void ItemAdded(object item)
+        {
+            if (pendingText != null && Convert.ToString(item) == pendingText) { SelectedItem = item; pendingText = null; }
+        }
 
         /// <summary>The chosen item; for an ImageComboBoxItem, its Value.</summary>
         public object EditValue

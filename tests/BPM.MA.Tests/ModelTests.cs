@@ -1,0 +1,196 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using BPM.DataEntity.Common;
+using BPM.DataEntity.MA;
+using BPM.Presentation.MA;
+using BPM.UIProcess.Common;
+using BPM.UIProcess.MA;
+using BPM.XtraControl;
+using Xunit;
+
+namespace BPM.MA.Tests
+{
+    public class ModelTests
+    {
+        private static DataTable Rows(FrmAnalyseModelList list)
+        {
+            return (DataTable)Ui.Get<BPMGridControl>(list, "bpmGridControl1").DataSource;
+        }
+
+        private static string[] Codes(FrmAnalyseModelList list)
+        {
+            return Rows(list).Rows.Cast<DataRow>().Select(r => r["modelcode"].ToString()).ToArray();
+        }
+
+        /// <summary>Runs the wizard from its first page to 完成 with one imported basic indicator.</summary>
+        private static void Wizard(Form w, string code, string name)
+        {
+            Ui.Get<BPMXtraTextBox>(w, "txtmodelcode").Text = code;
+            Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Text = name;
+            Ui.Click(w, "btnOneNext");
+            Ui.Modal(() => Ui.Click(w, "btn_itemimport"), s => Ui.Click(s, "btnOk"));
+            Ui.Click(w, "btnThreeNext");
+            Ui.Click(w, "btnFourNext");
+            DataTable dims = (DataTable)Ui.Get<BPMGridControl>(w, "bpmGridControl2").DataSource;
+            dims.Rows[0]["checkbox"] = true;
+            dims.Rows[0]["defaultdim"] = true;
+            Ui.Click(w, "btnFiveNext");
+            Ui.Modal(() => Ui.Click(w, "btnSixOK"), Ui.Ok);
+        }
+
+        private static FrmAnalyseModelList OpenWithModels(params string[] codes)
+        {
+            new BPM.UIProcess.MA.AnalyseTypeUIP().Insert(new AnalyseTypeEntity { Typecode = "T1", Typename = "盈利", Ocode = "001" });
+            FrmAnalyseModelList list = Ui.Open<FrmAnalyseModelList>("决策模型");
+            TreeView tree = Ui.Get<TreeView>(list, "tv");
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            foreach (string code in codes)
+            {
+                Ui.Modal(() => Ui.Tool(list, "tbb_add"), w => Wizard(w, code, "模型" + code));
+            }
+            return list;
+        }
+
+        [Fact]
+        public void TheWizardSavesAModelThatListsWithItsDetailAndRefusesAUsedCode()
+        {
+            Ui.Run(() =>
+            {
+                FrmAnalyseModelList list = OpenWithModels("M1");
+                Assert.Equal(new object[] { "M1", "模型M1", "盈利", "绝对数分析", "簇状柱状图", "1" }, Rows(list).Rows[0].ItemArray.Skip(1));
+                AnalyseModelEntity saved = new AnalyseModelUIP().GetInfo(new AnalyseModelFilter { Ccode = Rows(list).Rows[0]["ccode"].ToString() });
+                Assert.Equal("CB", saved.AnalyseModelDetail.epm_analysemodel_item.Rows[0]["itemcode"]);
+                Assert.Equal(1, saved.AnalyseModelDetail.epm_analysemodel_item.Rows[0]["isindication"]);
+
+                var said = Ui.Modal(() => Ui.Tool(list, "tbb_add"), w =>
+                {
+                    Ui.Get<BPMXtraTextBox>(w, "txtmodelcode").Text = "M1";
+                    Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Text = "重复";
+                    Ui.Click(w, "btnOneNext");
+                    Ui.Tool(w, "tbb_exit");
+                }, Ui.Ok);
+                Assert.Equal(new[] { "录入的模型代码重复!请重新输入!" }, said);
+                Assert.Equal(new[] { "M1" }, Codes(list));
+            });
+        }
+
+        [Fact]
+        public void TheDemoRefusesAnEleventhModel()
+        {
+            Ui.Run(() =>
+            {
+                FrmAnalyseModelList list = OpenWithModels();
+                for (int i = 0; i < 10; i++)
+                {
+                    new AnalyseModelUIP().Insert(new AnalyseModelEntity { ModelCode = "D" + i, ModelName = "演示" + i, Ocode = "001", Refreshman = "tester" }, null);
+                }
+                var said = Ui.Modal(() => Ui.Tool(list, "tbb_add"), Ui.Ok);
+                Assert.Equal(new[] { "演示版只能保存10个决策模型!" }, said);
+                Assert.Equal(10, new AnalyseModelUIP().GetTableList(new AnalyseModelFilter { Ocode = "001" }).Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void EditSavesUnderTheLockAndDoubleClickOpensReadOnly()
+        {
+            Ui.Run(() =>
+            {
+                FrmAnalyseModelList list = OpenWithModels("M1");
+                string ccode = Rows(list).Rows[0]["ccode"].ToString();
+                bool lockedForOthers = false;
+                Ui.Modal(() => Ui.Tool(list, "tbb_edit"), w =>
+                {
+                    Assert.False(Ui.Get<BPMXtraTextBox>(w, "txtmodelcode").Enabled);
+                    BPMAppInfoEntity.LoginID = "other";
+                    lockedForOthers = !new i6WinformPubUIP().CheckOut("epm_analysemodel", ccode);
+                    BPMAppInfoEntity.LoginID = "tester";
+                    Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Text = "改过的";
+                    Ui.Click(w, "btnOneNext");
+                    Ui.Click(w, "btnThreeNext");
+                    Ui.Click(w, "btnFourNext");
+                    Ui.Click(w, "btnFiveNext");
+                    Ui.Modal(() => Ui.Click(w, "btnSixOK"), Ui.Ok);
+                });
+                Assert.True(lockedForOthers);
+                Assert.Equal("改过的", Rows(list).Rows[0]["modelname"]);
+                Assert.Equal("CB", new AnalyseModelUIP().GetInfo(new AnalyseModelFilter { Ccode = ccode }).AnalyseModelDetail.epm_analysemodel_item.Rows[0]["itemcode"]);
+                BPMAppInfoEntity.LoginID = "other";
+                Assert.True(new i6WinformPubUIP().CheckOut("epm_analysemodel", ccode));
+                BPMAppInfoEntity.LoginID = "tester";
+
+                Ui.Modal(() => Ui.DoubleClick(Ui.Get<BPMGridControl>(list, "bpmGridControl1")), w =>
+                {
+                    Assert.Equal("改过的", Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Text);
+                    Assert.False(Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Enabled);
+                    Ui.Tool(w, "tbb_exit");
+                });
+            });
+        }
+
+        [Fact]
+        public void SharingShowsTheModelToTheOtherUserWhoCanOnlyDropHisShare()
+        {
+            Ui.Run(() =>
+            {
+                FrmAnalyseModelList list = OpenWithModels("M1");
+                Ui.Modal(() => Ui.Tool(list, "tbb_setup"), s =>
+                {
+                    CheckedListBox users = Ui.Get<CheckedListBox>(s, "lstUser");
+                    users.SetItemChecked(users.Items.Cast<object>().ToList().FindIndex(u => u.ToString().Contains("zhangsan")), true);
+                    Ui.Click(s, "btnOk");
+                });
+                list.Close();
+
+                BPMAppInfoEntity.LoginID = "zhangsan";
+                FrmAnalyseModelList his = Ui.Open<FrmAnalyseModelList>("决策模型");
+                Assert.Equal("0", Rows(his).Rows.Cast<DataRow>().Single()["status"]);
+                Ui.Modal(() => Ui.Tool(his, "tbb_delete"), Ui.Ok);
+                Assert.Empty(Codes(his));
+                Assert.Equal(1, new AnalyseModelUIP().GetTableList(new AnalyseModelFilter { Ocode = "001" }).Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void DeleteRefusesPublishedAndProjectModelsAndAsksAgainForAShared()
+        {
+            Ui.Run(() =>
+            {
+                FrmAnalyseModelList list = OpenWithModels("M1");
+                string ccode = Rows(list).Rows[0]["ccode"].ToString();
+                DbHelper.Execute("INSERT INTO epm_publish (relationccode, relationtype) VALUES (@p0, 0)", ccode);
+                Assert.NotEmpty(Ui.Modal(() => Ui.Tool(list, "tbb_delete"), Ui.Ok));
+                DbHelper.Execute("DELETE FROM epm_publish");
+
+                DbHelper.Execute("INSERT INTO epm_groupmodel (ccode, ocode, modelccode, itemmodelname) VALUES ('G1', '001', @p0, '项目')", ccode);
+                var said = Ui.Modal(() => Ui.Tool(list, "tbb_delete"), Ui.Ok, Ui.Ok);
+                Assert.Equal("该模型已用作项目模型分析,不能删除!", said.Last());
+                DbHelper.Execute("DELETE FROM epm_groupmodel");
+
+                new ModelShareUIP().Share(ccode, 20, "lisi");
+                said = Ui.Modal(() => Ui.Tool(list, "tbb_delete"), Ui.Ok, Ui.Ok);
+                Assert.Equal("该基础模型已被其它人员共享,是否确认删除?", said[1]);
+                Assert.Empty(Codes(list));
+                Assert.Equal(0, new ModelShareUIP().GetModelShareCount(new ModelShareFilter { Relactioncode = ccode, Source = 20 }));
+            });
+        }
+
+        [Fact]
+        public void QueryByNameListsTheMatchesAndATypeInUseIsNotDeleted()
+        {
+            Ui.Run(() =>
+            {
+                FrmAnalyseModelList list = OpenWithModels("A1", "B1");
+                Ui.Modal(() => Ui.Tool(list, "tbb_query"), q =>
+                {
+                    Ui.Get<BPMXtraTextBox>(q, "txtmodelname").Text = "模型B";
+                    Ui.Click(q, "btn_ok");
+                });
+                Assert.Equal(new[] { "B1" }, Codes(list));
+
+                string type = new AnalyseTypeUIP().GetTypeList(new AnalyseTypeFilter { Typecode = "T1" }).Rows[0]["ccode"].ToString();
+                Assert.Equal(-1, new AnalyseTypeUIP().Delete(type));
+            });
+        }
+    }
+}
