@@ -76,6 +76,70 @@ namespace BPM.MA.Tests
         }
 
         [Fact]
+        public void TheItemsPageTakesLibraryAndPrivateItemsAndMovesThem()
+        {
+            Ui.Run(() =>
+            {
+                new AnalyseItemUIP().Insert(new AnalyseItemEntity { ItemCode = "A1", ItemName = "收入项", Itemtype = "G01", Fullpath = "01/", Itemexpressions = "GetValue(\"fact_finance\",\"income\",\"\")", Ocode = "001" }, new DataTable());
+                FrmAnalyseModelList list = OpenWithModels();
+                Ui.Modal(() => Ui.Tool(list, "tbb_add"), w =>
+                {
+                    Ui.Get<BPMXtraTextBox>(w, "txtmodelcode").Text = "M1";
+                    Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Text = "组合";
+                    Ui.Click(w, "btnOneNext");
+                    Ui.Modal(() => Ui.Click(w, "btn_itemSelect"), s =>
+                    {
+                        TreeView tree = Ui.Get<TreeView>(s, "tv");
+                        tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                        Ui.Tool(s, "tbb_save");
+                    });
+                    Ui.Modal(() => Ui.Click(w, "btn_itemadd"), d =>
+                    {
+                        Ui.Get<BPMXtraTextBox>(d, "txtitemcode").Text = "S1";
+                        Ui.Get<BPMXtraTextBox>(d, "txtitemname").Text = "私有项";
+                        Ui.Get<BPMXtraButtonEdit>(d, "ebitemexpressions").Text = "GetItem(\"A1\")*2";
+                        Ui.Click(d, "btn_ok");
+                    });
+                    Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(w, "gridView4").FocusedRowHandle = 0;
+                    Ui.Click(w, "btn_nextmove");
+                    Ui.Click(w, "btnThreeNext");
+                    Ui.Click(w, "btnFourNext");
+                    DataTable dims = (DataTable)Ui.Get<BPMGridControl>(w, "bpmGridControl2").DataSource;
+                    dims.Rows[0]["checkbox"] = true;
+                    dims.Rows[0]["defaultdim"] = true;
+                    Ui.Click(w, "btnFiveNext");
+                    Ui.Modal(() => Ui.Click(w, "btnSixOK"), Ui.Ok);
+                });
+                AnalyseModelEntity saved = new AnalyseModelUIP().GetInfo(new AnalyseModelFilter { Ccode = Rows(list).Rows[0]["ccode"].ToString() });
+                Assert.Equal(new[] { "1 A1", "2 S1" }, saved.AnalyseModelDetail.epm_analysemodel_item.Rows.Cast<DataRow>().Select(r => r["lineid"] + " " + r["itemcode"]));
+                Assert.Equal(AnalyseItemEntity.Eitemgenus.Self_define, new AnalyseItemUIP().GetInfo(new AnalyseItemFilter { ItemCode = "S1" }).Itemgenus);
+                Assert.Equal(AnalyseItemEntity.Estatus.used, new AnalyseItemUIP().GetInfo(new AnalyseItemFilter { ItemCode = "A1" }).Status);
+            });
+        }
+
+        [Fact]
+        public void SelectModelPicksAModelAndViewsIt()
+        {
+            Ui.Run(() =>
+            {
+                FrmAnalyseModelList list = OpenWithModels("M1");
+                FrmSelectModel select = new FrmSelectModel { OCode = "001" };
+                Ui.Modal(() => select.ShowDialog(list), s =>
+                {
+                    TreeView tree = Ui.Get<TreeView>(s, "tv");
+                    tree.SelectedNode = tree.Nodes[0];
+                    Ui.Modal(() => Ui.Tool(s, "tbb_view"), w =>
+                    {
+                        Assert.Equal("模型M1", Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Text);
+                        Ui.Tool(w, "tbb_exit");
+                    });
+                    Ui.Tool(s, "tbb_save");
+                });
+                Assert.Equal(Rows(list).Rows[0]["ccode"], select.modelccode);
+            });
+        }
+
+        [Fact]
         public void TheDemoRefusesAnEleventhModel()
         {
             Ui.Run(() =>
