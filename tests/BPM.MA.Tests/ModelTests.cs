@@ -209,6 +209,9 @@ namespace BPM.MA.Tests
                 BPMAppInfoEntity.LoginID = "zhangsan";
                 FrmAnalyseModelList his = Ui.Open<FrmAnalyseModelList>("决策模型");
                 Assert.Equal("0", Rows(his).Rows.Cast<DataRow>().Single()["status"]);
+                Ui.Click(Ui.Get<BPMGridControl>(his, "bpmGridControl1"));
+                ToolStrip bar = Ui.Get<ToolStrip>(his, "ngToolStrip1");
+                Assert.False(bar.Items["tbb_edit"].Enabled || bar.Items["tbb_setup"].Enabled);
                 Ui.Modal(() => Ui.Tool(his, "tbb_delete"), Ui.Ok);
                 Assert.Empty(Codes(his));
                 Assert.Equal(1, new AnalyseModelUIP().GetTableList(new AnalyseModelFilter { Ocode = "001" }).Rows.Count);

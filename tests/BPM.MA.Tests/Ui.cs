@@ -80,6 +80,12 @@ namespace BPM.MA.Tests
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>Raises a control's Click, as a click on it does.</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
         private static IEnumerable<Control> All(Control parent)
         {
             foreach (Control control in parent.Controls)
