@@ -42,6 +42,35 @@ namespace BPM.XtraControl
         }
         #endregion
 
+        #region 长时间操作
+        public delegate void ExcuteLongWorkHandler();
+
+        /// <summary>
+        /// 长时间操作的内容
+        /// </summary>
+        public event ExcuteLongWorkHandler OnExcuteLongWork;
+
+        /// <summary>
+        /// 显示等待光标和提示，在界面线程上执行 OnExcuteLongWork
+        /// </summary>
+        public void ExcuteLongWork(string message)
+        {
+            string text = this.Text;
+            Cursor cursor = this.Cursor;
+            this.Text = message;
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                if (OnExcuteLongWork != null) OnExcuteLongWork();
+            }
+            finally
+            {
+                this.Text = text;
+                this.Cursor = cursor;
+            }
+        }
+        #endregion
+
         /// <summary>
         /// 窗体权限：按钮名 → 是否允许，未设置的按钮不受限
         /// </summary>

@@ -20,6 +20,11 @@ namespace BPM.XtraControl
     {
     }
 
+    public class BPMXtraPivotGridControl : DevExpress.XtraPivotGrid.PivotGridControl
+    {
+        public EEditState EditState { get; set; }
+    }
+
     public class BPMXtraButton : DevExpress.XtraEditors.SimpleButton
     {
         public EEditState EditState { get; set; }
@@ -106,5 +111,10 @@ namespace BPM.XtraControl
             get { return _isMust; }
             set { _isMust = value; ForeColor = value ? Color.Blue : Color.Black; }
         }
+    }
+
+    public class BPMSpinEdit : DevExpress.XtraEditors.SpinEdit
+    {
+        public EEditState EditState { get; set; }
     }
 }

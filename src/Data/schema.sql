@@ -201,3 +201,11 @@ CREATE TABLE IF NOT EXISTS epm_infodefine_detail (
   fieldproperty  INTEGER NOT NULL DEFAULT 1,
   PRIMARY KEY (infoccode, fieldcode)
 );
+
+-- 信息表 fact_finance 的数据：财务模块维护，随 seed.sql 提供
+CREATE TABLE IF NOT EXISTS fact_finance (
+  year    TEXT NOT NULL,
+  dept    TEXT NOT NULL,
+  income  NUMERIC NOT NULL DEFAULT 0,
+  cost    NUMERIC NOT NULL DEFAULT 0
+);

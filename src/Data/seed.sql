@@ -35,3 +35,8 @@ INSERT INTO epm_infodefine_detail (infoccode, fieldcode, fieldname, fieldpropert
   ('F01', 'dept', '部门', 0),
   ('F01', 'income', '收入', 1),
   ('F01', 'cost', '成本', 1);
+
+INSERT INTO fact_finance (year, dept, income, cost) VALUES
+  ('2006', '01', 60, 30), ('2006', '02', 40, 20),
+  ('2007', '01', 70, 25), ('2007', '02', 40, 15),
+  ('2008', '01', 71, 35), ('2008', '02', 50, 25);

@@ -1,6 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using BPM.DataEntity.IC;
+using BPM.UIProcess.Common;
 
 namespace Hr.UIProcess.Common
 {
@@ -32,7 +36,7 @@ namespace Hr.UIProcess.Common
             {
                 funcpos++;
                 string funcname = call.Groups[1].Value;
-                List<string> args = SplitArguments(expression, call.Index + call.Length);
+                List<string> args = SplitArguments(expression, call.Index + call.Length).ConvertAll(span => Unquote(expression.Substring(span.Key, span.Value)));
                 for (int i = 0; i < args.Count; i++)
                 {
                     string[] paras;
@@ -55,11 +59,64 @@ namespace Hr.UIProcess.Common
         }
 
         /// <summary>
-        /// 从左括号之后起取出各参数（到配对的右括号为止，引号内的逗号和括号不计），去掉参数两端的引号
+        /// 公式中各函数的参数换成参数表中同一函数（funcpos）同一位置（parapos）的参数值
         /// </summary>
-        private static List<string> SplitArguments(string expression, int start)
+        public static string SetExpressionShow(string expression, IndicationItemEntity.epm_performance_paraDataTable paras)
         {
-            List<string> args = new List<string>();
+            MatchCollection calls = Regex.Matches(expression ?? "", @"([A-Za-z_]\w*)\s*\(");
+            string result = expression ?? "";
+            for (int k = calls.Count - 1; k >= 0; k--)
+            {
+                List<KeyValuePair<int, int>> args = SplitArguments(result, calls[k].Index + calls[k].Length);
+                for (int i = args.Count - 1; i >= 0; i--)
+                {
+                    DataRow[] rows = paras.Select("funcpos=" + (k + 1) + " AND parapos=" + (i + 1));
+                    if (rows.Length == 0) continue;
+                    string old = result.Substring(args[i].Key, args[i].Value);
+                    string value = rows[0]["paravalue"].ToString();
+                    result = result.Remove(args[i].Key, args[i].Value).Insert(args[i].Key, old.Trim().StartsWith("\"") ? "\"" + value + "\"" : value);
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 计算公式：四则运算与 GetValue、GetVar；出错时 errorID 非 0 并返回""
+        /// </summary>
+        public static object Calculate(string expression, ref int errorID)
+        {
+            try
+            {
+                errorID = 0;
+                Calculator calculator = new Calculator(expression);
+                decimal value = calculator.Expression();
+                if (!calculator.AtEnd) throw new FormatException(expression);
+                return value;
+            }
+            catch (DivideByZeroException)
+            {
+                errorID = 2;
+                return "";
+            }
+            catch (Exception)
+            {
+                errorID = 1;
+                return "";
+            }
+        }
+
+        private static string Unquote(string arg)
+        {
+            arg = arg.Trim();
+            return arg.Length >= 2 && arg[0] == '"' && arg[arg.Length - 1] == '"' ? arg.Substring(1, arg.Length - 2) : arg;
+        }
+
+        /// <summary>
+        /// 从左括号之后起取出各参数的位置和长度（到配对的右括号为止，引号内的逗号和括号不计）
+        /// </summary>
+        private static List<KeyValuePair<int, int>> SplitArguments(string expression, int start)
+        {
+            List<KeyValuePair<int, int>> args = new List<KeyValuePair<int, int>>();
             int depth = 0, begin = start;
             bool quoted = false;
             for (int i = start; i < expression.Length; i++)
@@ -70,15 +127,129 @@ namespace Hr.UIProcess.Common
                 else if (c == '(') depth++;
                 else if ((c == ')' && depth == 0) || (c == ',' && depth == 0))
                 {
-                    string arg = expression.Substring(begin, i - begin).Trim();
-                    if (arg.Length >= 2 && arg[0] == '"' && arg[arg.Length - 1] == '"') arg = arg.Substring(1, arg.Length - 2);
-                    if (arg != "" || c == ',' || args.Count > 0) args.Add(arg);
+                    if (expression.Substring(begin, i - begin).Trim() != "" || c == ',' || args.Count > 0) args.Add(new KeyValuePair<int, int>(begin, i - begin));
                     if (c == ')') break;
                     begin = i + 1;
                 }
                 else if (c == ')') depth--;
             }
             return args;
+        }
+    }
+
+    /// <summary>
+    /// 公式的计算：表达式 = 项 {(+|-) 项}，项 = 因子 {(*|/) 因子}，因子 = 数 | 函数(参数, ...) | (表达式) | -因子
+    /// </summary>
+    internal class Calculator
+    {
+        private readonly string text;
+        private int pos;
+
+        public Calculator(string text)
+        {
+            this.text = text ?? "";
+        }
+
+        public bool AtEnd
+        {
+            get { Skip(); return pos >= text.Length; }
+        }
+
+        private void Skip()
+        {
+            while (pos < text.Length && char.IsWhiteSpace(text[pos])) pos++;
+        }
+
+        private bool Take(char c)
+        {
+            Skip();
+            if (pos < text.Length && text[pos] == c) { pos++; return true; }
+            return false;
+        }
+
+        public decimal Expression()
+        {
+            decimal value = Term();
+            while (true)
+            {
+                if (Take('+')) value += Term();
+                else if (Take('-')) value -= Term();
+                else return value;
+            }
+        }
+
+        private decimal Term()
+        {
+            decimal value = Factor();
+            while (true)
+            {
+                if (Take('*')) value *= Factor();
+                else if (Take('/')) value /= Factor();
+                else return value;
+            }
+        }
+
+        private decimal Factor()
+        {
+            if (Take('-')) return -Factor();
+            if (Take('('))
+            {
+                decimal value = Expression();
+                if (!Take(')')) throw new FormatException(text);
+                return value;
+            }
+            Skip();
+            Match number = Regex.Match(text.Substring(pos), @"^\d+(\.\d+)?");
+            if (number.Success)
+            {
+                pos += number.Length;
+                return decimal.Parse(number.Value, CultureInfo.InvariantCulture);
+            }
+            Match name = Regex.Match(text.Substring(pos), @"^([A-Za-z_]\w*)\s*\(");
+            if (!name.Success) throw new FormatException(text);
+            pos += name.Length;
+            List<string> args = new List<string>();
+            while (!Take(')'))
+            {
+                if (args.Count > 0 && !Take(',')) throw new FormatException(text);
+                args.Add(Argument());
+            }
+            return Function(name.Groups[1].Value, args);
+        }
+
+        /// <summary>
+        /// 一个参数：带引号的文字，或一个表达式的值
+        /// </summary>
+        private string Argument()
+        {
+            Skip();
+            if (pos < text.Length && text[pos] == '"')
+            {
+                int end = text.IndexOf('"', pos + 1);
+                if (end < 0) throw new FormatException(text);
+                string value = text.Substring(pos + 1, end - pos - 1);
+                pos = end + 1;
+                return value;
+            }
+            return Expression().ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// GetValue(信息表, 取数列, 过滤条件)：该列在条件下的合计；GetVar(变元代码)：变元值
+        /// </summary>
+        private static decimal Function(string name, List<string> args)
+        {
+            if (name == "GetValue" && args.Count == 3 && Regex.IsMatch(args[0] + args[1], @"^\w+$"))
+            {
+                string where = args[2].Trim() == "" ? "" : " WHERE " + args[2];
+                return Convert.ToDecimal(DbHelper.Scalar("SELECT IFNULL(SUM(" + args[1] + "), 0) FROM " + args[0] + where), CultureInfo.InvariantCulture);
+            }
+            if (name == "GetVar" && args.Count == 1)
+            {
+                object value = DbHelper.Scalar("SELECT varvalue FROM epm_variable WHERE varcode=@p0", args[0]);
+                return decimal.Parse(Convert.ToString(value), CultureInfo.InvariantCulture);
+            }
+            throw new FormatException(name);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace NG.Windows.View.Base
@@ -49,6 +50,29 @@ namespace NG.Windows.Forms
             if (button == null) return;
             button.Text = text;
             button.ToolTipText = toolTip;
+        }
+
+        /// <summary>
+        /// 设置按钮的文字、提示和停靠位置
+        /// </summary>
+        public void SetButtonProperty(string name, string text, string toolTip, string imageFile, ToolStripItemAlignment alignment)
+        {
+            SetButtonProperty(name, text, toolTip, imageFile);
+            ToolStripItem button = Items[name];
+            if (button != null) button.Alignment = alignment;
+        }
+
+        /// <summary>
+        /// 在 index 处加一个按钮，点击时触发窗体的 eventName 事件
+        /// </summary>
+        public void AddButton(string key, string name, string text, string toolTip, string imageFile, string eventName, int index)
+        {
+            ToolStripButton button = new ToolStripButton(text);
+            button.Name = name;
+            button.ToolTipText = toolTip;
+            button.Tag = eventName;
+            button.Click += ButtonClick;
+            Items.Insert(Math.Min(index, Items.Count), button);
         }
 
         public void SetButtonImage(string name, System.Drawing.Image image)

@@ -483,3 +483,32 @@ namespace DevExpress.XtraEditors.ViewInfo
     {
     }
 }
+
+namespace DevExpress.XtraEditors
+{
+    using DevExpress.XtraEditors.Repository;
+
+    /// <summary>A number editor on NumericUpDown; EditValue and Value are its decimal.</summary>
+    public class SpinEdit : NumericUpDown
+    {
+        private readonly RepositoryItemSpinEdit properties = new RepositoryItemSpinEdit();
+        public SpinEdit() { properties.OwnerEdit = this; Maximum = decimal.MaxValue; }
+        public RepositoryItemSpinEdit Properties { get { return properties; } }
+        public object EditValue { get { return Value; } set { Value = Convert.ToDecimal(value); } }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+    {
+        private bool isFloatValue = true;
+
+        /// <summary>Whether the spin takes decimals; false keeps whole numbers.</summary>
+        public bool IsFloatValue
+        {
+            get { return isFloatValue; }
+            set { isFloatValue = value; NumericUpDown spin = OwnerEdit as NumericUpDown; if (spin != null) spin.DecimalPlaces = value ? 2 : 0; }
+        }
+    }
+}

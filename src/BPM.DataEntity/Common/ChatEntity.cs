@@ -22,5 +22,14 @@ namespace BPM.DataEntity.Common
             立体柱状图,
             立体饼状图
         }
+
+        /// <summary>
+        /// 图表数据来源
+        /// </summary>
+        public enum EChartSource
+        {
+            /// <summary>自定义数据：由调用方放在 R_DTOEntity 中传入</summary>
+            WebCustDef
+        }
     }
 }

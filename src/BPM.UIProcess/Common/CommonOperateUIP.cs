@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Text.RegularExpressions;
 
 namespace BPM.UIProcess.Common
 {
@@ -13,6 +14,18 @@ namespace BPM.UIProcess.Common
         public bool IsModuleDemo(string moduleCode)
         {
             return true;
+        }
+
+        /// <summary>
+        /// 把条件 cond（如 year='2006'）放进过滤条件 filter：同一字段的条件换掉，没有则用 AND 接上。cond 为空时不改，返回 1
+        /// </summary>
+        public int ReplaceFilterStr(ref string filter, string cond)
+        {
+            Match field = Regex.Match(cond ?? "", @"^\s*(\w+)\s*=");
+            if (!field.Success) return 1;
+            Regex same = new Regex(@"\b" + field.Groups[1].Value + @"\s*=\s*('[^']*'|[^\s)]+)");
+            filter = same.IsMatch(filter ?? "") ? same.Replace(filter, cond.Trim(), 1) : ((filter ?? "").Trim() == "" ? cond.Trim() : filter + " AND " + cond.Trim());
+            return 0;
         }
 
         /// <summary>

@@ -84,6 +84,14 @@ namespace BPM.UIProcess.MA
         }
 
         /// <summary>
+        /// 一个维度值的条件，如 year='2006'；不是维度（如 tempvalue）时为""
+        /// </summary>
+        public string GetFilterStr(string field, string value, string dimencode)
+        {
+            return IsExistDim(dimencode) > 0 ? field + "='" + (value ?? "").Replace("'", "''") + "'" : "";
+        }
+
+        /// <summary>
         /// 维度代码存在时大于0
         /// </summary>
         public int IsExistDim(string dimencode)

@@ -543,6 +543,7 @@ namespace BPM.Presentation.MA
         private void SetBindList()
         {
             //算出结果表格
+            while (columnDT.Rows.Count > listdtcount - 1) columnDT.Rows.RemoveAt(columnDT.Rows.Count - 1);
             listDT = new DataTable();
             for (int i = 0; i < listdtcount; i++)
             {
