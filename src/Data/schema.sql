@@ -176,7 +176,43 @@ CREATE TABLE IF NOT EXISTS epm_dimension (
   ccode      TEXT PRIMARY KEY,
   ocode      TEXT NOT NULL,
   dimencode  TEXT NOT NULL,
-  dimenname  TEXT NOT NULL
+  dimenname  TEXT NOT NULL,
+  source     INTEGER NOT NULL DEFAULT 0
+);
+
+-- 维度属性列：charactertype 1 为代码列（成员的 code），其余为名称列（成员的 name）；isshow 0 为显示
+CREATE TABLE IF NOT EXISTS epm_dimension_detail (
+  ccode          TEXT,
+  dimenccode     TEXT NOT NULL,
+  lineid         INTEGER NOT NULL,
+  charactername  TEXT NOT NULL,
+  charactercode  TEXT NOT NULL,
+  charactertype  INTEGER NOT NULL DEFAULT 0,
+  isdisplay      INTEGER NOT NULL DEFAULT 1,
+  datatype       TEXT,
+  length         TEXT,
+  remark         TEXT,
+  isshow         INTEGER NOT NULL DEFAULT 0,
+  PRIMARY KEY (dimenccode, lineid)
+);
+
+-- 维度成员
+CREATE TABLE IF NOT EXISTS epm_dimension_data (
+  dimenccode  TEXT NOT NULL,
+  bpmlineid   INTEGER NOT NULL,
+  code        TEXT NOT NULL,
+  name        TEXT NOT NULL,
+  PRIMARY KEY (dimenccode, bpmlineid)
+);
+
+-- 保存的分析条件：paradata 为序列化的 SaveParaEntity；modeltype 1 基础模型、2 项目模型
+CREATE TABLE IF NOT EXISTS epm_savepara (
+  modelccode  TEXT NOT NULL,
+  usercode    TEXT NOT NULL,
+  modeltype   INTEGER NOT NULL,
+  groupccode  TEXT NOT NULL DEFAULT '',
+  paradata    BLOB,
+  PRIMARY KEY (modelccode, usercode, modeltype, groupccode)
 );
 
 CREATE TABLE IF NOT EXISTS epm_pararegister (

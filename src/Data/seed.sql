@@ -23,6 +23,16 @@ INSERT INTO epm_dimension (ccode, ocode, dimencode, dimenname) VALUES
   ('D01', '001', 'year', '年度'),
   ('D02', '001', 'dept', '部门');
 
+INSERT INTO epm_dimension_detail (ccode, dimenccode, lineid, charactername, charactercode, charactertype) VALUES
+  ('D0101', 'D01', 1, '年度代码', 'code', 1),
+  ('D0102', 'D01', 2, '年度名称', 'name', 0),
+  ('D0201', 'D02', 1, '部门代码', 'code', 1),
+  ('D0202', 'D02', 2, '部门名称', 'name', 0);
+
+INSERT INTO epm_dimension_data (dimenccode, bpmlineid, code, name) VALUES
+  ('D01', 1, '2006', '2006年'), ('D01', 2, '2007', '2007年'), ('D01', 3, '2008', '2008年'),
+  ('D02', 1, '01', '销售部'), ('D02', 2, '02', '生产部');
+
 INSERT INTO epm_pararegister (ocode, paracode, dimenccode) VALUES
   ('001', 'year', 'D01'),
   ('001', 'dept', 'D02');

@@ -112,17 +112,42 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
+        private readonly FormatInfo displayFormat = new FormatInfo();
+        private readonly FormatInfo editFormat = new FormatInfo();
+        private readonly DevExpress.XtraEditors.Mask.MaskProperties mask;
+        public RepositoryItemTextEdit() { mask = new DevExpress.XtraEditors.Mask.MaskProperties(this); }
+
+        /// <summary>How the editor (or a grid column's cells) shows a value set through EditValue.</summary>
+        public FormatInfo DisplayFormat { get { return displayFormat; } }
+
+        /// <summary>How the editor shows that value while it has the focus.</summary>
+        public FormatInfo EditFormat { get { return editFormat; } }
+
+        public DevExpress.XtraEditors.Mask.MaskProperties Mask { get { return mask; } }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
     }
 
+    /// <summary>
+    /// The properties of a button edit; as a grid column's ColumnEdit each cell shows a button: a click on it
+    /// raises ButtonClick, a double-click on the cell DoubleClick (the cell's row is focused first).
+    /// </summary>
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         private readonly EditorButtonCollection buttons = new EditorButtonCollection();
         private TextEditStyles textEditStyle;
         public EditorButtonCollection Buttons { get { return buttons; } }
+        public event ButtonPressedEventHandler ButtonClick;
+        public event EventHandler DoubleClick;
+
+        internal void RaiseButtonClick(object sender)
+        {
+            if (ButtonClick != null) ButtonClick(sender, new ButtonPressedEventArgs(buttons.Count > 0 ? buttons[0] : null));
+        }
+
+        internal void RaiseDoubleClick(object sender) { if (DoubleClick != null) DoubleClick(sender, EventArgs.Empty); }
         public TextEditStyles TextEditStyle
         {
             get { return textEditStyle; }
@@ -203,10 +228,26 @@ namespace DevExpress.XtraEditors
     public class TextEdit : TextBox
     {
         private readonly RepositoryItemTextEdit properties;
+        private object value;
         public TextEdit() : this(new RepositoryItemTextEdit()) { }
         protected TextEdit(RepositoryItemTextEdit properties) { this.properties = properties; properties.OwnerEdit = this; }
         public RepositoryItemTextEdit Properties { get { return properties; } }
-        public object EditValue { get { return Text; } set { Text = Convert.ToString(value); } }
+
+        /// <summary>The text; a value set here shows through Properties.DisplayFormat (EditFormat while focused).</summary>
+        public object EditValue
+        {
+            get { return Text; }
+            set { this.value = value; Text = (Focused ? properties.EditFormat : properties.DisplayFormat).GetDisplayText(value); }
+        }
+
+        protected override void OnEnter(EventArgs e) { Reformat(properties.DisplayFormat, properties.EditFormat); base.OnEnter(e); }
+        protected override void OnLeave(EventArgs e) { Reformat(properties.EditFormat, properties.DisplayFormat); base.OnLeave(e); }
+
+        /// <summary>Shows the value set through EditValue in the other format, unless the text was changed since.</summary>
+        private void Reformat(FormatInfo from, FormatInfo to)
+        {
+            if (value != null && Text == from.GetDisplayText(value)) Text = to.GetDisplayText(value);
+        }
     }
 
     public class MemoEdit : TextEdit
@@ -473,6 +514,33 @@ namespace DevExpress.XtraEditors
         public new BorderStyles BorderStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraEditors.Mask
+{
+    /// <summary>An editor's input mask; a numeric mask ("N00", "N2", "F2") gives a spin its decimal places.</summary>
+    public class MaskProperties
+    {
+        private readonly RepositoryItem owner;
+        private string editMask;
+        internal MaskProperties(RepositoryItem owner) { this.owner = owner; }
+
+        public string EditMask
+        {
+            get { return editMask; }
+            set
+            {
+                editMask = value;
+                NumericUpDown spin = owner.OwnerEdit as NumericUpDown;
+                int decimals;
+                if (spin != null && value != null && value.Length > 1 && "NnFf".IndexOf(value[0]) >= 0 && int.TryParse(value.Substring(1), out decimals))
+                {
+                    spin.DecimalPlaces = decimals;
+                    spin.ThousandsSeparator = char.ToUpper(value[0]) == 'N';
+                }
+            }
+        }
     }
 }
 

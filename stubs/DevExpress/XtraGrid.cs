@@ -2,7 +2,10 @@
 // GridControl is a DataGridView that shows its DataSource through the columns of its main GridView
 // (FieldName, Caption, Visible, VisibleIndex, AllowEdit); row handles are the rows shown, in the order of
 // the view's SortInfo. A column whose ColumnEdit is a RepositoryItemCheckEdit shows check boxes: a click
-// raises the item's Click and turns the value over in the bound table at once.
+// raises the item's Click and turns the value over in the bound table at once. A column whose ColumnEdit is a
+// plain RepositoryItemButtonEdit shows a button at the right of each cell: a click on it raises the item's
+// ButtonClick, a double-click elsewhere on the cell its DoubleClick. A RepositoryItemTextEdit's
+// DisplayFormat.FormatString formats the column's cells; an UnboundType of a number takes only numbers.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -53,7 +56,14 @@ namespace DevExpress.XtraGrid
             BackgroundColor = System.Drawing.SystemColors.Window;
             CellFormatting += OnCheckCellFormatting;
             CellClick += OnCheckCellClick;
+            CellPainting += OnButtonCellPainting;
+            CellMouseClick += OnButtonCellMouseClick;
+            CellMouseDoubleClick += OnButtonCellMouseDoubleClick;
+            CellValidating += OnUnboundCellValidating;
         }
+
+        /// <summary>The width of the button a button edit cell shows at its right.</summary>
+        private const int ButtonWidth = 18;
 
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public GridControlNavigator EmbeddedNavigator { get { return embeddedNavigator; } }
@@ -128,6 +138,92 @@ namespace DevExpress.XtraGrid
             if (row.HasVersion(DataRowVersion.Proposed)) row.EndEdit();
         }
 
+        /// <summary>Mono binds the rows again when the handle is made, selecting the first one only: the focused and selected rows stay as they were.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            int current = CurrentCell != null ? CurrentCell.RowIndex : -1;
+            int[] selected = SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToArray();
+            ColumnView view = mainView as ColumnView;
+            bool cleared = view != null && view.SelectionCleared;
+            int count = Rows.Count;
+            base.OnHandleCreated(e);
+            if (count == 0 || count != Rows.Count) return;
+            if (current >= 0 && (CurrentCell == null || CurrentCell.RowIndex != current))
+            {
+                DataGridViewCell cell = Rows[current].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+                if (cell != null) CurrentCell = cell;
+            }
+            ClearSelection();
+            foreach (int index in selected) Rows[index].Selected = true;
+            if (view != null) view.SelectionCleared = cleared;
+        }
+
+        /// <summary>The selection changed: rows the user or the program selected count again.</summary>
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            ColumnView view = mainView as ColumnView;
+            if (view != null && SelectedRows.Count > 0) view.SelectionCleared = false;
+            base.OnSelectionChanged(e);
+        }
+
+        /// <summary>The button edit of the column, when it is a plain one (combos, dates and spins derive from it but show no button here).</summary>
+        private RepositoryItemButtonEdit ButtonEditOf(int columnIndex)
+        {
+            if (columnIndex < 0 || columnIndex >= Columns.Count) return null;
+            GridColumn column = Columns[columnIndex].Tag as GridColumn;
+            return column != null && column.ColumnEdit != null && column.ColumnEdit.GetType() == typeof(RepositoryItemButtonEdit)
+                ? (RepositoryItemButtonEdit)column.ColumnEdit : null;
+        }
+
+        private void OnButtonCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || ButtonEditOf(e.ColumnIndex) == null || e.CellBounds.Width <= ButtonWidth) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            System.Drawing.Rectangle button = new System.Drawing.Rectangle(e.CellBounds.Right - ButtonWidth - 1, e.CellBounds.Top + 1, ButtonWidth, e.CellBounds.Height - 3);
+            ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
+            TextRenderer.DrawText(e.Graphics, "...", Font, button, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            e.Handled = true;
+        }
+
+        /// <summary>A click on a button edit cell's button: the row is focused, then ButtonClick.</summary>
+        private void OnButtonCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            RepositoryItemButtonEdit edit = ButtonEditOf(e.ColumnIndex);
+            if (e.RowIndex < 0 || edit == null || e.Button != MouseButtons.Left) return;
+            if (e.X < GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Width - ButtonWidth - 1) return;
+            FocusCell(e.ColumnIndex, e.RowIndex);
+            edit.RaiseButtonClick(this);
+        }
+
+        /// <summary>A double-click on a button edit cell (not on its button): the row is focused, then DoubleClick.</summary>
+        private void OnButtonCellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            RepositoryItemButtonEdit edit = ButtonEditOf(e.ColumnIndex);
+            if (e.RowIndex < 0 || edit == null || e.Button != MouseButtons.Left) return;
+            if (e.X >= GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Width - ButtonWidth - 1) return;
+            FocusCell(e.ColumnIndex, e.RowIndex);
+            edit.RaiseDoubleClick(this);
+        }
+
+        /// <summary>Makes the cell current (ending an edit), so that the handlers find its row focused and selected.</summary>
+        private void FocusCell(int columnIndex, int rowIndex)
+        {
+            if (IsCurrentCellInEditMode) EndEdit();
+            if (CurrentCell == null || CurrentCell.RowIndex != rowIndex) CurrentCell = this[columnIndex, rowIndex];
+            if (!Rows[rowIndex].Selected) { if (!MultiSelect) ClearSelection(); Rows[rowIndex].Selected = true; }
+        }
+
+        /// <summary>A cell of a column whose UnboundType is a number keeps its editor until it holds a number (or nothing).</summary>
+        private void OnUnboundCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.ColumnIndex >= Columns.Count || !IsCurrentCellInEditMode) return;
+            GridColumn column = Columns[e.ColumnIndex].Tag as GridColumn;
+            if (column == null || (column.UnboundType != UnboundColumnType.Decimal && column.UnboundType != UnboundColumnType.Integer)) return;
+            string text = Convert.ToString(e.FormattedValue).Trim();
+            decimal number;
+            if (text.Length > 0 && (!decimal.TryParse(text, out number) || (column.UnboundType == UnboundColumnType.Integer && number != decimal.Truncate(number)))) e.Cancel = true;
+        }
+
         /// <summary>Makes the shown columns from the visible columns of the main view.</summary>
         internal void BuildColumns()
         {
@@ -144,6 +240,8 @@ namespace DevExpress.XtraGrid
                 shown.HeaderText = column.Caption;
                 shown.ReadOnly = check || !column.OptionsColumn.AllowEdit;
                 if (column.Width > 0) shown.Width = column.Width;
+                RepositoryItemTextEdit text = column.ColumnEdit as RepositoryItemTextEdit;
+                if (text != null && !string.IsNullOrEmpty(text.DisplayFormat.FormatString)) shown.DefaultCellStyle.Format = text.DisplayFormat.NetFormatString;
                 Columns.Add(shown);
             }
         }
@@ -189,6 +287,8 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; }
         public int Width { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
+        /// <summary>The type of the column's values; a number type makes the grid take only numbers in its cells.</summary>
+        public UnboundColumnType UnboundType { get; set; }
         public OptionsColumn OptionsColumn { get { return optionsColumn; } }
         public AppearanceObject AppearanceHeader { get { return appearanceHeader; } }
         public AppearanceObject AppearanceCell { get { return appearanceCell; } }
@@ -246,6 +346,25 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BeginInit() { }
         public void EndInit() { }
     }
+
+    /// <summary>A view of rows: its row handles are the rows the grid shows.</summary>
+    public abstract class ColumnView : BaseView
+    {
+        /// <summary>Set by ClearSelection: no row counts as selected until one is selected again.</summary>
+        internal bool SelectionCleared;
+
+        /// <summary>The selected rows, in order.</summary>
+        public abstract int[] GetSelectedRows();
+
+        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
+
+        public DataRow GetDataRow(int rowHandle)
+        {
+            if (GridControl == null || rowHandle < 0 || rowHandle >= GridControl.Rows.Count) return null;
+            DataRowView view = GridControl.Rows[rowHandle].DataBoundItem as DataRowView;
+            return view == null ? null : view.Row;
+        }
+    }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -271,7 +390,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupPanel { get; set; }
     }
 
-    public class GridView : BaseView
+    public class GridView : ColumnView
     {
         private readonly GridColumnCollection columns;
         private readonly GridColumnSortInfoCollection sortInfo;
@@ -334,11 +453,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (cell != null) GridControl.CurrentCell = cell;
                 GridControl.ClearSelection();
                 GridControl.Rows[value].Selected = true;
+                SelectionCleared = false;
             }
         }
 
-        /// <summary>The selected rows; the focused row counts as selected.</summary>
-        public int[] GetSelectedRows()
+        /// <summary>The selected rows; when none is, the focused row counts as selected (unless ClearSelection was called).</summary>
+        public override int[] GetSelectedRows()
         {
             if (GridControl == null) return new int[0];
             List<int> rows = new List<int>();
@@ -347,17 +467,46 @@ namespace DevExpress.XtraGrid.Views.Grid
                 foreach (DataGridViewRow row in GridControl.SelectedRows) rows.Add(row.Index);
                 rows.Sort();
             }
-            if (rows.Count == 0 && FocusedRowHandle >= 0) rows.Add(FocusedRowHandle);
+            if (rows.Count == 0 && !SelectionCleared && FocusedRowHandle >= 0) rows.Add(FocusedRowHandle);
             return rows.ToArray();
         }
 
-        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
-
-        public DataRow GetDataRow(int rowHandle)
+        /// <summary>Unselects all rows; the focused row no longer counts as selected.</summary>
+        public void ClearSelection()
         {
-            if (GridControl == null || rowHandle < 0 || rowHandle >= GridControl.Rows.Count) return null;
-            DataRowView view = GridControl.Rows[rowHandle].DataBoundItem as DataRowView;
-            return view == null ? null : view.Row;
+            if (GridControl != null) GridControl.ClearSelection();
+            SelectionCleared = true;
+        }
+
+        /// <summary>Selects the row too (with MultiSelect off, instead of the selected one).</summary>
+        public void SelectRow(int rowHandle)
+        {
+            if (GridControl == null || rowHandle < 0 || rowHandle >= GridControl.Rows.Count) return;
+            GridControl.Rows[rowHandle].Selected = true;
+            SelectionCleared = false;
+        }
+
+        /// <summary>Selects all rows (with MultiSelect on).</summary>
+        public void SelectAll()
+        {
+            if (GridControl == null || !optionsSelection.MultiSelect) return;
+            GridControl.SelectAll();
+            SelectionCleared = false;
+        }
+
+        /// <summary>Writes the value into the column's field of the row's bound table row.</summary>
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            if (column != null) SetRowCellValue(rowHandle, column.FieldName, value);
+        }
+
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            DataRow row = GetDataRow(rowHandle);
+            if (row == null || string.IsNullOrEmpty(fieldName) || !row.Table.Columns.Contains(fieldName)) return;
+            if (GridControl.IsCurrentCellInEditMode) GridControl.EndEdit();
+            row[fieldName] = value ?? DBNull.Value;
+            if (row.HasVersion(DataRowVersion.Proposed)) row.EndEdit();
         }
     }
 }

@@ -8,9 +8,49 @@ namespace BPM.DataEntity.BD
     /// </summary>
     public class DimensionEntity
     {
+        /// <summary>
+        /// 维度来源：上传的维度，成员表的代码列在前
+        /// </summary>
+        public enum ESource
+        {
+            System,
+            UpLoad
+        }
+
         public string Ccode { get; set; } = "";
         public string Dimencode { get; set; } = "";
         public string DimenName { get; set; } = "";
+        public ESource Source { get; set; }
+        public DimensionDetailEntity DimensionDetail { get; set; } = new DimensionDetailEntity();
+    }
+
+    /// <summary>
+    /// 维度的属性列：charactertype 1 为代码列，isshow 0 为显示
+    /// </summary>
+    public class DimensionDetailEntity : DataSet
+    {
+        public DimensionDetailEntity()
+        {
+            Tables.Add(new epm_dimension_detailDataTable());
+        }
+
+        public epm_dimension_detailDataTable epm_dimension_detail { get { return (epm_dimension_detailDataTable)Tables["epm_dimension_detail"]; } }
+
+        public class epm_dimension_detailDataTable : BPMTypedTable<epm_dimension_detailRow>
+        {
+            public epm_dimension_detailDataTable() : base("epm_dimension_detail", "ccode", "dimenccode", "lineid:int", "charactername", "charactercode", "charactertype:int", "isdisplay:int", "datatype", "length", "remark", "isshow:int")
+            {
+            }
+        }
+
+        public class epm_dimension_detailRow : DataRow
+        {
+            public epm_dimension_detailRow(DataRowBuilder builder) : base(builder) { }
+            public string charactercode { get { return this["charactercode"].ToString(); } set { this["charactercode"] = value; } }
+            public int charactertype { get { return (int)this["charactertype"]; } set { this["charactertype"] = value; } }
+            public int isdisplay { get { return (int)this["isdisplay"]; } set { this["isdisplay"] = value; } }
+            public int isshow { get { return (int)this["isshow"]; } set { this["isshow"] = value; } }
+        }
     }
 
     public class DimensionFilter

@@ -107,6 +107,14 @@ namespace BPM.UIProcess.MA
         }
 
         /// <summary>
+        /// 项目组定义的参数值：paracode, paravalue（moduletype "20" 为项目组参数）
+        /// </summary>
+        public DataTable GetParaTable(string groupccode, string moduletype, string other)
+        {
+            return DbHelper.Query("SELECT paracode, paravalue FROM epm_performance_para WHERE code=@p0 AND moduletype=@p1 ORDER BY lineid", groupccode, moduletype);
+        }
+
+        /// <summary>
         /// 模型代码在本机构未用过时为 true
         /// </summary>
         public bool CheckCode(string modelcode, string ocode)

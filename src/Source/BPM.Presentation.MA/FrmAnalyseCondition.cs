@@ -191,7 +191,7 @@ namespace BPM.Presentation.MA
                 this.cmbanalysemethod.Properties.Items.Insert(i, "趋势分析");
                 i++;
             }
-            this.cmbanalysemethod.SelectedIndex = _modelEntity.Defaultmethod;
+            this.cmbanalysemethod.SelectedIndex = (int)_modelEntity.Defaultmethod;
         }
         /// <summary>
         /// 选择分析方法
@@ -784,7 +784,7 @@ namespace BPM.Presentation.MA
                 this.xtraTabPage1.PageEnabled = false;
                 this.xtraTabPage2.PageEnabled = true;
                 this.xtraTabPage3.PageEnabled = false;
-                this.rgchart.SelectedIndex = _modelEntity.Defaultchart;//设置默认图型
+                this.rgchart.SelectedIndex = (int)_modelEntity.Defaultchart;//设置默认图型
 
             }
             catch (System.Exception ex)
@@ -929,7 +929,7 @@ namespace BPM.Presentation.MA
             }
             else
             {
-                this.cmbanalysemethod.SelectedIndex = _modelEntity.Defaultmethod;
+                this.cmbanalysemethod.SelectedIndex = (int)_modelEntity.Defaultmethod;
             }
 
         }
