@@ -33,12 +33,13 @@ namespace BPM.XtraControl
         }
 
         /// <summary>
-        /// 触发名为 name 的工具栏事件（ueAdd、ueExit ...）
+        /// 触发名为 name 的工具栏事件（ueAdd、ueExit ...）；窗体没有处理退出时关闭窗体
         /// </summary>
         public void RaiseUserEvent(string name)
         {
             EventHandler handler = Events[string.Intern(name)] as EventHandler;
             if (handler != null) handler(this, EventArgs.Empty);
+            else if (name == "ueExit") Close();
         }
         #endregion
 

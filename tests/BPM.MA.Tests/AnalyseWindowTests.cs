@@ -139,6 +139,61 @@ namespace BPM.MA.Tests
         }
     
         [Fact]
+        public void ChartKindAndDisplayModeChangeWhatIsShown()
+        {
+            Ui.Run(() =>
+            {
+                AddVariable();
+                Run(Window(0), f =>
+                {
+                    BPM.Presentation.Common.UserGraphics chart = Ui.Get<BPM.Presentation.Common.UserGraphics>(f, "userGraphics1");
+                    Assert.Equal("(0)A", chart.entity.Value.RDTOTable.Rows[0]["item"]);
+                    Ui.Get<ToolStripItem>(f, "饼状图ToolStripMenuItem1").PerformClick();
+                    Assert.Equal(BPM.DataEntity.Common.ChatEntity.Edefaultchart.饼状图, chart.chartType);
+                    Ui.Get<ToolStripItem>(f, "只显示列表ToolStripMenuItem1").PerformClick();
+                    Assert.False(chart.Visible);
+                    Ui.Get<ToolStripItem>(f, "只显示图形ToolStripMenuItem1").PerformClick();
+                    Assert.False(Ui.Get<Control>(f, "bpmXtraPivotGridControl1").Visible);
+                    Ui.Tool(f, "tbb_exit");
+                    Assert.False(f.Visible);
+                });
+            });
+        }
+
+        [Fact]
+        public void ExportWritesTheGridTheChartAndTheReport()
+        {
+            Ui.Run(() =>
+            {
+                AddVariable();
+                string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                try
+                {
+                    Run(Window(0), f =>
+                    {
+                        Ui.Modal(() => Ui.Get<ToolStripItem>(f, "ExportExcel").PerformClick(), Ui.SaveAs(Path.Combine(dir, "grid.xls")));
+                        Ui.Modal(() => Ui.Get<ToolStripItem>(f, "ExportHtml").PerformClick(), Ui.SaveAs(Path.Combine(dir, "grid.html")));
+                        Ui.Get<ToolStripItem>(f, "只显示图形ToolStripMenuItem1").PerformClick();
+                        Ui.Modal(() => Ui.Get<ToolStripItem>(f, "ExportRtf").PerformClick(), Ui.SaveAs(Path.Combine(dir, "chart.rtf")));
+                        Ui.Modal(() => Ui.Get<ToolStripItem>(f, "ExportReport").PerformClick(), Ui.SaveAs(Path.Combine(dir, "report.rtf")));
+                    });
+                    Assert.Contains("121.00", File.ReadAllText(Path.Combine(dir, "grid.xls")));
+                    Assert.Contains("<table", File.ReadAllText(Path.Combine(dir, "grid.html")));
+                    Assert.Contains(@"\pngblip", File.ReadAllText(Path.Combine(dir, "chart.rtf")));
+                    string report = File.ReadAllText(Path.Combine(dir, "report.rtf"));
+                    Assert.Contains(@"\pngblip", report);
+                    Assert.Contains("121.00", report);
+                    Assert.StartsWith(@"{\rtf1", report);
+                }
+                finally
+                {
+                    Directory.Delete(dir, true);
+                }
+            });
+        }
+
+        [Fact]
         public void TheFormulaEngineCalculatesItsFunctionsAndAnswersErrors()
         {
             Ui.Run(() =>

@@ -128,6 +128,16 @@ namespace BPM.MA.Tests
             return messages;
         }
 
+        /// <summary>Answers a save-file dialog with that file name.</summary>
+        public static Action<Form> SaveAs(string path)
+        {
+            return dialog =>
+            {
+                All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+                All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+            };
+        }
+
         /// <summary>Answers a message box with its first button: OK, or Yes.</summary>
         public static void Ok(Form box)
         {
