@@ -25,6 +25,29 @@ namespace BPM.Presentation.MA
             AddEntry("变元管理", () => new FrmVariableList());
             AddEntry("决策项目", () => new FrmAnalyseItemList());
             AddEntry("决策模型", () => new FrmAnalyseModelList());
+            AddEntry("基础模型分析", () => new FrmDecisionModelAnalyse("05"));
+            AddEntry("项目模型分析", () => new FrmDecisionModelAnalyse("06"));
+            menuMA.DropDownItems.Add("模型发布", null, (sender, e) => PublishModel());
+        }
+
+        /// <summary>
+        /// 模型发布：如管理驾驶舱，选一个本人的模型，再发布
+        /// </summary>
+        private void PublishModel()
+        {
+            using (FrmModelPublishSelect select = new FrmModelPublishSelect())
+            {
+                if (select.ShowDialog(this) != DialogResult.OK) return;
+                using (BPM.Presentation.Common.FrmDataPublish publish = new BPM.Presentation.Common.FrmDataPublish())
+                {
+                    publish.Title = "经营分析模型发布";
+                    publish.RelationType = "modelanalyse";
+                    publish.ModelType = 0;
+                    publish.Relationccode = select.ModelCcode;
+                    publish.RelationName = new BPM.UIProcess.MA.AnalyseModelUIP().GetInfo(new BPM.DataEntity.MA.AnalyseModelFilter { Ccode = select.ModelCcode }).ModelName;
+                    publish.ShowDialog(this);
+                }
+            }
         }
 
         private void AddEntry(string text, Func<Form> open)

@@ -19,6 +19,8 @@ namespace BPM.XtraControl
         public event EventHandler ueQuery { add { AddUserEvent("ueQuery", value); } remove { RemoveUserEvent("ueQuery", value); } }
         public event EventHandler ueCopy { add { AddUserEvent("ueCopy", value); } remove { RemoveUserEvent("ueCopy", value); } }
         public event EventHandler ueSetup { add { AddUserEvent("ueSetup", value); } remove { RemoveUserEvent("ueSetup", value); } }
+        public event EventHandler ueCreate { add { AddUserEvent("ueCreate", value); } remove { RemoveUserEvent("ueCreate", value); } }
+        public event EventHandler ueAssign { add { AddUserEvent("ueAssign", value); } remove { RemoveUserEvent("ueAssign", value); } }
         public event EventHandler ueRefresh { add { AddUserEvent("ueRefresh", value); } remove { RemoveUserEvent("ueRefresh", value); } }
         public event EventHandler ueExit { add { AddUserEvent("ueExit", value); } remove { RemoveUserEvent("ueExit", value); } }
 

@@ -26,6 +26,8 @@ namespace NG.Windows.Forms
             { "6", "tbb_refresh", "刷新", "ueRefresh" },
             { "15", "tbb_exit", "退出", "ueExit" },
             { "21", "tbb_copy", "复制", "ueCopy" },
+            { "24", "tbb_create", "分析", "ueCreate" },
+            { "33", "tbb_assign", "发布", "ueAssign" },
             { "34", "tbb_setup", "共享", "ueSetup" }
         };
 

@@ -31,11 +31,18 @@ namespace BPM.UIProcess.MA
         }
 
         /// <summary>
-        /// 本机构的模型
+        /// 本机构的模型；ModelType 2 为项目模型：ccode, modelcode, itemmodelname
         /// </summary>
         public DataTable GetTableList(AnalyseModelFilter filter)
         {
             List<object> args = new List<object>();
+            if (filter.ModelType == 2)
+            {
+                string items = "SELECT g.ccode, m.modelcode, g.itemmodelname FROM epm_groupmodel g JOIN epm_analysemodel m ON m.ccode=g.modelccode WHERE 1=1"
+                    + DbHelper.And(args, "g.refreshman", filter.Refreshman) + DbHelper.And(args, "g.ocode", filter.Ocode);
+                if (!string.IsNullOrEmpty(filter.WhereQueryStr)) items += " AND " + filter.WhereQueryStr;
+                return DbHelper.Query(items + " ORDER BY g.itemmodelname", args.ToArray());
+            }
             string sql = "SELECT " + Columns + " FROM epm_analysemodel m WHERE 1=1" + DbHelper.And(args, "m.refreshman", filter.Refreshman);
             return DbHelper.Query(sql + Where(filter, args) + " ORDER BY m.modelcode", args.ToArray());
         }

@@ -32,5 +32,34 @@ namespace BPM.UIProcess.MA
             if (!string.IsNullOrEmpty(filter.MyFoucsWhereStr)) sql += " AND " + filter.MyFoucsWhereStr;
             return DbHelper.Query(sql + " ORDER BY g.itemmodelname", args.ToArray());
         }
+    
+        /// <summary>
+        /// 项目模型：ccode, modelccode, itemmodelname, groupccode
+        /// </summary>
+        public DataTable GetDataTable(GroupModelFilter filter)
+        {
+            return DbHelper.Query("SELECT ccode, modelccode, itemmodelname, groupccode FROM epm_groupmodel WHERE ccode=@p0", filter.Ccode);
+        }
+
+        /// <summary>
+        /// 在项目组下以基础模型建立项目模型，建立人可见此模型，返回新的ccode
+        /// </summary>
+        public string Insert(string groupccode, string itemfullpath, string modelccode, string itemmodelname, string ocode)
+        {
+            string ccode = DbHelper.NewCode("epm_groupmodel");
+            DbHelper.Execute("INSERT INTO epm_groupmodel (ccode, ocode, modelccode, itemmodelname, groupccode, itemfullpath, refreshman) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                ccode, ocode, modelccode, itemmodelname, groupccode, itemfullpath, BPM.DataEntity.Common.BPMAppInfoEntity.LoginID);
+            new ModelShareUIP().Share(ccode, (int)ModelShareEntity.ModelType.AnalyseItem, BPM.DataEntity.Common.BPMAppInfoEntity.LoginID);
+            return ccode;
+        }
+
+        /// <summary>
+        /// 删除项目组下以该基础模型建立的本人的项目模型及其共享
+        /// </summary>
+        public int Delete(string groupccode, string modelccode, string loginid)
+        {
+            DbHelper.Execute("DELETE FROM epm_modelshare WHERE source=21 AND relactioncode IN (SELECT ccode FROM epm_groupmodel WHERE groupccode=@p0 AND modelccode=@p1 AND refreshman=@p2)", groupccode, modelccode, loginid);
+            return DbHelper.Execute("DELETE FROM epm_groupmodel WHERE groupccode=@p0 AND modelccode=@p1 AND refreshman=@p2", groupccode, modelccode, loginid);
+        }
     }
 }
