@@ -39,6 +39,19 @@ namespace BPM.MA.Tests
             return Ui.Get<DataTable>(window, "listDT").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(v => decimal.TryParse(v.ToString(), out decimal d) ? d.ToString("0.##") : v.ToString()))).ToArray();
         }
 
+        /// <summary>分析 with all items and all years, as the condition wizard offers them.</summary>
+        private static void RunWizard(FrmDecisionModelAnalyse list)
+        {
+            Ui.Modal(() => Ui.Tool(list, "tbb_create"), c =>
+            {
+                Ui.Click(c, "btn_nextone");
+                Ui.Get<GridView>(c, "gridView2").SelectAll();
+                Ui.Click(c, "btn_nexttwo");
+                Ui.Modal(() => Ui.Click(c, "btn_nextthree"), w => w.Close());
+                c.Close();
+            });
+        }
+
         [Fact]
         public void AnalyseRunsTheConditionWizardOnceThenOpensTheSavedAnalysis()
         {
@@ -61,6 +74,125 @@ namespace BPM.MA.Tests
 
                 Ui.Modal(() => Ui.Tool(list, "tbb_create"), w => { again = Result(w); w.Close(); });
                 Assert.Equal(first, again);
+            });
+        }
+    
+        [Fact]
+        public void ReanalyseReturnsToTheWizardAndSavesTheNewChoice()
+        {
+            Ui.Run(() =>
+            {
+                SaveModel();
+                FrmDecisionModelAnalyse list = OpenBase();
+                string[] changed = null, saved = null;
+                Ui.Modal(() => Ui.Tool(list, "tbb_create"), c =>
+                {
+                    Ui.Click(c, "btn_nextone");
+                    Ui.Get<GridView>(c, "gridView2").SelectAll();
+                    Ui.Click(c, "btn_nexttwo");
+                    Ui.Modal(() => Ui.Click(c, "btn_nextthree"), w => Ui.Modal(() => Ui.Get<ToolStripItem>(w, "toolStripButton2").PerformClick(), Ui.Ok, again =>
+                    {
+                        Ui.Click(again, "btn_nextone");
+                        Ui.Click(again, "btn_nexttwo");
+                        Ui.Get<BPMXtraComboBoxEdit>(again, "cmbanalysemethod").SelectedIndex = 2;
+                        Ui.Modal(() => Ui.Click(again, "btn_nextthree"), w2 => { changed = Result(w2); w2.Close(); });
+                        again.Close();
+                    }));
+                    c.Close();
+                });
+                Ui.Modal(() => Ui.Tool(list, "tbb_create"), w => { saved = Result(w); w.Close(); });
+                Assert.Equal(new[] { "(0)收入 100 110 121", "(1)1定基比例(%) 100 110 121" }, changed);
+                Assert.Equal(changed, saved);
+            });
+        }
+
+        [Fact]
+        public void PublishNeedsSavedConditionsThenTheModelCannotBeDeleted()
+        {
+            Ui.Run(() =>
+            {
+                string ccode = SaveModel();
+                FrmDecisionModelAnalyse list = OpenBase();
+                Assert.Equal(new[] { "该模型还未设置分析条件,请先设置分析条件再发布!" }, Ui.Modal(() => Ui.Tool(list, "tbb_assign"), Ui.Ok));
+                RunWizard(list);
+                Ui.Modal(() => Ui.Tool(list, "tbb_assign"), p => Ui.Click(p, "btnOk"));
+                Assert.True(new AnalyseModelUIP().CheckDelete(ccode, 0, 1));
+            });
+        }
+
+        [Fact]
+        public void ModelPublishFromTheMainWindowPublishesTheChosenModel()
+        {
+            Ui.Run(() =>
+            {
+                string ccode = SaveModel();
+                Presentation.MA.FrmMain main = new Presentation.MA.FrmMain();
+                main.Show();
+                ToolStripMenuItem menu = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
+                Ui.Modal(() => menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "模型发布").PerformClick(),
+                    s => Ui.Click(s, "btn_ok"), p => Ui.Click(p, "btnOk"));
+                Assert.True(new AnalyseModelUIP().CheckDelete(ccode, 0, 1));
+            });
+        }
+
+        [Fact]
+        public void ProjectModelsAreAddedSharedAndDeletedInTheirGroup()
+        {
+            Ui.Run(() =>
+            {
+                string model = SaveModel();
+                FrmDecisionModelAnalyse list = Ui.Open<FrmDecisionModelAnalyse>("项目模型分析");
+                TreeView tree = Ui.Get<TreeView>(list, "tv");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                Ui.Modal(() => Ui.Tool(list, "tbb_add"), d =>
+                {
+                    Ui.Modal(() => Ui.Get<BPMXtraButtonEdit>(d, "ebmodel").PerformClick(), s =>
+                    {
+                        TreeView models = Ui.Get<TreeView>(s, "tv");
+                        models.SelectedNode = models.Nodes[0];
+                        Ui.Tool(s, "tbb_save");
+                    });
+                    Ui.Get<BPMXtraTextBox>(d, "txtitemmodelname").Text = "销售部收入";
+                    Ui.Click(d, "btnOk");
+                });
+                DataTable rows = (DataTable)Ui.Get<BPMGridControl>(list, "bpmGridControl1").DataSource;
+                Assert.Equal("销售部收入", rows.Rows.Cast<DataRow>().Single()["modelname"]);
+                string project = rows.Rows[0]["itemmodelccode"].ToString();
+
+                Ui.Click(Ui.Get<BPMGridControl>(list, "bpmGridControl1"));
+                Ui.Modal(() => Ui.Tool(list, "tbb_setup"), s =>
+                {
+                    CheckedListBox users = Ui.Get<CheckedListBox>(s, "lstUser");
+                    users.SetItemChecked(0, true);
+                    Ui.Click(s, "btnOk");
+                });
+                Assert.Equal(2, new ModelShareUIP().GetModelShareCount(new ModelShareFilter { Relactioncode = project, Source = 21 }));
+
+                var said = Ui.Modal(() => Ui.Tool(list, "tbb_delete"), Ui.Ok, Ui.Ok);
+                Assert.Equal(2, said.Count);
+                Assert.Empty(new GroupModelUIP().GetListByShare(new GroupModelFilter { Ocode = "001" }).Rows);
+                Assert.NotNull(new AnalyseModelUIP().GetInfo(new AnalyseModelFilter { Ccode = model }));
+            });
+        }
+
+        [Fact]
+        public void QueryAndTheCockpitCallFindTheModel()
+        {
+            Ui.Run(() =>
+            {
+                string ccode = SaveModel();
+                FrmDecisionModelAnalyse list = OpenBase();
+                Ui.Modal(() => Ui.Tool(list, "tbb_query"), q =>
+                {
+                    Ui.Get<BPMXtraTextBox>(q, "txtmodelname").Text = "收入";
+                    Ui.Click(q, "btn_ok");
+                });
+                Assert.Single(((DataTable)Ui.Get<BPMGridControl>(list, "bpmGridControl1").DataSource).Rows);
+
+                RunWizard(list);
+                string[] opened = null;
+                Ui.Modal(() => list.MCOpenAnalyseWindow(ccode, 0), w => { opened = Result(w); w.Close(); });
+                Assert.Equal(new[] { "(0)收入 100 110 121" }, opened);
             });
         }
     }
