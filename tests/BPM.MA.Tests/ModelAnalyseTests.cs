@@ -107,6 +107,42 @@ namespace BPM.MA.Tests
         }
 
         [Fact]
+        public void AParameterValueIsChosenAmongItsDimensionMembersAndComparisonNeedsTwo()
+        {
+            Ui.Run(() =>
+            {
+                SaveModel();
+                FrmDecisionModelAnalyse list = OpenBase();
+                object chosen = null;
+                var said = Ui.Modal(() => Ui.Tool(list, "tbb_create"), c =>
+                {
+                    Ui.Click(c, "btn_nextone");
+                    DataTable paras = (DataTable)Ui.Get<BPMGridControl>(c, "bpmGridControl3").DataSource;
+                    DataRow dept = paras.NewRow();
+                    dept["paracode"] = "dept";
+                    dept["code"] = "1";
+                    paras.Rows.Add(dept);
+                    Ui.Get<GridView>(c, "gridView3").FocusedRowHandle = paras.Rows.Count - 1;
+                    Ui.Modal(() => c.GetType().GetMethod("paraedit_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, new object[] { null, null }), h =>
+                    {
+                        DataGridView members = Ui.Get<DataGridView>(h, "gridMember");
+                        members.CurrentCell = members.Rows[1].Cells[1];
+                        Ui.Click(h, "btnOk");
+                    });
+                    chosen = dept["paravalue"];
+                    Ui.Get<GridView>(c, "gridView3").DeleteRow(paras.Rows.Count - 1);
+                    Ui.Get<GridView>(c, "gridView2").SelectAll();
+                    Ui.Click(c, "btn_nexttwo");
+                    Ui.Get<BPMXtraComboBoxEdit>(c, "cmbanalysemethod").SelectedIndex = 1;
+                    Ui.Click(c, "btn_nextthree");
+                    c.Close();
+                }, Ui.Ok);
+                Assert.Equal("02", chosen);
+                Assert.Equal(new[] { "采用对比分析方法分析时,选择的维度参数值只能为两个!" }, said);
+            });
+        }
+
+        [Fact]
         public void PublishNeedsSavedConditionsThenTheModelCannotBeDeleted()
         {
             Ui.Run(() =>
