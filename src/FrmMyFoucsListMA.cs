@@ -80,11 +80,11 @@ namespace BPM.Presentation.MA
                     {
                         DataRow dr = this.gridView1.GetDataRow(i);
                         ccode = dr["ccode"].ToString();
-                        if (dr["focustypename"].ToString() == "基础模型")
+                        if (dr["focustypename"].ToString() == MyFocusEntity.EnumFocusType.我的分析模型.ToString())
                         {   
                             AnalyseType = "05";
                         }
-                        else if (dr["focustypename"].ToString() == "项目模型")
+                        else if (dr["focustypename"].ToString() == MyFocusEntity.EnumFocusType.我的分项分析模型.ToString())
                         {   
                             AnalyseType = "06";
                         }
@@ -285,11 +285,11 @@ namespace BPM.Presentation.MA
                     {
                         DataRow dr = this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle);
                         ccode = dr["ccode"].ToString();
-                        if (dr["focustypename"].ToString() == "基础模型")
+                        if (dr["focustypename"].ToString() == MyFocusEntity.EnumFocusType.我的分析模型.ToString())
                         {
                             focustype = "05";
                         }
-                        else if (dr["focustypename"].ToString() == "项目模型")
+                        else if (dr["focustypename"].ToString() == MyFocusEntity.EnumFocusType.我的分项分析模型.ToString())
                         {
                             focustype = "06";
                         }

@@ -245,3 +245,12 @@ CREATE TABLE IF NOT EXISTS fact_finance (
   income  NUMERIC NOT NULL DEFAULT 0,
   cost    NUMERIC NOT NULL DEFAULT 0
 );
+
+-- 我的关注：focustype 21 基础模型、22 项目模型
+CREATE TABLE IF NOT EXISTS epm_myfocus (
+  id             INTEGER PRIMARY KEY AUTOINCREMENT,
+  focustype      INTEGER NOT NULL,
+  relationccode  TEXT NOT NULL,
+  logid          TEXT NOT NULL,
+  UNIQUE (logid, focustype, relationccode)
+);

@@ -25,6 +25,7 @@ namespace NG.Windows.Forms
             { "5", "tbb_query", "查询", "ueQuery" },
             { "6", "tbb_refresh", "刷新", "ueRefresh" },
             { "15", "tbb_exit", "退出", "ueExit" },
+            { "17", "tbb_save", "确定", "ueSave" },
             { "21", "tbb_copy", "复制", "ueCopy" },
             { "24", "tbb_create", "分析", "ueCreate" },
             { "33", "tbb_assign", "发布", "ueAssign" },

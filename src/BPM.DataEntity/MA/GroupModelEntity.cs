@@ -1,6 +1,17 @@
 namespace BPM.DataEntity.MA
 {
     /// <summary>
+    /// 项目模型：以基础模型 Modelccode 在项目组下建立
+    /// </summary>
+    public class GroupModelEntity
+    {
+        public string Ccode { get; set; } = "";
+        public string Modelccode { get; set; } = "";
+        public string ItemModelName { get; set; } = "";
+        public string Groupccode { get; set; } = "";
+    }
+
+    /// <summary>
     /// 项目模型查询条件：未赋值的字段不作条件；Itemfullpath 按前缀匹配，"-1"为全部
     /// </summary>
     public class GroupModelFilter

@@ -41,6 +41,13 @@ namespace BPM.UIProcess.MA
             return DbHelper.Query("SELECT ccode, modelccode, itemmodelname, groupccode FROM epm_groupmodel WHERE ccode=@p0", filter.Ccode);
         }
 
+        public GroupModelEntity GetInfo(GroupModelFilter filter)
+        {
+            DataTable dt = GetDataTable(filter);
+            if (dt.Rows.Count == 0) return null;
+            return new GroupModelEntity { Ccode = dt.Rows[0]["ccode"].ToString(), Modelccode = dt.Rows[0]["modelccode"].ToString(), ItemModelName = dt.Rows[0]["itemmodelname"].ToString(), Groupccode = dt.Rows[0]["groupccode"].ToString() };
+        }
+
         /// <summary>
         /// 在项目组下以基础模型建立项目模型，建立人可见此模型，返回新的ccode
         /// </summary>
