@@ -28,6 +28,7 @@ namespace BPM.Presentation.MA
             AddEntry("基础模型分析", () => new FrmDecisionModelAnalyse("05"));
             AddEntry("项目模型分析", () => new FrmDecisionModelAnalyse("06"));
             AddEntry("我的分析模型", () => new FrmMyFoucsListMA("21,22"));
+            AddEntry("报表分析", () => new FrmSynthetizeAnalyse());
             menuMA.DropDownItems.Add("模型发布", null, (sender, e) => PublishModel());
         }
 

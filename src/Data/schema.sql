@@ -254,3 +254,30 @@ CREATE TABLE IF NOT EXISTS epm_myfocus (
   logid          TEXT NOT NULL,
   UNIQUE (logid, focustype, relationccode)
 );
+
+-- 报表：报表模块维护，随 seed.sql 提供
+CREATE TABLE IF NOT EXISTS epm_reportgroup (
+  g_code  TEXT PRIMARY KEY,
+  g_name  TEXT NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS epm_synthetize (
+  id        INTEGER PRIMARY KEY,
+  ocode     TEXT NOT NULL,
+  g_code    TEXT NOT NULL,
+  mon       INTEGER NOT NULL,
+  b_type    INTEGER NOT NULL DEFAULT 0,
+  b_num     TEXT,
+  t_code    TEXT,
+  memo      TEXT,
+  dep_code  TEXT
+);
+
+CREATE TABLE IF NOT EXISTS epm_synthetize_data (
+  id       INTEGER NOT NULL,
+  rowno    INTEGER NOT NULL,
+  colno    INTEGER NOT NULL,
+  colname  TEXT NOT NULL,
+  value    TEXT,
+  PRIMARY KEY (id, rowno, colno)
+);

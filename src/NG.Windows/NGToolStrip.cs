@@ -118,3 +118,39 @@ namespace NG.Windows.Forms
         }
     }
 }
+
+namespace NG.Windows.Forms
+{
+    public class NGTreeView : TreeView
+    {
+    }
+
+    /// <summary>
+    /// 报表查看：OpenType 为 OpenReport 时显示 ReportDataTable
+    /// </summary>
+    public class LForms : Form
+    {
+        public enum EOpenType
+        {
+            OpenReport
+        }
+
+        private readonly DataGridView gridReport = new DataGridView();
+
+        public LForms()
+        {
+            this.Text = "报表";
+            this.ClientSize = new System.Drawing.Size(640, 420);
+            this.StartPosition = FormStartPosition.CenterParent;
+            gridReport.Dock = DockStyle.Fill;
+            gridReport.ReadOnly = true;
+            gridReport.AllowUserToAddRows = false;
+            gridReport.RowHeadersVisible = false;
+            this.Controls.Add(gridReport);
+            this.Load += (sender, e) => { if (OpenType == EOpenType.OpenReport) gridReport.DataSource = ReportDataTable; };
+        }
+
+        public EOpenType OpenType { get; set; }
+        public System.Data.DataTable ReportDataTable { get; set; }
+    }
+}
