@@ -16,7 +16,8 @@ namespace BPM.MA.Tests
     /// </summary>
     public class ModelAnalyseTests
     {
-        private static string SaveModel()
+        /// <summary>Saves the type T1 and the base model M1 of 财务模型 whose one item A1 is the income, by year.</summary>
+        internal static string SaveModel()
         {
             new AnalyseTypeUIP().Insert(new AnalyseTypeEntity { Typecode = "T1", Typename = "盈利", Ocode = "001" });
             new AnalyseItemUIP().Insert(new AnalyseItemEntity { ItemCode = "A1", ItemName = "收入", Itemtype = "G01", Fullpath = "01/", Itemexpressions = "GetValue(\"fact_finance\",\"income\",\"\")", Ocode = "001" }, new DataTable());
@@ -40,7 +41,7 @@ namespace BPM.MA.Tests
         }
 
         /// <summary>分析 with all items and all years, as the condition wizard offers them.</summary>
-        private static void RunWizard(FrmDecisionModelAnalyse list)
+        internal static void RunWizard(Form list)
         {
             Ui.Modal(() => Ui.Tool(list, "tbb_create"), c =>
             {

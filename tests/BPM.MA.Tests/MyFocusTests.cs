@@ -5,23 +5,12 @@ using BPM.DataEntity.MA;
 using BPM.Presentation.MA;
 using BPM.UIProcess.MA;
 using BPM.XtraControl;
-using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 namespace BPM.MA.Tests
 {
     public class MyFocusTests
     {
-        private static string SaveModel()
-        {
-            new AnalyseTypeUIP().Insert(new AnalyseTypeEntity { Typecode = "T1", Typename = "盈利", Ocode = "001" });
-            new AnalyseItemUIP().Insert(new AnalyseItemEntity { ItemCode = "A1", ItemName = "收入", Itemtype = "G01", Fullpath = "01/", Itemexpressions = "GetValue(\"fact_finance\",\"income\",\"\")", Ocode = "001" }, new DataTable());
-            AnalyseModelEntity model = new AnalyseModelEntity { ModelCode = "M1", ModelName = "收入模型", Analysetype = "T1", Modelgroup = "M01", Fullpath = "01/", Ocode = "001", Refreshman = "tester", Analysemethod = "1,1,1,1,1,1" };
-            model.AnalyseModelDetail.epm_analysemodel_item.Rows.Add("", 1, "A1", 0, 0);
-            model.AnalyseModelDetail.epm_modeldimenselect.Rows.Add("M1", "year", 1, 1, "001");
-            return new AnalyseModelUIP().Insert(model, null);
-        }
-
         private static string[] Rows(FrmMyFoucsListMA list)
         {
             return ((DataTable)Ui.Get<BPMGridControl>(list, "bpmGridControl1").DataSource).Rows.Cast<DataRow>().Select(r => r["datacode"] + " " + r["dataname"] + " " + r["focustypename"]).ToArray();
@@ -47,7 +36,7 @@ namespace BPM.MA.Tests
         {
             Ui.Run(() =>
             {
-                string model = SaveModel();
+                string model = ModelAnalyseTests.SaveModel();
                 new GroupModelUIP().Insert("P01", "01/", model, "销售部收入", "001");
                 FrmMyFoucsListMA list = Ui.Open<FrmMyFoucsListMA>("我的分析模型");
                 Follow(list, 0);
@@ -66,18 +55,11 @@ namespace BPM.MA.Tests
         {
             Ui.Run(() =>
             {
-                SaveModel();
+                ModelAnalyseTests.SaveModel();
                 FrmMyFoucsListMA list = Ui.Open<FrmMyFoucsListMA>("我的分析模型");
                 Follow(list, 0);
                 string[] result = null;
-                Ui.Modal(() => Ui.Tool(list, "tbb_create"), c =>
-                {
-                    Ui.Click(c, "btn_nextone");
-                    Ui.Get<GridView>(c, "gridView2").SelectAll();
-                    Ui.Click(c, "btn_nexttwo");
-                    Ui.Modal(() => Ui.Click(c, "btn_nextthree"), w => w.Close());
-                    c.Close();
-                });
+                ModelAnalyseTests.RunWizard(list);
                 Ui.Modal(() => Ui.Tool(list, "tbb_create"), w =>
                 {
                     result = Ui.Get<DataTable>(w, "listDT").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[3]).ToArray();
