@@ -39,15 +39,6 @@ namespace BPM.Presentation.Common
         }
 
         /// <summary>
-        /// 在图表控件的位置上也画一遍图：Mono 的 DrawToBitmap 不画子控件，这样整个控件截图时也有图
-        /// </summary>
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            this.bpmChartControl1.Draw(e.Graphics, this.bpmChartControl1.Bounds);
-        }
-
-        /// <summary>
         /// 图表标题，画在图的上方
         /// </summary>
         public string Title
