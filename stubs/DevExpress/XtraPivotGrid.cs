@@ -40,29 +40,14 @@ namespace DevExpress.XtraPivotGrid
         public AppearanceObject Value { get { return value; } }
     }
 
-    /// <summary>Which header panels and grand totals are shown. The grid draws no header panels; the grand totals
-    /// (a 总计 row at the bottom, a 总计 column at the right) are shown when asked for.</summary>
+    /// <summary>Which header panels and grand totals are shown: the grid draws neither, so these only hold their values.</summary>
     public class PivotGridOptionsView
     {
-        private readonly PivotGridControl grid;
-        private bool showRowGrandTotals = true;
-        private bool showColumnGrandTotals = true;
-        internal PivotGridOptionsView(PivotGridControl grid) { this.grid = grid; ShowColumnHeaders = true; ShowDataHeaders = true; ShowFilterHeaders = true; }
         public bool ShowColumnHeaders { get; set; }
         public bool ShowDataHeaders { get; set; }
         public bool ShowFilterHeaders { get; set; }
-
-        public bool ShowRowGrandTotals
-        {
-            get { return showRowGrandTotals; }
-            set { showRowGrandTotals = value; grid.RefreshData(); }
-        }
-
-        public bool ShowColumnGrandTotals
-        {
-            get { return showColumnGrandTotals; }
-            set { showColumnGrandTotals = value; grid.RefreshData(); }
-        }
+        public bool ShowRowGrandTotals { get; set; }
+        public bool ShowColumnGrandTotals { get; set; }
     }
 
     public class PivotGridField : Component
@@ -107,11 +92,6 @@ namespace DevExpress.XtraPivotGrid
         private readonly PivotGridControl grid;
         internal PivotGridFieldCollection(PivotGridControl grid) { this.grid = grid; }
 
-        /// <summary>The field bound to the column of the source, or null.</summary>
-        public PivotGridField this[string fieldName] { get { return this.FirstOrDefault(f => f.FieldName == fieldName); } }
-
-        public void AddRange(PivotGridField[] fields) { foreach (PivotGridField field in fields) Add(field); }
-
         protected override void InsertItem(int index, PivotGridField item) { base.InsertItem(index, item); item.Grid = grid; grid.RefreshData(); }
         protected override void RemoveItem(int index) { this[index].Grid = null; base.RemoveItem(index); grid.RefreshData(); }
         protected override void ClearItems() { foreach (PivotGridField field in this) field.Grid = null; base.ClearItems(); grid.RefreshData(); }
@@ -119,16 +99,14 @@ namespace DevExpress.XtraPivotGrid
 
     public class PivotGridControl : DataGridView
     {
-        private const string GrandTotal = "总计";
         private readonly DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel();
         private readonly PivotGridFieldCollection fields;
-        private readonly PivotGridOptionsView optionsView;
+        private readonly PivotGridOptionsView optionsView = new PivotGridOptionsView();
         private object dataSource;
 
         public PivotGridControl()
         {
             fields = new PivotGridFieldCollection(this);
-            optionsView = new PivotGridOptionsView(this);
             ReadOnly = true;
             AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
@@ -213,7 +191,6 @@ namespace DevExpress.XtraPivotGrid
             List<string> headers = columnField == null
                 ? new List<string> { dataField != null ? dataField.Caption : string.Empty }
                 : columnKeys.Select(k => Convert.ToString(k)).ToList();
-            if (optionsView.ShowColumnGrandTotals && columnField != null) headers.Add(GrandTotal);
             foreach (string header in headers)
             {
                 DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
@@ -225,27 +202,15 @@ namespace DevExpress.XtraPivotGrid
                 Columns.Add(column);
             }
 
-            // 各行：行标签、各列之和，可有总计列；可有总计行
-            List<object> keys = new List<object>(rowKeys);
-            if (optionsView.ShowRowGrandTotals && rowField != null) keys.Add(GrandTotal);
-            for (int r = 0; r < keys.Count; r++)
+            // 各行：行标签、各列之和
+            foreach (object rowKey in rowKeys)
             {
-                bool totalRow = r >= rowKeys.Count;
                 object[] cells = new object[Columns.Count];
-                cells[0] = Convert.ToString(keys[r]);
+                cells[0] = Convert.ToString(rowKey);
                 for (int c = 0; c < Columns.Count - 1; c++)
                 {
-                    IEnumerable<object> inRows = totalRow ? rowKeys : new List<object> { keys[r] };
-                    IEnumerable<object> inColumns = c < columnKeys.Count ? new List<object> { columnKeys[c] } : columnKeys;
-                    decimal total = 0;
-                    bool any = false;
-                    foreach (object rowKey in inRows)
-                        foreach (object columnKey in inColumns)
-                        {
-                            decimal sum;
-                            if (sums.TryGetValue(Tuple.Create(rowKey, columnKey), out sum)) { total += sum; any = true; }
-                        }
-                    cells[c + 1] = any ? (object)total : null;
+                    decimal sum;
+                    cells[c + 1] = sums.TryGetValue(Tuple.Create(rowKey, columnKeys[c]), out sum) ? (object)sum : null;
                 }
                 Rows.Add(cells);
             }
