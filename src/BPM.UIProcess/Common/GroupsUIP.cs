@@ -18,10 +18,10 @@ namespace BPM.UIProcess.Common
             tv.Nodes.Clear();
             TreeNode root = tv.Nodes.Add(typeName, "全部");
             Dictionary<string, TreeNode> nodes = new Dictionary<string, TreeNode>();
-            DataTable dt = DbHelper.Query("SELECT ccode FROM epm_groups WHERE grouptype=@p0 AND ocode=@p1 ORDER BY fullpath", (int)type, ocode);
+            DataTable dt = DbHelper.Query(Select + " WHERE grouptype=@p0 AND ocode=@p1 ORDER BY fullpath", (int)type, ocode);
             foreach (DataRow row in dt.Rows)
             {
-                GroupsEntity entity = GetInfo(new GroupsFilter { Ccode = row["ccode"].ToString() });
+                GroupsEntity entity = ToEntity(row);
                 string parent = entity.FullPath.Substring(0, entity.FullPath.TrimEnd('/').LastIndexOf('/') + 1);
                 TreeNode node = (nodes.ContainsKey(parent) ? nodes[parent] : root).Nodes.Add(entity.Ccode, entity.Groupname);
                 node.Tag = entity;
@@ -29,11 +29,16 @@ namespace BPM.UIProcess.Common
             }
         }
 
+        private const string Select = "SELECT ccode, ocode, grouptype, groupcode, groupname, fullpath FROM epm_groups";
+
         public GroupsEntity GetInfo(GroupsFilter filter)
         {
-            DataTable dt = DbHelper.Query("SELECT ccode, ocode, grouptype, groupcode, groupname, fullpath FROM epm_groups WHERE ccode=@p0", filter.Ccode);
-            if (dt.Rows.Count == 0) return null;
-            DataRow row = dt.Rows[0];
+            DataTable dt = DbHelper.Query(Select + " WHERE ccode=@p0", filter.Ccode);
+            return dt.Rows.Count == 0 ? null : ToEntity(dt.Rows[0]);
+        }
+
+        private static GroupsEntity ToEntity(DataRow row)
+        {
             GroupsEntity entity = new GroupsEntity();
             entity.Ccode = row["ccode"].ToString();
             entity.Ocode = row["ocode"].ToString();
