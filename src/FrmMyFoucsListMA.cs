@@ -118,7 +118,7 @@ namespace BPM.Presentation.MA
                 AnalyseModelEntity analyseModelEntity = (AnalyseModelEntity)new AnalyseModelUIP().GetInfo(analyseModelFilter);
 
                 SaveParaFilter saveParaFilter = new SaveParaFilter();
-                saveParaFilter.Modelccode = ccode;
+                saveParaFilter.Modelccode = analyseModelEntity.Ccode;
                 int iModeltype = 0;
                 if (AnalyseType == "05")//判断是基础数据源还是项目数据源
                 {

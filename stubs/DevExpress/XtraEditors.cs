@@ -194,7 +194,7 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get { return items; } }
         public AppearanceObject Appearance { get { return appearance; } }
 
-        /// <summary>The number of columns the buttons stand in; 0 puts them all in one row.</summary>
+        /// <summary>The number of columns the buttons stand in; 0: one row, or one column in a group taller than wide.</summary>
         public int Columns
         {
             get { return columns; }
@@ -390,7 +390,7 @@ namespace DevExpress.XtraEditors
             for (int i = 0; i < properties.Items.Count; i++)
             {
                 int index = i;
-                RadioButton radio = new RadioButton { Text = properties.Items[i].Description, AutoSize = true, Checked = i == selectedIndex };
+                RadioButton radio = new RadioButton { Text = properties.Items[i].Description, Checked = i == selectedIndex };
                 radio.CheckedChanged += (sender, e) => { if (radio.Checked) SelectedIndex = index; };
                 Controls.Add(radio);
             }
@@ -398,16 +398,13 @@ namespace DevExpress.XtraEditors
             PerformLayout();
         }
 
-        /// <summary>Puts the buttons in Properties.Columns columns (one row when 0).</summary>
+        /// <summary>Puts the buttons in Properties.Columns columns; when 0, in one row, or in one column if the group is taller than wide.</summary>
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            int columns = properties.Columns > 0 ? properties.Columns : Math.Max(1, Controls.Count);
-            int width = properties.Columns > 0 ? Math.Max(60, (ClientSize.Width - 8) / columns) : 120;
-            for (int i = 0; i < Controls.Count; i++)
-            {
-                Controls[i].Left = 4 + (i % columns) * width;
-                Controls[i].Top = 2 + (i / columns) * 24;
-            }
+            int columns = properties.Columns > 0 ? properties.Columns : Height > Width ? 1 : Math.Max(1, Controls.Count);
+            int width = properties.Columns > 0 || columns == 1 ? Math.Max(60, (ClientSize.Width - 8) / columns) : 120;
+            int height = Math.Min(24, (ClientSize.Height - 4) / Math.Max(1, (Controls.Count + columns - 1) / columns));
+            for (int i = 0; i < Controls.Count; i++) Controls[i].SetBounds(4 + (i % columns) * width, 2 + (i / columns) * height, width, height);
             base.OnLayout(levent);
         }
     }
@@ -563,6 +560,14 @@ namespace DevExpress.XtraEditors
         public SpinEdit() { properties.OwnerEdit = this; Maximum = decimal.MaxValue; }
         public RepositoryItemSpinEdit Properties { get { return properties; } }
         public object EditValue { get { return Value; } set { Value = Convert.ToDecimal(value); } }
+
+        /// <summary>Mono's spin may lose a typed number when the focus leaves it: the number is taken then.</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            UserEdit = true;
+            ValidateEditText();
+            base.OnLeave(e);
+        }
     }
 }
 

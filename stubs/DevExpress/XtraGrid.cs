@@ -82,6 +82,19 @@ namespace DevExpress.XtraGrid
             GridView view = mainView as GridView;
             if (view != null) view.ApplySort();
             base.OnDataSourceChanged(e);
+            if (boundList != null) boundList.ListChanged -= OnBoundListChanged;
+            boundList = BoundView;
+            if (boundList != null) boundList.ListChanged += OnBoundListChanged;
+            OnBoundListChanged(this, new ListChangedEventArgs(ListChangedType.Reset, -1));
+        }
+
+        private IBindingList boundList;
+
+        /// <summary>Rows bound while none is selected: as in DevExpress, the focused one is.</summary>
+        private void OnBoundListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemAdded && e.ListChangedType != ListChangedType.Reset) return;
+            if (MultiSelect && Rows.Count > 0 && SelectedRows.Count == 0) Rows[CurrentRow != null ? CurrentRow.Index : 0].Selected = true;
         }
 
         /// <summary>The view of the rows shown: the DataSource itself or its table's DefaultView.</summary>
@@ -156,6 +169,18 @@ namespace DevExpress.XtraGrid
             ClearSelection();
             foreach (int index in selected) Rows[index].Selected = true;
             if (view != null) view.SelectionCleared = cleared;
+        }
+
+        /// <summary>Ctrl+click turns the selection of one row over (Mono's grid would clear the whole selection).</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (MultiSelect && ModifierKeys == Keys.Control && e.Button == MouseButtons.Left && hit.RowIndex >= 0)
+            {
+                Rows[hit.RowIndex].Selected = !Rows[hit.RowIndex].Selected;
+                return;
+            }
+            base.OnMouseDown(e);
         }
 
         /// <summary>The selection changed: rows the user or the program selected count again.</summary>
@@ -457,7 +482,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        /// <summary>The selected rows; when none is, the focused row counts as selected (unless ClearSelection was called).</summary>
+        /// <summary>The selected rows; with MultiSelect off, the focused row counts as selected when none is (unless ClearSelection was called).</summary>
         public override int[] GetSelectedRows()
         {
             if (GridControl == null) return new int[0];
@@ -467,7 +492,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 foreach (DataGridViewRow row in GridControl.SelectedRows) rows.Add(row.Index);
                 rows.Sort();
             }
-            if (rows.Count == 0 && !SelectionCleared && FocusedRowHandle >= 0) rows.Add(FocusedRowHandle);
+            else if (!SelectionCleared && FocusedRowHandle >= 0) rows.Add(FocusedRowHandle);
             return rows.ToArray();
         }
 

@@ -16,13 +16,18 @@ namespace BPM.MA.Tests
     /// </summary>
     public class ModelAnalyseTests
     {
-        /// <summary>Saves the type T1 and the base model M1 of 财务模型 whose one item A1 is the income, by year.</summary>
-        internal static string SaveModel()
+        /// <summary>Saves the type T1 and the base model M1 of 财务模型 whose one item A1 is the income (then A2, the cost), by year.</summary>
+        internal static string SaveModel(bool withCost = false)
         {
             new AnalyseTypeUIP().Insert(new AnalyseTypeEntity { Typecode = "T1", Typename = "盈利", Ocode = "001" });
             new AnalyseItemUIP().Insert(new AnalyseItemEntity { ItemCode = "A1", ItemName = "收入", Itemtype = "G01", Fullpath = "01/", Itemexpressions = "GetValue(\"fact_finance\",\"income\",\"\")", Ocode = "001" }, new DataTable());
             AnalyseModelEntity model = new AnalyseModelEntity { ModelCode = "M1", ModelName = "收入模型", Analysetype = "T1", Modelgroup = "M01", Fullpath = "01/", Ocode = "001", Refreshman = "tester", Analysemethod = "1,1,1,1,1,1" };
             model.AnalyseModelDetail.epm_analysemodel_item.Rows.Add("", 1, "A1", 0, 0);
+            if (withCost)
+            {
+                new AnalyseItemUIP().Insert(new AnalyseItemEntity { ItemCode = "A2", ItemName = "成本", Itemtype = "G01", Fullpath = "01/", Itemexpressions = "GetValue(\"fact_finance\",\"cost\",\"\")", Ocode = "001" }, new DataTable());
+                model.AnalyseModelDetail.epm_analysemodel_item.Rows.Add("", 2, "A2", 0, 0);
+            }
             model.AnalyseModelDetail.epm_modeldimenselect.Rows.Add("M1", "year", 1, 1, "001");
             return new AnalyseModelUIP().Insert(model, null);
         }
@@ -48,8 +53,7 @@ namespace BPM.MA.Tests
                 Ui.Click(c, "btn_nextone");
                 Ui.Get<GridView>(c, "gridView2").SelectAll();
                 Ui.Click(c, "btn_nexttwo");
-                Ui.Modal(() => Ui.Click(c, "btn_nextthree"), w => w.Close());
-                c.Close();
+                Ui.Modal(() => Ui.Click(c, "btn_nextthree"), w => Ui.Tool(w, "tbb_exit"));
             });
         }
 
@@ -67,10 +71,10 @@ namespace BPM.MA.Tests
                     Ui.Click(c, "btn_nextone");
                     Ui.Get<GridView>(c, "gridView2").SelectAll();
                     Ui.Click(c, "btn_nexttwo");
-                    Ui.Modal(() => Ui.Click(c, "btn_nextthree"), w => { first = Result(w); w.Close(); });
-                    c.Close();
+                    Ui.Modal(() => Ui.Click(c, "btn_nextthree"), w => { first = Result(w); Ui.Tool(w, "tbb_exit"); });
                 });
                 Assert.Equal(new[] { "(0)收入 100 110 121" }, first);
+                Assert.True(list.MdiParent.Enabled);
                 Assert.Single(new SaveParaUIP().GetInfo(new SaveParaFilter { Modelccode = ccode, Modeltype = 1, Usercode = "tester" }).Rows);
 
                 Ui.Modal(() => Ui.Tool(list, "tbb_create"), w => { again = Result(w); w.Close(); });
@@ -96,14 +100,48 @@ namespace BPM.MA.Tests
                         Ui.Click(again, "btn_nextone");
                         Ui.Click(again, "btn_nexttwo");
                         Ui.Get<BPMXtraComboBoxEdit>(again, "cmbanalysemethod").SelectedIndex = 2;
-                        Ui.Modal(() => Ui.Click(again, "btn_nextthree"), w2 => { changed = Result(w2); w2.Close(); });
-                        again.Close();
+                        Ui.Modal(() => Ui.Click(again, "btn_nextthree"), w2 => { changed = Result(w2); Ui.Tool(w2, "tbb_exit"); });
                     }));
-                    c.Close();
                 });
+                Assert.True(list.MdiParent.Enabled);
+                Assert.Empty(Application.OpenForms.OfType<FrmAnalyseCondition>());
                 Ui.Modal(() => Ui.Tool(list, "tbb_create"), w => { saved = Result(w); w.Close(); });
                 Assert.Equal(new[] { "(0)收入 100 110 121", "(1)1定基比例(%) 100 110 121" }, changed);
                 Assert.Equal(changed, saved);
+            });
+        }
+
+        [Fact]
+        public void TheWizardNeedsAnItemAndOffersEachTrendMethod()
+        {
+            Ui.Run(() =>
+            {
+                SaveModel(true);
+                FrmDecisionModelAnalyse list = OpenBase();
+                string[] trend = null;
+                int shown = 0;
+                var said = Ui.Modal(() => Ui.Tool(list, "tbb_create"), c =>
+                {
+                    BPMGridControl items = Ui.Get<BPMGridControl>(c, "bpmGridControl1");
+                    Ui.CtrlClick(items, 1);
+                    Ui.CtrlClick(items, 0);
+                    Ui.Click(c, "btn_nextone");
+                    Ui.CtrlClick(items, 1);
+                    Ui.CtrlClick(items, 0);
+                    Ui.Click(c, "btn_nextone");
+                    Ui.Get<GridView>(c, "gridView2").SelectAll();
+                    Ui.Click(c, "btn_nexttwo");
+                    BPMXtraComboBoxEdit method = Ui.Get<BPMXtraComboBoxEdit>(c, "cmbanalysemethod");
+                    method.SelectedIndex = method.Properties.Items.IndexOf("趋势分析");
+                    Control trends = Ui.Get<Control>(c, "rgAnalyseMethod");
+                    shown = trends.Controls.Cast<Control>().Count(b => trends.ClientRectangle.Contains(b.Bounds));
+                    trends.Controls.OfType<RadioButton>().Single(b => b.Text == "移动平均法").PerformClick();
+                    Ui.Get<DevExpress.XtraEditors.SpinEdit>(c, "semove").Value = 2;
+                    Ui.Modal(() => Ui.Click(c, "btn_nextthree"), w => { trend = Result(w); Ui.Tool(w, "tbb_exit"); });
+                }, Ui.Ok);
+                Assert.Equal(new[] { "请选择分析项目!" }, said);
+                Assert.Equal(5, shown);
+                Assert.Equal(new[] { "(0)收入 100 110 121 115.5", "(1)成本 50 40 60 50" }, trend);
             });
         }
 

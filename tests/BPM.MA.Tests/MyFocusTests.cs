@@ -51,15 +51,20 @@ namespace BPM.MA.Tests
         }
 
         [Fact]
-        public void AnalyseRunsTheWizardThenTheSavedAnalysisAndViewShowsTheModel()
+        public void AnalyseOfAProjectModelRunsTheWizardThenTheSavedAnalysisAndViewShowsTheModel()
         {
             Ui.Run(() =>
             {
-                ModelAnalyseTests.SaveModel();
+                string model = ModelAnalyseTests.SaveModel();
+                BPM.DataEntity.Common.BPMAppInfoEntity.LoginID = "other";
+                new GroupModelUIP().Insert("P01", "01/", model, "他人的收入", "001");
+                BPM.DataEntity.Common.BPMAppInfoEntity.LoginID = "tester";
+                new GroupModelUIP().Insert("P01", "01/", model, "销售部收入", "001");
                 FrmMyFoucsListMA list = Ui.Open<FrmMyFoucsListMA>("我的分析模型");
-                Follow(list, 0);
+                Follow(list, 1);
                 string[] result = null;
                 ModelAnalyseTests.RunWizard(list);
+                Assert.True(list.MdiParent.Enabled);
                 Ui.Modal(() => Ui.Tool(list, "tbb_create"), w =>
                 {
                     result = Ui.Get<DataTable>(w, "listDT").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[3]).ToArray();

@@ -86,6 +86,18 @@ namespace BPM.MA.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>A left click on a row of a grid with Ctrl held down (in Mono's keyboard state, as a key press sets it).</summary>
+        public static void CtrlClick(DataGridView grid, int row)
+        {
+            Assembly forms = typeof(Form).Assembly;
+            object keyboard = forms.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            byte[] keys = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(keyboard);
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, row, false);
+            keys[(int)Keys.ControlKey] = 0x80;
+            try { typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) }); }
+            finally { keys[(int)Keys.ControlKey] = 0; }
+        }
+
         private static IEnumerable<Control> All(Control parent)
         {
             foreach (Control control in parent.Controls)

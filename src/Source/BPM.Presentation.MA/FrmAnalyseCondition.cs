@@ -1510,7 +1510,7 @@ namespace BPM.Presentation.MA
                 this.GetOtherCondition();
                 frm.tempEntity = this.tempEntity;
                 frm.ShowDialog();
-                this.Hide();
+                this.Close();
                 
             }
             catch (System.Exception ex)
