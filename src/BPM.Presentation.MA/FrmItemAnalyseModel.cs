@@ -1,5 +1,9 @@
 using System;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
+using BPM.DataEntity.Common;
+using BPM.DataEntity.MA;
 using BPM.Presentation.Common;
 using BPM.UIProcess.MA;
 using BPM.XtraControl;
@@ -55,6 +59,12 @@ namespace BPM.Presentation.MA
             if (modelccode == "" || txtitemmodelname.Text.Trim() == "")
             {
                 Framework.BPM.ShowMessage("请选择基础模型并录入项目模型名称!");
+                return;
+            }
+            DataTable own = new GroupModelUIP().GetListByShare(new GroupModelFilter { Logid = BPMAppInfoEntity.LoginID, Ocode = OCode });
+            if (own.Rows.Cast<DataRow>().Any(r => r["groupccode"].ToString() == groupccode && r["modelccode"].ToString() == modelccode && r["status"].ToString() == "1"))
+            {
+                Framework.BPM.ShowMessage("该项目组下已有以此基础模型建立的项目模型!");
                 return;
             }
             new GroupModelUIP().Insert(groupccode, itemfullpath, modelccode, txtitemmodelname.Text.Trim(), OCode);

@@ -86,7 +86,7 @@ namespace DevExpress.XtraEditors.Controls
             if (Owner == null) return;
             string text = Owner.Text;
             Owner.Items.Clear();
-            Owner.Text = text;
+            if (text.Length > 0) Owner.Text = text;
         }
     }
 }

@@ -197,6 +197,36 @@ namespace BPM.MA.Tests
         }
 
         [Fact]
+        public void AForecastItemKeepsItsModeAndFunctionsInEditViewAndCopy()
+        {
+            Ui.Run(() =>
+            {
+                new AnalyseItemUIP().Insert(new AnalyseItemEntity { ItemCode = "F1", ItemName = "预测收入", Itemtype = "G01", Fullpath = "01/", Ocode = "001", Itemmode = AnalyseItemEntity.Eitemmode.Forecast, Forecastmode = AnalyseItemEntity.Eforecastmode.函数预测, Forecastfunction = "GetVar(\"V1\")", Factfunction = "GetVar(\"V2\")" }, new DataTable());
+                FrmAnalyseItemList list = OpenWithItems("财务分析");
+                string[] shown = new string[3];
+                bool viewLocked = false;
+                Ui.Modal(() => Ui.Tool(list, "tbb_edit"), d => { shown[0] = Forecast(d); Ui.Click(d, "btn_ok"); }, Ui.Ok);
+                Ui.Modal(() => Ui.DoubleClick(Ui.Get<BPMGridControl>(list, "bpmGridControl1")), d =>
+                {
+                    shown[1] = Forecast(d);
+                    viewLocked = !Ui.Get<BPMXtraButtonEdit>(d, "ebforecastfunction").Enabled && !Ui.Get<Control>(d, "cmbforecastmode").Enabled;
+                    Ui.Click(d, "btn_ok");
+                });
+                Ui.Modal(() => Ui.Tool(list, "tbb_copy"), d => { shown[2] = Forecast(d); d.Close(); });
+                Assert.All(shown, f => Assert.Equal("1 1 GetVar(\"V1\") GetVar(\"V2\")", f));
+                Assert.True(viewLocked);
+                Assert.Equal(AnalyseItemEntity.Eforecastmode.函数预测, new AnalyseItemUIP().GetInfo(new AnalyseItemFilter { ItemCode = "F1" }).Forecastmode);
+            });
+        }
+
+        /// <summary>Item mode, forecast mode, forecast and fact functions as the item dialog shows them.</summary>
+        private static string Forecast(Form d)
+        {
+            return string.Join(" ", Ui.Get<DevExpress.XtraEditors.RadioGroup>(d, "rgmode").SelectedIndex, Ui.Get<ComboBox>(d, "cmbforecastmode").SelectedIndex,
+                Ui.Get<BPMXtraButtonEdit>(d, "ebforecastfunction").Text, Ui.Get<BPMXtraButtonEdit>(d, "ebfactfunction").Text);
+        }
+
+        [Fact]
         public void DeleteRemovesAnUnusedItemAndRefusesAUsedOne()
         {
             Ui.Run(() =>

@@ -210,6 +210,23 @@ namespace BPM.MA.Tests
             });
         }
 
+        /// <summary>The project model dialog: the first base model, that name, 确定; the dialog is closed if it stays.</summary>
+        private static System.Action<Form> AddProjectModel(string name)
+        {
+            return d =>
+            {
+                Ui.Modal(() => Ui.Get<BPMXtraButtonEdit>(d, "ebmodel").PerformClick(), s =>
+                {
+                    TreeView models = Ui.Get<TreeView>(s, "tv");
+                    models.SelectedNode = models.Nodes[0];
+                    Ui.Tool(s, "tbb_save");
+                });
+                Ui.Get<BPMXtraTextBox>(d, "txtitemmodelname").Text = name;
+                Ui.Click(d, "btnOk");
+                d.Close();
+            };
+        }
+
         [Fact]
         public void ProjectModelsAreAddedSharedAndDeletedInTheirGroup()
         {
@@ -219,20 +236,21 @@ namespace BPM.MA.Tests
                 FrmDecisionModelAnalyse list = Ui.Open<FrmDecisionModelAnalyse>("项目模型分析");
                 TreeView tree = Ui.Get<TreeView>(list, "tv");
                 tree.SelectedNode = tree.Nodes[0].Nodes[0];
-                Ui.Modal(() => Ui.Tool(list, "tbb_add"), d =>
+                Ui.Modal(() => Ui.Tool(list, "tbb_add"), AddProjectModel("销售部收入"));
+                var said = Ui.Modal(() => Ui.Tool(list, "tbb_add"), AddProjectModel("又一个"), Ui.Ok);
+                Assert.Equal(new[] { "该项目组下已有以此基础模型建立的项目模型!" }, said);
+                AnalyseModelEntity other = new AnalyseModelEntity { ModelCode = "M2", ModelName = "成本模型", Analysetype = "T1", Modelgroup = "M01", Fullpath = "01/", Ocode = "001", Refreshman = "tester" };
+                new GroupModelUIP().Insert("P01", "01/", new AnalyseModelUIP().Insert(other, null), "成本", "001");
+                Ui.Modal(() => Ui.Tool(list, "tbb_query"), q =>
                 {
-                    Ui.Modal(() => Ui.Get<BPMXtraButtonEdit>(d, "ebmodel").PerformClick(), s =>
-                    {
-                        TreeView models = Ui.Get<TreeView>(s, "tv");
-                        models.SelectedNode = models.Nodes[0];
-                        Ui.Tool(s, "tbb_save");
-                    });
-                    Ui.Get<BPMXtraTextBox>(d, "txtitemmodelname").Text = "销售部收入";
-                    Ui.Click(d, "btnOk");
+                    Ui.Get<BPMXtraTextBox>(q, "txtmodelcode").Text = "M1";
+                    Ui.Click(q, "btn_ok");
                 });
                 DataTable rows = (DataTable)Ui.Get<BPMGridControl>(list, "bpmGridControl1").DataSource;
                 Assert.Equal("销售部收入", rows.Rows.Cast<DataRow>().Single()["modelname"]);
                 string project = rows.Rows[0]["itemmodelccode"].ToString();
+                Assert.Equal(model, project);
+                DbHelper.Execute("INSERT INTO epm_publish (relationccode, relationtype) VALUES (@p0, 0)", model);
 
                 Ui.Click(Ui.Get<BPMGridControl>(list, "bpmGridControl1"));
                 Ui.Modal(() => Ui.Tool(list, "tbb_setup"), s =>
@@ -243,9 +261,8 @@ namespace BPM.MA.Tests
                 });
                 Assert.Equal(2, new ModelShareUIP().GetModelShareCount(new ModelShareFilter { Relactioncode = project, Source = 21 }));
 
-                var said = Ui.Modal(() => Ui.Tool(list, "tbb_delete"), Ui.Ok, Ui.Ok);
-                Assert.Equal(2, said.Count);
-                Assert.Empty(new GroupModelUIP().GetListByShare(new GroupModelFilter { Ocode = "001" }).Rows);
+                Assert.Equal(2, Ui.Modal(() => Ui.Tool(list, "tbb_delete"), Ui.Ok, Ui.Ok).Count);
+                Assert.Equal("成本", new GroupModelUIP().GetListByShare(new GroupModelFilter { Ocode = "001" }).Rows.Cast<DataRow>().Single()["itemmodelname"]);
                 Assert.NotNull(new AnalyseModelUIP().GetInfo(new AnalyseModelFilter { Ccode = model }));
             });
         }

@@ -36,6 +36,7 @@ namespace BPM.MA.Tests
             dims.Rows[0]["checkbox"] = true;
             dims.Rows[0]["defaultdim"] = true;
             Ui.Click(w, "btnFiveNext");
+            Ui.Get<BPMXtraComboBoxEdit>(w, "cmbdefaultanalyse").SelectedIndex = 2;
             Ui.Modal(() => Ui.Click(w, "btnSixOK"), Ui.Ok);
         }
 
@@ -58,7 +59,7 @@ namespace BPM.MA.Tests
             Ui.Run(() =>
             {
                 FrmAnalyseModelList list = OpenWithModels("M1");
-                Assert.Equal(new object[] { "M1", "模型M1", "盈利", "绝对数分析", "簇状柱状图", "1" }, Rows(list).Rows[0].ItemArray.Skip(1));
+                Assert.Equal(new object[] { "M1", "模型M1", "盈利", "定基分析", "簇状柱状图", "1" }, Rows(list).Rows[0].ItemArray.Skip(1));
                 AnalyseModelEntity saved = new AnalyseModelUIP().GetInfo(new AnalyseModelFilter { Ccode = Rows(list).Rows[0]["ccode"].ToString() });
                 Assert.Equal("CB", saved.AnalyseModelDetail.epm_analysemodel_item.Rows[0]["itemcode"]);
                 Assert.Equal(1, saved.AnalyseModelDetail.epm_analysemodel_item.Rows[0]["isindication"]);
@@ -82,6 +83,7 @@ namespace BPM.MA.Tests
             {
                 new AnalyseItemUIP().Insert(new AnalyseItemEntity { ItemCode = "A1", ItemName = "收入项", Itemtype = "G01", Fullpath = "01/", Itemexpressions = "GetValue(\"fact_finance\",\"income\",\"\")", Ocode = "001" }, new DataTable());
                 FrmAnalyseModelList list = OpenWithModels();
+                string[] shown = null;
                 Ui.Modal(() => Ui.Tool(list, "tbb_add"), w =>
                 {
                     Ui.Get<BPMXtraTextBox>(w, "txtmodelcode").Text = "M1";
@@ -102,6 +104,12 @@ namespace BPM.MA.Tests
                     });
                     Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(w, "gridView4").FocusedRowHandle = 0;
                     Ui.Click(w, "btn_nextmove");
+                    Ui.Modal(() => Ui.Click(w, "btn_itemEdit"), d =>
+                    {
+                        Ui.Get<BPMXtraTextBox>(d, "txtitemname").Text = "私有项改";
+                        Ui.Click(d, "btn_ok");
+                    }, Ui.Ok);
+                    shown = ((DataTable)Ui.Get<BPMGridControl>(w, "bpmGridControl4").DataSource).Rows.Cast<DataRow>().Select(r => r["itemname"] + " " + r["itemgenus"] + " " + r["isindication"]).ToArray();
                     Ui.Click(w, "btnThreeNext");
                     Ui.Click(w, "btnFourNext");
                     DataTable dims = (DataTable)Ui.Get<BPMGridControl>(w, "bpmGridControl2").DataSource;
@@ -112,8 +120,39 @@ namespace BPM.MA.Tests
                 });
                 AnalyseModelEntity saved = new AnalyseModelUIP().GetInfo(new AnalyseModelFilter { Ccode = Rows(list).Rows[0]["ccode"].ToString() });
                 Assert.Equal(new[] { "1 A1", "2 S1" }, saved.AnalyseModelDetail.epm_analysemodel_item.Rows.Cast<DataRow>().Select(r => r["lineid"] + " " + r["itemcode"]));
-                Assert.Equal(AnalyseItemEntity.Eitemgenus.Self_define, new AnalyseItemUIP().GetInfo(new AnalyseItemFilter { ItemCode = "S1" }).Itemgenus);
+                Assert.Equal(new[] { "私有项改 私有 决策项目", "收入项 全国地区 决策项目" }, shown);
+                AnalyseItemEntity own = new AnalyseItemUIP().GetInfo(new AnalyseItemFilter { ItemCode = "S1", Ocode = "001" });
+                Assert.Equal("私有项改 1", own.ItemName + " " + (int)own.Itemgenus);
                 Assert.Equal(AnalyseItemEntity.Estatus.used, new AnalyseItemUIP().GetInfo(new AnalyseItemFilter { ItemCode = "A1" }).Status);
+            });
+        }
+
+        [Fact]
+        public void DeletingAnImportedIndicatorRemovesItsParameters()
+        {
+            Ui.Run(() =>
+            {
+                FrmAnalyseModelList list = OpenWithModels();
+                string[] shown = null;
+                int[] paras = new int[2];
+                Ui.Modal(() => Ui.Tool(list, "tbb_add"), w =>
+                {
+                    Ui.Get<BPMXtraTextBox>(w, "txtmodelcode").Text = "M1";
+                    Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Text = "利润";
+                    Ui.Click(w, "btnOneNext");
+                    Ui.Modal(() => Ui.Click(w, "btn_itemimport"), s => Ui.Click(s, "btnOk"));
+                    Ui.Modal(() => Ui.Click(w, "btn_performanceimport"), s => Ui.Click(s, "btnOk"));
+                    DataTable items = (DataTable)Ui.Get<BPMGridControl>(w, "bpmGridControl4").DataSource;
+                    shown = items.Rows.Cast<DataRow>().Select(r => r["itemcode"] + " " + r["isindication"]).ToArray();
+                    paras[0] = Ui.Get<DataTable>(w, "paraDT").Rows.Count;
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(w, "gridView4");
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => view.GetDataRow(h)["itemcode"].ToString() == "CB");
+                    Ui.Modal(() => Ui.Click(w, "btn_itemdel"), Ui.Ok);
+                    paras[1] = Ui.Get<DataTable>(w, "paraDT").Rows.Count;
+                    w.Close();
+                });
+                Assert.Equal(new[] { "CB 基础指标", "LRL 绩效指标" }, shown.OrderBy(r => r));
+                Assert.Equal(new[] { 12, 9 }, paras);
             });
         }
 
@@ -163,6 +202,7 @@ namespace BPM.MA.Tests
                 FrmAnalyseModelList list = OpenWithModels("M1");
                 string ccode = Rows(list).Rows[0]["ccode"].ToString();
                 bool lockedForOthers = false;
+                string method = null, viewed = null;
                 Ui.Modal(() => Ui.Tool(list, "tbb_edit"), w =>
                 {
                     Assert.False(Ui.Get<BPMXtraTextBox>(w, "txtmodelcode").Enabled);
@@ -174,9 +214,11 @@ namespace BPM.MA.Tests
                     Ui.Click(w, "btnThreeNext");
                     Ui.Click(w, "btnFourNext");
                     Ui.Click(w, "btnFiveNext");
+                    method = Ui.Get<BPMXtraComboBoxEdit>(w, "cmbdefaultanalyse").Text + " " + Ui.Get<Control>(w, "meanalyse").Text;
                     Ui.Modal(() => Ui.Click(w, "btnSixOK"), Ui.Ok);
                 });
                 Assert.True(lockedForOthers);
+                Assert.StartsWith("定基分析 定基分析是", method);
                 Assert.Equal("改过的", Rows(list).Rows[0]["modelname"]);
                 Assert.Equal("CB", new AnalyseModelUIP().GetInfo(new AnalyseModelFilter { Ccode = ccode }).AnalyseModelDetail.epm_analysemodel_item.Rows[0]["itemcode"]);
                 BPMAppInfoEntity.LoginID = "other";
@@ -187,8 +229,11 @@ namespace BPM.MA.Tests
                 {
                     Assert.Equal("改过的", Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Text);
                     Assert.False(Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Enabled);
+                    foreach (string next in new[] { "btnOneNext", "btnThreeNext", "btnFourNext", "btnFiveNext" }) Ui.Click(w, next);
+                    viewed = Ui.Get<BPMXtraComboBoxEdit>(w, "cmbdefaultanalyse").Text;
                     Ui.Tool(w, "tbb_exit");
                 });
+                Assert.Equal("定基分析", viewed);
             });
         }
 

@@ -36,6 +36,10 @@ namespace BPM.MA.Tests
                 Assert.Equal(2, Reports(form).Length);
                 tree.SelectedNode = tree.Nodes[0];
                 Assert.Equal(4, Reports(form).Length);
+
+                BPM.UIProcess.Common.DbHelper.Execute("INSERT INTO epm_reportgroup (g_code, g_name) VALUES ('04', '分部报表')");
+                Ui.Tool(form, "tbb_refresh");
+                Assert.Equal("分部报表", tree.Nodes[0].Nodes[3].Text);
             });
         }
 

@@ -54,7 +54,7 @@ namespace BPM.DataEntity.MA
         }
 
         /// <summary>
-        /// 项目级别：公共项目在决策项目中维护，私有项目属于一个模型
+        /// 项目级别：公共项目在决策项目中维护，私有项目属于一个模型；显示的名称排法同 AnalyseModelEntity.Eisindication
         /// </summary>
         public enum Eitemgenus
         {
@@ -62,8 +62,8 @@ namespace BPM.DataEntity.MA
             Ic = Public,
             全国地区 = Public,
             Self_define,
-            Sy = Self_define,
-            私有 = Self_define
+            私有 = Self_define,
+            Sy = Self_define
         }
 
         public string Ccode { get; set; } = "";

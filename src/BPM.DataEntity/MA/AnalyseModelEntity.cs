@@ -10,13 +10,13 @@ namespace BPM.DataEntity.MA
     public class AnalyseModelEntity
     {
         /// <summary>
-        /// 模型行的类型：名称即显示文字
+        /// 模型行的类型：名称即显示文字（同值多名时 ToString 取二分查找所中的名称，中文名称排在该处）
         /// </summary>
         public enum Eisindication
         {
-            决策项目,
-            No = 决策项目,
-            Indication = 决策项目,
+            No,
+            决策项目 = No,
+            Indication = No,
             基础指标,
             Yes = 基础指标,
             绩效指标,

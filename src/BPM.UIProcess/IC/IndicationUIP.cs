@@ -36,17 +36,18 @@ namespace BPM.UIProcess.IC
                 MeasureName = row["measurename"].ToString(),
                 Calcformula = row["calcformula"].ToString(),
                 Remark = row["remark"].ToString(),
-                IndicationItemEntity = Paras(row["calcformula"].ToString())
+                IndicationItemEntity = Paras(row["calcformula"].ToString(), row["ccode"].ToString())
             };
         }
 
         /// <summary>
-        /// 公式的参数表
+        /// 公式的参数表，参数行的 ccode 为指标的 ccode
         /// </summary>
-        internal static IndicationItemEntity Paras(string formula)
+        internal static IndicationItemEntity Paras(string formula, string ccode)
         {
             IndicationItemEntity item = new IndicationItemEntity();
             item.epm_performance_para.Merge(Expressions.GetExpressionParaList(formula));
+            foreach (IndicationItemEntity.epm_performance_paraRow para in item.epm_performance_para.Rows) para.ccode = ccode;
             return item;
         }
     }
@@ -79,7 +80,7 @@ namespace BPM.UIProcess.IC
                 Performancename = row["performancename"].ToString(),
                 Calcformula = row["calcformula"].ToString(),
                 Remark = row["remark"].ToString(),
-                IndicationItemEntity = IndicationUIP.Paras(row["calcformula"].ToString())
+                IndicationItemEntity = IndicationUIP.Paras(row["calcformula"].ToString(), row["ccode"].ToString())
             };
         }
     }

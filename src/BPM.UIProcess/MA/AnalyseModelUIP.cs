@@ -134,7 +134,7 @@ namespace BPM.UIProcess.MA
         /// </summary>
         public bool CheckDelete(string ccode, int relationType, int modelType)
         {
-            return DbHelper.Scalar("SELECT relationccode FROM epm_publish WHERE relationccode=@p0", ccode) != null;
+            return DbHelper.Scalar("SELECT relationccode FROM epm_publish WHERE relationccode=@p0 AND relationtype=@p1", ccode, relationType) != null;
         }
 
         /// <summary>

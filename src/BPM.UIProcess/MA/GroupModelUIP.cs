@@ -29,6 +29,7 @@ namespace BPM.UIProcess.MA
                 sql += " AND g.itemfullpath LIKE @p" + args.Count;
                 args.Add(filter.Itemfullpath + "%");
             }
+            if (!string.IsNullOrEmpty(filter.WhereQueryStr)) sql += " AND g.modelccode IN (" + filter.WhereQueryStr + ")";
             if (!string.IsNullOrEmpty(filter.MyFoucsWhereStr)) sql += " AND " + filter.MyFoucsWhereStr;
             return DbHelper.Query(sql + " ORDER BY g.itemmodelname", args.ToArray());
         }

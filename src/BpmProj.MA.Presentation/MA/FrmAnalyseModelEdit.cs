@@ -44,7 +44,7 @@ namespace BPM.Presentation.MA
 
 			for (int i=0;i<selectItemDT.Rows.Count;i++)
 			{
-				if (selectItemDT.Rows[i]["isindication"].ToString()==AnalyseModelEntity.Eisindication.No.ToString())
+				if (selectItemDT.Rows[i]["isindication"].ToString()=="决策项目")
 				{
 					string expr = selectItemDT.Rows[i]["itemexpressions"].ToString();
 					BPM.DataEntity.IC.IndicationItemEntity.epm_performance_paraDataTable ipdt=Expressions.GetExpressionParaList(expr);

@@ -223,6 +223,7 @@ namespace BPM.Presentation.MA
             base.ShowInTaskbar = false;
             this.Text = "报表分析";
             base.ueView += new System.EventHandler(this.FrmSynthetizeAnalyse_ueView);
+            base.ueRefresh += new System.EventHandler(this.FrmSynthetizeAnalyse_Load);
             base.Load += new System.EventHandler(this.FrmSynthetizeAnalyse_Load);
             ((System.ComponentModel.ISupportInitialize)(this.bpmGridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();

@@ -127,8 +127,8 @@ namespace BPM.Presentation.MA
                 }
                 rgmode.SelectedIndex = -1;
                 SetEmpty();
-                SetContorlStatus();
                 DataBind();
+                SetContorlStatus();
 
             }
             catch (Exception ex)
@@ -445,6 +445,7 @@ namespace BPM.Presentation.MA
             {
                 ebitemtype.Text = "";
             }
+            rgmode.SelectedIndex = (int)entity.Itemmode;
             cmbforecastmode.SelectedIndex = (int)entity.Forecastmode;
             cmbiscol.SelectedIndex = (int)entity.Iscol;
             if (IsCopy == false)
@@ -457,7 +458,6 @@ namespace BPM.Presentation.MA
                 cmbisshow.SelectedIndex = 0;
                 cmbstatus.SelectedIndex = 0;
             }
-            rgmode.SelectedIndex = (int)entity.Itemmode;
             meremark.Text = entity.Remark;
             ebfactfunction.Text = entity.Factfunction;
             ebforecastfunction.Text = entity.Forecastfunction;

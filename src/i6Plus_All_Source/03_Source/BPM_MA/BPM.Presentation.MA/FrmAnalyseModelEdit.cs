@@ -506,7 +506,7 @@ namespace BPM.Presentation.MA
                 AnalyseItemFilter itemFilter = new AnalyseItemFilter();
                 if (selectItemDT.Rows[i]["isindication"].ToString().Trim() != "")
                 {
-                    if (selectItemDT.Rows[i]["isindication"].ToString() == AnalyseModelEntity.Eisindication.No.ToString())
+                    if (selectItemDT.Rows[i]["isindication"].ToString() == "决策项目")
                     {
                         itemFilter.ItemCode = selectItemDT.Rows[i]["itemcode"].ToString();
                         itemFilter.Ocode = BPMAppInfoEntity.OCode;
@@ -518,7 +518,7 @@ namespace BPM.Presentation.MA
                         }
                         itemrow.isindication = 0;
                     }
-                    else if (selectItemDT.Rows[i]["isindication"].ToString() == AnalyseModelEntity.Eisindication.Yes.ToString())
+                    else if (selectItemDT.Rows[i]["isindication"].ToString() == "基础指标")
                     {
                         #region
                         //指标
@@ -534,7 +534,7 @@ namespace BPM.Presentation.MA
                         itemrow.isindication = 1;
                         #endregion
                     }
-                    else if (selectItemDT.Rows[i]["isindication"].ToString() == AnalyseModelEntity.Eisindication.PerformanceView.ToString())
+                    else if (selectItemDT.Rows[i]["isindication"].ToString() == "绩效指标")
                     {
                         #region
                         //绩效 

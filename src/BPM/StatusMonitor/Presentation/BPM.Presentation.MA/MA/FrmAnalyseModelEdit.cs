@@ -214,7 +214,7 @@ namespace BPM.Presentation.MA
             } 
             GetMeasureDim(); 
             GetItemDim(); 
-            if (nTypes == NavType.Edit && selectDim.Rows.Count > 0 && saveDT!=null)
+            if ((nTypes == NavType.Edit || nTypes == NavType.View) && selectDim.Rows.Count > 0 && saveDT!=null)
             {
                 for (int i = 0; i < selectDim.Rows.Count; i++)
                 { 
@@ -451,7 +451,7 @@ namespace BPM.Presentation.MA
                 {
                     DataRow dr = this.gridView4.GetDataRow(this.gridView4.FocusedRowHandle);
                     string itemgenus = dr["itemgenus"].ToString();
-                    if (itemgenus == AnalyseItemEntity.Eitemgenus.Sy.ToString())
+                    if (itemgenus == "私有")
                     {
                         this.btn_itemEdit.Enabled = true;
                     }
@@ -601,6 +601,7 @@ namespace BPM.Presentation.MA
                 FrmAnalyseItemEdit frm = new FrmAnalyseItemEdit();
                 frm.nType = NavType.Edit;
                 frm._Itemgenus = 1;
+                frm.OCode = OCode;
                 frm.ch1.Visible = false;
                 DataRow dr = this.gridView4.GetDataRow(focusedrowhan);
                 frm.txtitemcode.Text = dr["itemcode"].ToString();
@@ -669,7 +670,7 @@ namespace BPM.Presentation.MA
                         string isindication = dr["isindication"].ToString();
                         string itemexp = dr["itemexpressions"].ToString();
                         int lineid = Convert.ToInt32(dr["lineid"]);
-                        if (itemgenus == AnalyseItemEntity.Eitemgenus.Sy.ToString())
+                        if (itemgenus == "私有")
                         {
                             if (itemcode != "")
                             {
@@ -690,7 +691,7 @@ namespace BPM.Presentation.MA
                                 BPM.DataEntity.IC.IndicationItemEntity.epm_performance_paraDataTable expdt = Expressions.GetExpressionParaList(itemexp);
                                 string detailcode = "";
                                 //基础指标
-                                if (isindication == AnalyseModelEntity.Eisindication.Yes.ToString())
+                                if (isindication == "基础指标")
                                 {
                                     IndicationFilter indicatorfilter = new IndicationFilter();
                                     indicatorfilter.MeasureCode = itemcode;
