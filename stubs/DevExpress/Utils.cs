@@ -71,14 +71,10 @@ namespace DevExpress.Utils
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
-
     public class UserLookAndFeel
     {
         public string SkinName { get; set; }
         public bool UseDefaultLookAndFeel { get; set; }
-        public bool UseWindowsXPTheme { get; set; }
-        public LookAndFeelStyle Style { get; set; }
     }
 }
 
@@ -93,6 +89,5 @@ namespace DevExpress.Data
 namespace DevExpress.Utils.Drawing
 {
     /// <summary>Named by no form: here only so that the namespace the forms import exists.</summary>
-    [System.Flags]
-    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
+    public enum ObjectState { Normal }
 }

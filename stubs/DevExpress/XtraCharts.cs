@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraCharts (commercial DevExpress WinForms suite, not served by any registry here).
-// The forms import the namespace and name nothing from it; the chart kinds are its smallest real type.
+// The forms import the namespace and name nothing from it: one chart kind is enough for it to exist.
 namespace DevExpress.XtraCharts
 {
-    public enum ViewType { Bar, StackedBar, Point, Line, StepLine, Area, Pie, Doughnut }
+    public enum ViewType { Bar }
 }

@@ -53,16 +53,13 @@ namespace DevExpress.XtraEditors.Controls
         protected override void InsertItem(int index, RadioGroupItem item) { base.InsertItem(index, item); if (Changed != null) Changed(); }
     }
 
-    /// <summary>An item of an image combo: the editor's value is Value, the text shown is Description.</summary>
+    /// <summary>An item of an image combo: the editor's value is Value, which is also the text shown.</summary>
     public class ImageComboBoxItem
     {
-        public ImageComboBoxItem() { }
         public ImageComboBoxItem(object value) { Value = value; }
         public ImageComboBoxItem(object value, int imageIndex) { Value = value; }
-        public ImageComboBoxItem(string description, object value) { Description = description; Value = value; }
         public object Value { get; set; }
-        public string Description { get; set; }
-        public override string ToString() { return Description ?? Convert.ToString(Value); }
+        public override string ToString() { return Convert.ToString(Value); }
     }
 
     /// <summary>The items of a combo; while a combo editor owns it, it is that editor's list.</summary>
@@ -179,10 +176,6 @@ namespace DevExpress.XtraEditors.Repository
         private readonly ComboBoxItemCollection items = new ComboBoxItemCollection();
         public ComboBoxItemCollection Items { get { return items; } }
         internal void Attach(ComboBox owner) { OwnerEdit = owner; items.Owner = owner; }
-    }
-
-    public class RepositoryItemImageComboBox : RepositoryItemComboBox
-    {
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -330,8 +323,6 @@ namespace DevExpress.XtraEditors
         public object EditValue { get { return Text; } set { Text = Convert.ToString(value); } }
 
         /// <summary>Clicks the button, as the user does.</summary>
-        public void PerformClick() { button.PerformClick(); }
-
         protected virtual void OnButtonClick(ButtonPressedEventArgs e) { if (ButtonClick != null) ButtonClick(this, e); }
     }
 

@@ -321,7 +321,7 @@ namespace DevExpress.XtraPivotGrid.Drawing
 namespace DevExpress.XtraPivotGrid.Localization
 {
     /// <summary>Named by no form: here only so that the namespace the forms import exists.</summary>
-    public enum PivotGridStringId { GrandTotal, Total }
+    public enum PivotGridStringId { GrandTotal }
 }
 
 namespace DevExpress.XtraPivotGrid.ViewInfo

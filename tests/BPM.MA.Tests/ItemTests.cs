@@ -42,7 +42,7 @@ namespace BPM.MA.Tests
         /// <summary>Picks a group in the group chooser that the button opens.</summary>
         private static void ChooseGroup(Form dialog, string button, string group)
         {
-            Ui.Modal(() => Ui.Get<BPMXtraButtonEdit>(dialog, button).PerformClick(), g =>
+            Ui.Modal(() => Ui.Press(Ui.Get<BPMXtraButtonEdit>(dialog, button)), g =>
             {
                 TreeView tree = Ui.Get<TreeView>(g, "tvGroups");
                 tree.SelectedNode = Node(tree, group);
@@ -52,7 +52,7 @@ namespace BPM.MA.Tests
 
         private static void Formula(Form dialog, string button, string formula)
         {
-            Ui.Modal(() => Ui.Get<BPMXtraButtonEdit>(dialog, button).PerformClick(), f =>
+            Ui.Modal(() => Ui.Press(Ui.Get<BPMXtraButtonEdit>(dialog, button)), f =>
             {
                 ((BPM.Presentation.Common.ExpressionsDefine)f).Expression = formula;
                 Ui.Click(f, "btnOk");

@@ -215,7 +215,7 @@ namespace BPM.MA.Tests
         {
             return d =>
             {
-                Ui.Modal(() => Ui.Get<BPMXtraButtonEdit>(d, "ebmodel").PerformClick(), s =>
+                Ui.Modal(() => Ui.Press(Ui.Get<BPMXtraButtonEdit>(d, "ebmodel")), s =>
                 {
                     TreeView models = Ui.Get<TreeView>(s, "tv");
                     models.SelectedNode = models.Nodes[0];

@@ -74,6 +74,9 @@ namespace BPM.MA.Tests
             Get<Button>(form, button).PerformClick();
         }
 
+        /// <summary>Clicks the button at the right of a button editor.</summary>
+        public static void Press(Control edit) { edit.Controls.OfType<Button>().Single().PerformClick(); }
+
         /// <summary>Raises a control's DoubleClick, as a double-click on it does.</summary>
         public static void DoubleClick(Control control)
         {
