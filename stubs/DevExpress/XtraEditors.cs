@@ -322,7 +322,6 @@ namespace DevExpress.XtraEditors
         public override string Text { get { return text.Text; } set { text.Text = value; } }
         public object EditValue { get { return Text; } set { Text = Convert.ToString(value); } }
 
-        /// <summary>Clicks the button, as the user does.</summary>
         protected virtual void OnButtonClick(ButtonPressedEventArgs e) { if (ButtonClick != null) ButtonClick(this, e); }
     }
 
