@@ -146,6 +146,27 @@ namespace BPM.MA.Tests
         }
 
         [Fact]
+        public void TheWizardPreselectsTheDefaultMethodAmongTheModelsMethods()
+        {
+            Ui.Run(() =>
+            {
+                SaveModel();
+                DbHelper.Execute("UPDATE epm_analysemodel SET analysemethod='0,1,1,1,1,1', defaultmethod=5");
+                FrmDecisionModelAnalyse list = OpenBase();
+                string method = null;
+                Ui.Modal(() => Ui.Tool(list, "tbb_create"), c =>
+                {
+                    Ui.Click(c, "btn_nextone");
+                    Ui.Get<GridView>(c, "gridView2").SelectAll();
+                    Ui.Click(c, "btn_nexttwo");
+                    method = Ui.Get<BPMXtraComboBoxEdit>(c, "cmbanalysemethod").Text;
+                    c.Close();
+                });
+                Assert.Equal("趋势分析", method);
+            });
+        }
+
+        [Fact]
         public void AParameterValueIsChosenAmongItsDimensionMembersAndComparisonNeedsTwo()
         {
             Ui.Run(() =>

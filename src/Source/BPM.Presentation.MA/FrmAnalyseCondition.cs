@@ -191,7 +191,7 @@ namespace BPM.Presentation.MA
                 this.cmbanalysemethod.Properties.Items.Insert(i, "趋势分析");
                 i++;
             }
-            this.cmbanalysemethod.SelectedIndex = (int)_modelEntity.Defaultmethod;
+            this.cmbanalysemethod.SelectedIndex = this.cmbanalysemethod.Properties.Items.IndexOf(_modelEntity.Defaultmethod.ToString());
         }
         /// <summary>
         /// 选择分析方法
@@ -349,7 +349,7 @@ namespace BPM.Presentation.MA
                         newdr["itemccode"] = inentity.Ccode;
                         newdr[1] = inentity.MeasureName;
                         newdr[2] = inentity.Calcformula;
-                        newdr[3] = (AnalyseItemEntity.EIsCol)int.Parse(dr["isforecast"].ToString());
+                        newdr[3] = (AnalyseItemEntity.EIsCol)(dr["isforecast"].ToString() == "" ? 0 : int.Parse(dr["isforecast"].ToString()));
                     }
                     else if (dr["isindication"].ToString() == "2")
                     {
@@ -366,7 +366,7 @@ namespace BPM.Presentation.MA
                         newdr["itemccode"] = pfEntity.Ccode;
                         newdr[1] = pfEntity.Performancename;
                         newdr[2] = pfEntity.Calcformula;
-                        newdr[3] = (AnalyseItemEntity.EIsCol)int.Parse(dr["isforecast"].ToString());
+                        newdr[3] = (AnalyseItemEntity.EIsCol)(dr["isforecast"].ToString() == "" ? 0 : int.Parse(dr["isforecast"].ToString()));
                     }
                     else
                     {
@@ -929,7 +929,7 @@ namespace BPM.Presentation.MA
             }
             else
             {
-                this.cmbanalysemethod.SelectedIndex = (int)_modelEntity.Defaultmethod;
+                this.cmbanalysemethod.SelectedIndex = this.cmbanalysemethod.Properties.Items.IndexOf(_modelEntity.Defaultmethod.ToString());
             }
 
         }
@@ -1185,6 +1185,7 @@ namespace BPM.Presentation.MA
                     }
                     frmpararef.Close();
                 }
+                frmpararef.Dispose();
             }
             catch (System.Exception ex)
             {
@@ -1385,7 +1386,9 @@ namespace BPM.Presentation.MA
                                         DataRow[] smalldr = dimDT.Select(selcolname + "='" + arrItemDimValue[i].ToString().Replace("'", "''") + "'");
                                         if (smalldr.Length == 0)
                                         {
-                                            return;
+                                            this.bpmGridControl2.DataSource = selDT;
+                                            this.dimendataDT = selDT;
+                                            break;
                                         }
                                         DataRow newdr = selDT.NewRow();
                                         for (int k = 0; k < dimDT.Columns.Count; k++)
