@@ -73,6 +73,7 @@ namespace BPM.Presentation.MA
                 }
                 string AnalyseType = "";
                 string ccode = "";
+                string groupccode = "";
                 //获取所选节点数据
                 if (gridView1.OptionsSelection.MultiSelectMode == DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.RowSelect)
                 {
@@ -112,6 +113,7 @@ namespace BPM.Presentation.MA
                         return;
                     }
                     analyseModelFilter.Ccode = groupModelEntity.Modelccode;
+                    groupccode = groupModelEntity.Groupccode;
                 }
                 
                 analyseModelFilter.Ocode = BPM.DataEntity.Common.BPMAppInfoEntity.OCode;
@@ -127,6 +129,7 @@ namespace BPM.Presentation.MA
                 else if (AnalyseType == "06")
                 {
                     iModeltype = 2;
+                    saveParaFilter.GroupCcode = groupccode;
                 }
                 saveParaFilter.Modeltype = iModeltype;
                 saveParaFilter.Usercode = BPM.DataEntity.Common.BPMAppInfoEntity.LoginID;
@@ -145,10 +148,11 @@ namespace BPM.Presentation.MA
                     fFrmAnalyseCondition._modelEntity = analyseModelEntity;
 
                     fFrmAnalyseCondition._grouptype = AnalyseType;
-                    fFrmAnalyseCondition.groupccode = analyseModelEntity.Modelgroup;
+                    fFrmAnalyseCondition.groupccode = AnalyseType == "05" ? analyseModelEntity.Modelgroup : groupccode;
 
                     fFrmAnalyseCondition.nType = NavType.AddNew;
                     fFrmAnalyseCondition.ShowDialog(this);
+                    fFrmAnalyseCondition.Dispose();
                 }
             }
             catch (Exception ex)
@@ -194,6 +198,7 @@ namespace BPM.Presentation.MA
             System.IO.MemoryStream ms = new System.IO.MemoryStream(read);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf =
                 new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            bf.Binder = new BPM.DataEntity.MA.SaveParaBinder();
             BPM.DataEntity.MA.SaveParaEntity result = (BPM.DataEntity.MA.SaveParaEntity)bf.Deserialize(ms);
             ms.Close();
             return result;
@@ -221,6 +226,7 @@ namespace BPM.Presentation.MA
             fFrmAnalyseCondition._groupccode = entity.GroupCcode;
             fFrmAnalyseCondition.huimode = entity.HuiMode;
             fFrmAnalyseCondition.ShowDialog(this);
+            fFrmAnalyseCondition.Dispose();
         }
         /// <summary>
         /// 用于耦合方案实例化绩效参数 结构，用于操作使用
@@ -283,7 +289,7 @@ namespace BPM.Presentation.MA
                 {
                     foreach (int i in this.gridView1.GetSelectedRows())
                     {
-                        DataRow dr = this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle);
+                        DataRow dr = this.gridView1.GetDataRow(i);
                         ccode = dr["ccode"].ToString();
                         if (dr["focustypename"].ToString() == MyFocusEntity.EnumFocusType.我的分析模型.ToString())
                         {
@@ -343,12 +349,15 @@ namespace BPM.Presentation.MA
                 if (FocusTypes == "")
                 {
                     BPM.Framework.BPM.ShowWarning("请输入模块代码！");
+                    FrmEdit.Dispose();
                     return DialogResult.Cancel;
                 }
                 FrmEdit.FocusTypes = this.FocusTypes;
                 FrmEdit.WhereQueryStr = WhereQueryStr;
 
-                if (FrmEdit.ShowDialog() == DialogResult.OK)
+                DialogResult result = FrmEdit.ShowDialog();
+                FrmEdit.Dispose();
+                if (result == DialogResult.OK)
                 {
                     return DialogResult.OK;
                 }
@@ -392,11 +401,13 @@ namespace BPM.Presentation.MA
                     if (myFocusRow.focustype == 21)
                     {
                         selectrows = dt_myfocus.Select("ccode ='" + myFocusRow.relationccode.Replace("'", "''") + "'");
+                        if (selectrows.Length == 0) continue;//模型已删除或不再共享
                         row.dataname = selectrows[0]["modelname"].ToString();
                     }
                     else
                     {
                         selectrows = dt_outmode.Select("ccode ='" + myFocusRow.relationccode.Replace("'", "''") + "'");
+                        if (selectrows.Length == 0) continue;//模型已删除或不再共享
                         row.dataname = selectrows[0]["itemmodelname"].ToString();
                     }
                     row.ccode = myFocusRow["relationccode"].ToString();

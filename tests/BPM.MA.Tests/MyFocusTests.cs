@@ -32,7 +32,7 @@ namespace BPM.MA.Tests
         }
 
         [Fact]
-        public void FollowsABaseAndAProjectModelAndUnfollows()
+        public void FollowsABaseAndAProjectModelAndUnfollowsAndADeletedModelIsNotListed()
         {
             Ui.Run(() =>
             {
@@ -45,13 +45,17 @@ namespace BPM.MA.Tests
 
                 Ui.Tool(list, "tbb_delete");
                 Assert.Equal(new[] { "M1 销售部收入 我的分项分析模型" }, Rows(list));
+
+                new GroupModelUIP().Delete("P01", model, "tester");
+                Ui.Tool(list, "tbb_refresh");
+                Assert.Empty(Rows(list));
                 Ui.Tool(list, "tbb_exit");
                 Assert.False(list.Visible);
             });
         }
 
         [Fact]
-        public void AnalyseOfAProjectModelRunsTheWizardThenTheSavedAnalysisAndViewShowsTheModel()
+        public void AnalyseOfAProjectModelRunsTheWizardThenTheSavedAnalysisAlsoInItsGroupAndViewShowsTheModel()
         {
             Ui.Run(() =>
             {
@@ -78,6 +82,15 @@ namespace BPM.MA.Tests
                     Assert.False(Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Enabled);
                     Ui.Tool(w, "tbb_exit");
                 });
+
+                FrmDecisionModelAnalyse projects = Ui.Open<FrmDecisionModelAnalyse>("项目模型分析");
+                Ui.Get<TreeView>(projects, "tv").SelectedNode = Ui.Get<TreeView>(projects, "tv").Nodes[0].Nodes[0];
+                Ui.Modal(() => Ui.Tool(projects, "tbb_create"), w =>
+                {
+                    result = Ui.Get<DataTable>(w, "listDT").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[3]).ToArray();
+                    w.Close();
+                });
+                Assert.Equal(new[] { "(0)收入 121" }, result);
             });
         }
     }

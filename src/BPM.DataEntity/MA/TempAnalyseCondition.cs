@@ -52,6 +52,23 @@ namespace BPM.DataEntity.MA
     }
 
     /// <summary>
+    /// 读保存的分析条件时只认 SaveParaEntity 所含的类型，其他类型一概拒绝
+    /// </summary>
+    public class SaveParaBinder : System.Runtime.Serialization.SerializationBinder
+    {
+        private static readonly Type[] types = { typeof(SaveParaEntity), typeof(ParaValueTables), typeof(Version) };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            foreach (Type type in types)
+            {
+                if (type.FullName == typeName) return type;
+            }
+            throw new System.Runtime.Serialization.SerializationException("保存的分析条件含有不能读取的类型：" + typeName);
+        }
+    }
+
+    /// <summary>
     /// 分析条件的表：选中的行、列、公式参数与权数，建时无列
     /// </summary>
     [Serializable]

@@ -150,6 +150,7 @@ namespace BPM.Presentation.MA
                     {
                         SelectNode(_groupEntity);
                     }
+                    frm.Dispose();
                 }
             }
             catch (Exception ex)
@@ -259,6 +260,7 @@ namespace BPM.Presentation.MA
                 FrmShareSet share = new FrmShareSet((int)ModelShareEntity.ModelType.AnalyseBase);
                 share.Relactioncode = thisRow["ccode"].ToString();
                 share.ShowDialog();
+                share.Dispose();
             }
             else
             {
@@ -271,6 +273,7 @@ namespace BPM.Presentation.MA
                 FrmShareSet share = new FrmShareSet((int)ModelShareEntity.ModelType.AnalyseItem);
                 share.Relactioncode = thisRow["itemmodelccode"].ToString();
                 share.ShowDialog();
+                share.Dispose();
             }
         }
 
@@ -323,6 +326,7 @@ namespace BPM.Presentation.MA
                         _filter.Analysetype = _FrmModelQuery.AnalyseType;
                     }
                 }
+                _FrmModelQuery.Dispose();
                                         
                 _filter.Refreshman = BPMAppInfoEntity.LoginID;
                 DataTable tmpDT = null;
@@ -437,6 +441,7 @@ namespace BPM.Presentation.MA
                         tmp.Relationccode = itemccode;
                     }
                     tmp.ShowDialog();
+                    tmp.Dispose();
                 }
                 else
                 {
@@ -526,6 +531,7 @@ namespace BPM.Presentation.MA
                     FrmAnalyseCondition.groupccode = this.groupccode;
                     FrmAnalyseCondition.nType = NavType.AddNew;
                     FrmAnalyseCondition.ShowDialog();
+                    FrmAnalyseCondition.Dispose();
                 }
             }
             catch (Exception ex)
@@ -743,7 +749,7 @@ namespace BPM.Presentation.MA
                     if (dt.Rows[i]["modelgroup"].ToString() != "-1")
                     {
                         _filter.Ccode = dt.Rows[i]["modelgroup"].ToString();
-                        _entity = (GroupsEntity)new GroupsUIP().GetInfo(_filter);
+                        _entity = (GroupsEntity)new GroupsUIP().GetInfo(_filter) ?? new GroupsEntity { Ccode = _filter.Ccode };
                         _addRow["groupname"] = _entity.Groupname;
                         _addRow["groupccode"] = _entity.Ccode;
                     }
@@ -780,11 +786,14 @@ namespace BPM.Presentation.MA
                     AnalyseTypeFilter _typefilter = new AnalyseTypeFilter();
                     _typefilter.Typecode = _analysemodelEntity.Analysetype;
                     AnalyseTypeEntity _analysetypeEntity = (AnalyseTypeEntity)new AnalyseTypeUIP().GetInfo(_typefilter);
-                    _addRow["analysetype"] = _analysetypeEntity.Typename;
+                    if (_analysetypeEntity != null)
+                    {
+                        _addRow["analysetype"] = _analysetypeEntity.Typename;
+                    }
                     if (dt.Rows[i]["groupccode"].ToString() != "-1")
                     {
                         _filter.Ccode = dt.Rows[i]["groupccode"].ToString();
-                        _entity = (GroupsEntity)new GroupsUIP().GetInfo(_filter);
+                        _entity = (GroupsEntity)new GroupsUIP().GetInfo(_filter) ?? new GroupsEntity { Ccode = _filter.Ccode };
                         _addRow["groupname"] = _entity.Groupname;
                         _addRow["groupccode"] = _entity.Ccode;
                     }
@@ -824,6 +833,7 @@ namespace BPM.Presentation.MA
         {
             System.IO.MemoryStream memStream = new System.IO.MemoryStream(read);
             BinaryFormatter deserializer = new BinaryFormatter();
+            deserializer.Binder = new SaveParaBinder();
             SaveParaEntity _tmpEntity = (SaveParaEntity)deserializer.Deserialize(memStream);
             memStream.Close();
             return _tmpEntity;
@@ -855,6 +865,7 @@ namespace BPM.Presentation.MA
             _FrmModelAnalyseWindow.colhuimode = entity.ColHuiMode;
 
             _FrmModelAnalyseWindow.ShowDialog();
+            _FrmModelAnalyseWindow.Dispose();
         }
 
         private IndicationItemEntity.epm_performance_paraDataTable GetParaTable(DataTable dt)

@@ -48,7 +48,9 @@ namespace BPM.Presentation.MA
                 {
                     frm.WhereQueryStr = this.WhereQueryStr;
                 }
-                if (frm.ShowDialog() == DialogResult.OK)
+                DialogResult result = frm.ShowDialog();
+                frm.Dispose();
+                if (result == DialogResult.OK)
                 {
                     modelccode = frm.modelccode;
                     MyFocusEntity myen = SetMyFocusDetail(modelccode, en);
@@ -70,7 +72,9 @@ namespace BPM.Presentation.MA
                 {
                     frm.WhereQueryStr = this.WhereQueryStr;
                 }
-                if (frm.ShowDialog() == DialogResult.OK)
+                DialogResult result = frm.ShowDialog();
+                frm.Dispose();
+                if (result == DialogResult.OK)
                 {
                     modelccode = frm.modelccode;
                     MyFocusEntity myen = SetMyFocusDetail(modelccode, en);
