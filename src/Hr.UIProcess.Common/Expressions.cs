@@ -241,8 +241,18 @@ namespace Hr.UIProcess.Common
         {
             if (name == "GetValue" && args.Count == 3 && Regex.IsMatch(args[0] + args[1], @"^\w+$"))
             {
-                string where = args[2].Trim() == "" ? "" : " WHERE " + args[2];
-                return Convert.ToDecimal(DbHelper.Scalar("SELECT IFNULL(SUM(" + args[1] + "), 0) FROM " + args[0] + where), CultureInfo.InvariantCulture);
+                //过滤条件中的值作参数传入；字段名须后跟比较符，连接词只认 and、or、not、in、like
+                List<object> values = new List<object>();
+                string where = "";
+                int end = 0;
+                foreach (Match m in Regex.Matches(args[2], @"\G\s*(?:'((?:[^']|'')*)'|(-?\d+(?:\.\d+)?)|((?i:and|or|not|in|like)\b|[A-Za-z_]\w*(?=\s*(?:[=<>]|(?i:not|in|like)\b))|<>|>=|<=|[=<>(),]))"))
+                {
+                    where += m.Groups[3].Success ? " " + m.Groups[3].Value : " @p" + values.Count;
+                    if (!m.Groups[3].Success) values.Add(m.Groups[1].Success ? m.Groups[1].Value.Replace("''", "'") : m.Groups[2].Value);
+                    end = m.Index + m.Length;
+                }
+                if (args[2].Substring(end).Trim() != "") throw new FormatException(args[2]);
+                return Convert.ToDecimal(DbHelper.Scalar("SELECT IFNULL(SUM(" + args[1] + "), 0) FROM " + args[0] + (where == "" ? "" : " WHERE" + where), values.ToArray()), CultureInfo.InvariantCulture);
             }
             if (name == "GetVar" && args.Count == 1)
             {
