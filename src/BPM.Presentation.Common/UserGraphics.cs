@@ -340,6 +340,7 @@ namespace BPM.Presentation.Common
                 g.DrawLine(Pens.Gainsboro, plot.Left, y, plot.Right, y);
                 g.DrawString(v.ToString(format), this.Font, Brushes.Black, new RectangleF(area.Left, y - textHeight / 2, labelWidth + 2, textHeight), right);
             }
+            right.Dispose();
             for (int c = 0; c < cCount; c++)
             {
                 g.DrawString(categories[c], this.Font, Brushes.Black, new RectangleF(plot.Left + slot * c, plot.Bottom + 3, slot, textHeight), Trimmed(StringAlignment.Center));
@@ -408,14 +409,18 @@ namespace BPM.Presentation.Common
             return (fraction <= 1 ? 1 : fraction <= 2 ? 2 : fraction <= 5 ? 5 : 10) * power;
         }
 
+        //文字格式各建一个，反复使用
+        private static StringFormat centered;
+        private static readonly StringFormat[] trimmed = new StringFormat[3];
+
         private static StringFormat Centered()
         {
-            return new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
+            return centered ?? (centered = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
         }
 
         private static StringFormat Trimmed(StringAlignment alignment = StringAlignment.Near)
         {
-            return new StringFormat(StringFormatFlags.NoWrap) { Alignment = alignment, Trimming = StringTrimming.EllipsisCharacter };
+            return trimmed[(int)alignment] ?? (trimmed[(int)alignment] = new StringFormat(StringFormatFlags.NoWrap) { Alignment = alignment, Trimming = StringTrimming.EllipsisCharacter });
         }
         #endregion
 
