@@ -78,6 +78,9 @@ namespace BPM.MA.Tests
                 Assert.Equal(new[] { "(0)A 100 110 121", "(1)1定基比例(%) 100 110 121", "(2)B 50 40 60", "(3)2定基比例(%) 100 80 120" }, Run(Window(2)));
                 Assert.Equal(new[] { "(0)A 100 110 121", "(1)1环比比例(%) 100 110 110", "(2)B 50 40 60", "(3)2环比比例(%) 100 80 150" }, Run(Window(3)));
                 Assert.Equal(new[] { "(0)A 100 110 121", "(1)1相对百分比(%) 66.67 73.33 66.85", "(2)B 50 40 60", "(3)2相对百分比(%) 33.33 26.67 33.15", "(4)合计 150 150 181" }, Run(Window(4)));
+                FrmModelAnalyseWindow ratio = Window(1, "2006", "2007");
+                ratio.rowDT.Rows[1]["itemexpressions"] = "100/(GetValue(\"fact_finance\",\"cost\",\"\")-50)";
+                Assert.Equal("(1)B 0 -10 -10 0", Run(ratio)[1]);
             });
         }
 
@@ -97,6 +100,13 @@ namespace BPM.MA.Tests
                 }).ToArray();
                 Assert.Equal(new[] { "110.33", "110.33", "115.5" }, trends.Take(3));
                 Assert.Equal("131.33", trends[4]);
+
+                FrmModelAnalyseWindow ratio = Window(5);
+                ratio.methodNum = 0;
+                ratio.rowDT.Rows[1]["itemexpressions"] = "100/(GetValue(\"fact_finance\",\"cost\",\"\")-50)";
+                int trendPoints = 0;
+                Assert.Equal("(1)B 0 -10 10 0", Run(ratio, f => trendPoints = Ui.Get<BPM.Presentation.Common.UserGraphics>(f, "userGraphics1").entity.Value.RDTOTable.Select("year='趋势值'").Length)[1]);
+                Assert.Equal(2, trendPoints);
             });
         }
 
@@ -107,7 +117,7 @@ namespace BPM.MA.Tests
             {
                 AddVariable();
                 FrmModelAnalyseWindow w = Window(1, "2007", "2008");
-                string[] summed = null, recomputed = null;
+                string[] summed = null, recomputed = null, charted = null;
                 string title = null;
                 object swapped = null;
                 Run(w, f =>
@@ -115,6 +125,7 @@ namespace BPM.MA.Tests
                     ((ToolStripMenuItem)Ui.Get<ToolStripItem>(f, "tbar_rowsum")).PerformClick();
                     summed = Result(f);
                     ((ToolStripMenuItem)Ui.Get<ToolStripItem>(f, "tbar_colsum")).PerformClick();
+                    charted = Ui.Get<BPM.Presentation.Common.UserGraphics>(f, "userGraphics1").entity.Value.RDTOTable.Rows.Cast<DataRow>().Select(r => r["item"].ToString()).Distinct().ToArray();
                     Ui.Modal(() => Ui.Get<ToolStripItem>(f, "tbar_titletext").PerformClick(), t =>
                     {
                         ((BPM.Presentation.Common.FrmSetTitleText)t).StrTitle = "新标题";
@@ -132,6 +143,7 @@ namespace BPM.MA.Tests
                     swapped = Ui.Get<DevExpress.XtraPivotGrid.PivotGridControl>(f, "bpmXtraPivotGridControl1").Fields[0].Area;
                 });
                 Assert.Equal(new[] { "(0)A 110 121 11 110 231", "(1)B 40 60 20 150 100" }, summed);
+                Assert.Equal(new[] { "(0)A", "(1)B" }, charted);
                 Assert.Equal("新标题", title);
                 Assert.Equal(new[] { "(0)A 110 121 11 110 231", "(1)B 80 120 40 150 200", "(2)总和 190 241   " }, recomputed);
                 Assert.Equal(DevExpress.XtraPivotGrid.PivotArea.ColumnArea, swapped);

@@ -344,9 +344,11 @@ namespace BPM.Presentation.MA
         private void ChartTableAddRow(int i, int j)
         {
             string col1value = listDT.Rows[i][0].ToString().Trim();
+            //行名前有项目名编号，去掉编号再判断是否汇总行
+            string rowname = col1value.Substring(col1value.IndexOf(')') + 1);
             string col2value = columnDT.Rows[j]["valname"].ToString();
-            if (col1value != "总和" && col1value != "最大值" && col1value != "最小值"
-                && col1value != "平均值" && col2value != "总和" && col2value != "最大值"
+            if (rowname != "总和" && rowname != "最大值" && rowname != "最小值"
+                && rowname != "平均值" && col2value != "总和" && col2value != "最大值"
                 && col2value != "最小值" && col2value != "平均值")
             {
                 DataRow chartrow = chartDT.NewRow();
@@ -433,7 +435,8 @@ namespace BPM.Presentation.MA
         {
             for (int i = 0; i < listDT.Rows.Count; i++)
             {
-                for (int j = 0; j < columnDT.Rows.Count; j++)
+                //趋势值列在下面单独加入
+                for (int j = 0; j < listdtcount - 1; j++)
                 {
                     ChartTableAddRow(i, j);
                 }
@@ -872,6 +875,10 @@ namespace BPM.Presentation.MA
                     {
                         col[j + 1] = Convert.ToDecimal(Expressions.Calculate(expre, ref errorID));
                     }
+                    if (col[j + 1].ToString().Trim() == "")
+                    {
+                        col[j + 1] = 0;
+                    }
                 }
 
                 //对比差值
@@ -1215,6 +1222,10 @@ namespace BPM.Presentation.MA
                     if (Expressions.Calculate(expre, ref errorID).ToString().Trim() != "")
                     {
                         col[j + 1] = Convert.ToDecimal(Expressions.Calculate(expre, ref errorID));
+                    }
+                    if (col[j + 1].ToString().Trim() == "")
+                    {
+                        col[j + 1] = 0;
                     }
                 }
 
@@ -2402,8 +2413,8 @@ namespace BPM.Presentation.MA
                         {
                             exp = exp.Replace("GetVar(\"" + varCode + "\")", dt.Rows[i]["varvalue"].ToString());
 
-                            //删除参数表里变元设置的信息
-                            paraDT = (BPM.DataEntity.IC.IndicationItemEntity.epm_performance_paraDataTable)OldParaDT.Copy();
+                            //删除参数表里变元设置的信息（在副本上删，保留前面已删的变元）
+                            paraDT = (BPM.DataEntity.IC.IndicationItemEntity.epm_performance_paraDataTable)paraDT.Copy();
                             for (int j = 0; j < paraDT.Rows.Count; j++)
                             {
                                 if (paraDT.Rows[j]["paravalue"].ToString().Trim() == varCode.Trim() && paraDT.Rows[j]["funcname"].ToString().Trim() == "GetVar")
@@ -2799,23 +2810,31 @@ namespace BPM.Presentation.MA
             //创建Word文件
             Microsoft.Office.Interop.Word.ApplicationClass WordApp = new
             Microsoft.Office.Interop.Word.ApplicationClass();
-            Microsoft.Office.Interop.Word.Document WordDoc = new Microsoft.Office.Interop.Word.DocumentClass();
-
-            object filename = filepath;//文件存放路径
-            //如果存在该文件就删除
-            if (File.Exists((string)filename))
-            {
-                File.Delete((string)filename);
-            }
+            Microsoft.Office.Interop.Word.Document WordDoc = null;
             object Nothing = System.Reflection.Missing.Value;
-            WordDoc = WordApp.Documents.Add(ref Nothing, ref Nothing, ref Nothing, ref Nothing); //创建新文档
-            WordDoc.Paragraphs.Last.Range.Text = title;                                            //在Word文件中填入标题
-            WordDoc.SaveAs(ref filename, ref Nothing, ref Nothing, ref Nothing, ref Nothing,
-                    ref Nothing, ref Nothing, ref Nothing, ref Nothing,
-                    ref Nothing, ref Nothing, ref Nothing, ref Nothing,
-                    ref Nothing, ref Nothing, ref Nothing);                                        //数据写到指定路径的Word文件
-            WordDoc.Close(ref Nothing, ref Nothing, ref Nothing);
-            WordApp.Quit(ref Nothing, ref Nothing, ref Nothing);
+            try
+            {
+                object filename = filepath;//文件存放路径
+                //如果存在该文件就删除
+                if (File.Exists((string)filename))
+                {
+                    File.Delete((string)filename);
+                }
+                WordDoc = WordApp.Documents.Add(ref Nothing, ref Nothing, ref Nothing, ref Nothing); //创建新文档
+                WordDoc.Paragraphs.Last.Range.Text = title;                                            //在Word文件中填入标题
+                WordDoc.SaveAs(ref filename, ref Nothing, ref Nothing, ref Nothing, ref Nothing,
+                        ref Nothing, ref Nothing, ref Nothing, ref Nothing,
+                        ref Nothing, ref Nothing, ref Nothing, ref Nothing,
+                        ref Nothing, ref Nothing, ref Nothing);                                        //数据写到指定路径的Word文件
+            }
+            finally
+            {
+                if (WordDoc != null)
+                {
+                    WordDoc.Close(ref Nothing, ref Nothing, ref Nothing);
+                }
+                WordApp.Quit(ref Nothing, ref Nothing, ref Nothing);
+            }
         }
 
         //合并Word文档
