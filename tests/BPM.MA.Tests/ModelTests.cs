@@ -288,6 +288,27 @@ namespace BPM.MA.Tests
         }
 
         [Fact]
+        public void TheItemPickerAsksForARowBeforeViewing()
+        {
+            Ui.Run(() =>
+            {
+                FrmAnalyseModelList list = OpenWithModels();
+                Ui.Modal(() => Ui.Tool(list, "tbb_add"), w =>
+                {
+                    Ui.Get<BPMXtraTextBox>(w, "txtmodelcode").Text = "M1";
+                    Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Text = "组合";
+                    Ui.Click(w, "btnOneNext");
+                    Ui.Modal(() => Ui.Click(w, "btn_itemSelect"), s =>
+                    {
+                        Assert.Equal(new[] { "请选择一条记录!" }, Ui.Modal(() => Ui.Tool(s, "tbb_view"), Ui.Ok));
+                        Ui.Tool(s, "tbb_exit");
+                    });
+                    Ui.Tool(w, "tbb_exit");
+                });
+            });
+        }
+
+        [Fact]
         public void QueryByNameListsTheMatchesAndATypeInUseIsNotDeleted()
         {
             Ui.Run(() =>

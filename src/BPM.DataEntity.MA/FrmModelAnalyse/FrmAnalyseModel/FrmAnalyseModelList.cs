@@ -481,6 +481,7 @@ namespace BPM.Presentation.MA
 				frm.CommonEventUIP = this.CommonEventUIP;
 				frm.ShowDialog(this);
 				frm.Close();
+				frm.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -550,6 +551,7 @@ namespace BPM.Presentation.MA
 				frm.CommonEventUIP = this.CommonEventUIP;
 				frm.ShowDialog(this);
 				frm.Close();						
+				frm.Dispose();
 			}
 			catch (Exception ex)
 			{

@@ -45,6 +45,11 @@ namespace BPM.Presentation.MA
 
         void FrmSelectItem_ueView(object sender, EventArgs e)
         {
+            if (gridView1.SelectedRowsCount < 1)
+            {
+                BPM.Framework.BPM.ShowMessage("请选择一条记录!");
+                return;
+            }
             string ccode = "";
             if (gridView1.OptionsSelection.MultiSelectMode == GridMultiSelectMode.RowSelect)
             {
@@ -64,6 +69,7 @@ namespace BPM.Presentation.MA
             frm.gpEntity = gp;
             frm.nType = NavType.ViewRecord;
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private bool CheckDataIsExist(string ccode)
@@ -216,6 +222,7 @@ namespace BPM.Presentation.MA
                 }
                 if (gridView1.OptionsSelection.MultiSelectMode == GridMultiSelectMode.RowSelect)
                 {
+                    itemcodes.Clear();
                     foreach (int i in gridView1.GetSelectedRows())
                     {
                         DataRow dr = gridView1.GetDataRow(i);
@@ -248,6 +255,7 @@ namespace BPM.Presentation.MA
                 }
                 if (gridView1.OptionsSelection.MultiSelectMode == GridMultiSelectMode.RowSelect)
                 {
+                    itemcodes.Clear();
                     foreach (int i in gridView1.GetSelectedRows())
                     {
                         DataRow dr = gridView1.GetDataRow(i);

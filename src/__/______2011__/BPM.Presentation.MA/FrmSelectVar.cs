@@ -196,6 +196,7 @@ namespace BPM.Presentation.MA
 				{
 					int[] rows = this.gridView1.GetSelectedRows();
 					DataRow dr;
+					this.varcodes.Clear();
 					foreach(int i in rows)
 					{
 						dr = this.gridView1.GetDataRow(i);
@@ -338,6 +339,7 @@ namespace BPM.Presentation.MA
                 {
                     int[] rows = this.gridView1.GetSelectedRows();
                     DataRow dr;
+                    this.varcodes.Clear();
                     foreach (int i in rows)
                     {
                         dr = this.gridView1.GetDataRow(i);

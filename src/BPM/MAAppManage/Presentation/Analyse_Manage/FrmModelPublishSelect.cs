@@ -194,7 +194,7 @@ namespace BPM.Presentation.MA
             if (BindDT.Rows.Count > 0 && txtCode.Text.Trim() != "")
             {
                 DataRow[] drs = BindDT.Select("modelname like'%" + txtCode.Text.Trim().Replace("'", "''") + "%'");
-                DataTable dt = BindDT.Copy();
+                DataTable dt = BindDT.Clone();
                 if (drs.Length > 0)
                 {
                     //清空表不了结构
