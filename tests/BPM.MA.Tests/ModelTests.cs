@@ -135,24 +135,65 @@ namespace BPM.MA.Tests
                 FrmAnalyseModelList list = OpenWithModels();
                 string[] shown = null;
                 int[] paras = new int[2];
+                string formula = null;
                 Ui.Modal(() => Ui.Tool(list, "tbb_add"), w =>
                 {
                     Ui.Get<BPMXtraTextBox>(w, "txtmodelcode").Text = "M1";
                     Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Text = "利润";
                     Ui.Click(w, "btnOneNext");
-                    Ui.Modal(() => Ui.Click(w, "btn_itemimport"), s => Ui.Click(s, "btnOk"));
                     Ui.Modal(() => Ui.Click(w, "btn_performanceimport"), s => Ui.Click(s, "btnOk"));
+                    Ui.Modal(() => Ui.Click(w, "btn_itemimport"), s => Ui.Click(s, "btnOk"));
                     DataTable items = (DataTable)Ui.Get<BPMGridControl>(w, "bpmGridControl4").DataSource;
                     shown = items.Rows.Cast<DataRow>().Select(r => r["itemcode"] + " " + r["isindication"]).ToArray();
                     paras[0] = Ui.Get<DataTable>(w, "paraDT").Rows.Count;
                     DevExpress.XtraGrid.Views.Grid.GridView view = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(w, "gridView4");
+                    view.FocusedRowHandle = 0;
+                    Ui.Modal(() => Ui.Click(w, "btn_itemadd"), d =>
+                    {
+                        Ui.Get<BPMXtraTextBox>(d, "txtitemcode").Text = "S1";
+                        Ui.Get<BPMXtraTextBox>(d, "txtitemname").Text = "利润率倍数";
+                        Ui.Get<BPMXtraButtonEdit>(d, "ebitemexpressions").Text = "GetCurModItem(3)*2";
+                        Ui.Click(d, "btn_ok");
+                    });
                     view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => view.GetDataRow(h)["itemcode"].ToString() == "CB");
                     Ui.Modal(() => Ui.Click(w, "btn_itemdel"), Ui.Ok);
                     paras[1] = Ui.Get<DataTable>(w, "paraDT").Rows.Count;
+                    formula = items.Select("itemcode='S1'")[0]["itemexpressions"].ToString();
                     w.Close();
                 });
                 Assert.Equal(new[] { "CB 基础指标", "LRL 绩效指标" }, shown.OrderBy(r => r));
                 Assert.Equal(new[] { 12, 9 }, paras);
+                Assert.Equal("GetCurModItem(2)*2", formula);
+            });
+        }
+
+        [Fact]
+        public void AnItemThatReachesItsOwnLineThroughALibraryItemIsRefused()
+        {
+            Ui.Run(() =>
+            {
+                new AnalyseItemUIP().Insert(new AnalyseItemEntity { ItemCode = "Y1", ItemName = "引用项", Itemtype = "G01", Fullpath = "01/", Itemexpressions = "GetCurModItem(1)", Ocode = "001" }, new DataTable());
+                FrmAnalyseModelList list = OpenWithModels();
+                System.Collections.Generic.List<string> said = null;
+                Ui.Modal(() => Ui.Tool(list, "tbb_add"), w =>
+                {
+                    Ui.Get<BPMXtraTextBox>(w, "txtmodelcode").Text = "M1";
+                    Ui.Get<BPMXtraTextBox>(w, "txtmodelname").Text = "环";
+                    Ui.Click(w, "btnOneNext");
+                    foreach (string[] item in new[] { new[] { "B1", "GetValue(\"fact_finance\",\"income\",\"\")" }, new[] { "A1", "GetItem(\"Y1\")" } })
+                    {
+                        Ui.Modal(() => Ui.Click(w, "btn_itemadd"), d =>
+                        {
+                            Ui.Get<BPMXtraTextBox>(d, "txtitemcode").Text = item[0];
+                            Ui.Get<BPMXtraTextBox>(d, "txtitemname").Text = "项" + item[0];
+                            Ui.Get<BPMXtraButtonEdit>(d, "ebitemexpressions").Text = item[1];
+                            Ui.Click(d, "btn_ok");
+                        });
+                    }
+                    said = Ui.Modal(() => Ui.Click(w, "btnThreeNext"), Ui.Ok);
+                    w.Close();
+                });
+                Assert.Equal(new[] { "项目: 项A1(A1) 引用了它本身,请改正!" }, said);
             });
         }
 

@@ -87,6 +87,12 @@ namespace BPM.Presentation.MA
                         itemcode = dt.Rows[0]["item"].ToString();
                         exp = dt.Rows[0]["itemexp"].ToString();
                     }
+                    else
+                    {
+                        BPMFrame.ShowMessage(returnstr);
+                        isshow = 1;
+                        return true;
+                    }
                 }
                 if (exp.Contains("GetCurModItem"))
                 {
@@ -103,8 +109,8 @@ namespace BPM.Presentation.MA
                     string returnstr = new ModelAnalyseConditionUIP().ReplaceCurModItem(ref dt);
                     if (returnstr == "")
                     {
-                        itemcode = dt.Rows[curlineid-1]["item"].ToString();
-                        exp=  dt.Rows[curlineid - 1]["itemexp"].ToString();
+                        itemcode = dt.Select("item='" + curlineid + "'")[0]["item"].ToString();
+                        exp=  dt.Select("item='" + curlineid + "'")[0]["itemexp"].ToString();
                     }
                     else
                     {
@@ -679,8 +685,8 @@ namespace BPM.Presentation.MA
                                 filter.Ocode = BPMAppInfoEntity.OCode;
                                 AnalyseItemEntity entity = (BPM.DataEntity.MA.AnalyseItemEntity)new AnalyseItemUIP().GetInfo(filter);
                                 new AnalyseItemUIP().Delete(entity.Ccode);
-                                this.gridView4.DeleteRow(this.gridView4.FocusedRowHandle);
                             }
+                            this.gridView4.DeleteRow(this.gridView4.FocusedRowHandle);
                             this.btn_itemEdit.Enabled = false;
                         }
                         else
@@ -772,7 +778,9 @@ namespace BPM.Presentation.MA
                     IndicationItemEntity.epm_performance_paraDataTable expdt = Expressions.GetExpressionParaList(exp);
                     if (exp.Contains("GetCurModItem(" + dellineid + ")"))
                     {
-                        selectItemDT.Rows[i][4] = exp.Replace("GetCurModItem(" + dellineid + ")", "#REF!");
+                        exp = exp.Replace("GetCurModItem(" + dellineid + ")", "#REF!");
+                        selectItemDT.Rows[i][4] = exp;
+                        expdt = Expressions.GetExpressionParaList(exp);
                     }
                     expdt.Select("paracode='itemid' and funcname='GetCurModItem' and paravalue>"+dellineid);
                     for (int j = 0; j < expdt.Rows.Count; j++)
@@ -781,6 +789,7 @@ namespace BPM.Presentation.MA
                         {
                             expdt.Rows[j]["paravalue"] =
                                 Convert.ToInt32(expdt.Rows[j]["paravalue"]) - 1;
+                            selectItemDT.Rows[i][4] = Expressions.SetExpressionShow(exp, expdt);
                         }
                     }
                 }
