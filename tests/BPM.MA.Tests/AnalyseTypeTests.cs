@@ -138,7 +138,9 @@ namespace BPM.MA.Tests
         {
             Ui.Run(() =>
             {
-                FrmAnalyseTypeList list = OpenWithTypes("T01");
+                FrmAnalyseTypeList list = OpenWithTypes();
+                Ui.Modal(() => Ui.DoubleClick(Ui.Get<BPMGridControl>(list, "gridtypelist")));
+                Ui.Modal(() => Ui.Tool(list, "tbb_add"), d => { Fill(d, "T01", "类型T01"); Ui.Click(d, "btnok"); });
                 Ui.Modal(() => Ui.DoubleClick(Ui.Get<BPMGridControl>(list, "gridtypelist")), d =>
                 {
                     Assert.Equal("决策类型-查看", d.Text);

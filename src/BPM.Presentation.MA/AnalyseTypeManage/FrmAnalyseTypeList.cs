@@ -294,10 +294,13 @@ namespace BPM.Presentation.MA
                 }
             }
 
-            if (CheckDataIsExist(list[0].ToString()))
+            foreach (string var in list)
             {
-                BPM.Framework.BPM.ShowMessage("该记录已经不存在，可能已被删除!");
-                return;
+                if (CheckDataIsExist(var))
+                {
+                    BPM.Framework.BPM.ShowMessage("该记录已经不存在，可能已被删除!");
+                    return;
+                }
             }
 
             System.Windows.Forms.DialogResult rs = MessageBox.Show("确认删除当前决策类型？", "警告", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -310,7 +313,8 @@ namespace BPM.Presentation.MA
             try
             {
                 //Ç°¶Ë»¥³â¹ÜÀí
-                bool b = new i6WinformPubUIP().CheckOut("epm_analysetype", list[0].ToString());
+                bool b = true;
+                foreach (string var in list) b &= new i6WinformPubUIP().CheckOut("epm_analysetype", var);
                 if (!b)
                 {
                     BPM.Framework.BPM.ShowWarning("此记录正在被其他人修改!");
@@ -341,7 +345,7 @@ namespace BPM.Presentation.MA
             }
             finally
             {
-                new i6WinformPubUIP().CheckIn("epm_analysetype", list[0].ToString());
+                foreach (string var in list) new i6WinformPubUIP().CheckIn("epm_analysetype", var);
             }
         }
 
@@ -377,6 +381,7 @@ namespace BPM.Presentation.MA
             if (gridView1.OptionsSelection.MultiSelectMode == DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.RowSelect)
             {
                 DataRow row = gridView1.GetDataRow(gridView1.FocusedRowHandle);
+                if (row == null) return;
                 typeccode = row[0].ToString();
             }
 

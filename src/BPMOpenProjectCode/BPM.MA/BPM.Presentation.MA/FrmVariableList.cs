@@ -291,10 +291,13 @@ namespace BPM.Presentation.MA
                 }
             }
 
-            if (CheckDataIsExist(ssarr[0].ToString()))
+            foreach (string s in ssarr)
             {
-                BPM.Framework.BPM.ShowMessage("该记录已经不存在，可能已被删除!");
-                return;
+                if (CheckDataIsExist(s))
+                {
+                    BPM.Framework.BPM.ShowMessage("该记录已经不存在，可能已被删除!");
+                    return;
+                }
             }
 
             DialogResult dResult = MessageBox.Show("确认删除当前变元？", "警告", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -305,7 +308,8 @@ namespace BPM.Presentation.MA
 
             try
             {
-                bool ischeckout = new BPM.UIProcess.Common.i6WinformPubUIP().CheckOut("epm_variable", ssarr[0].ToString());
+                bool ischeckout = true;
+                foreach (string s in ssarr) ischeckout &= new BPM.UIProcess.Common.i6WinformPubUIP().CheckOut("epm_variable", s);
                 if (ischeckout == false)
                 {
                     BPM.Framework.BPM.ShowWarning("此记录正在被其他人修改!");
@@ -341,7 +345,7 @@ namespace BPM.Presentation.MA
             }
             finally
             {
-                new BPM.UIProcess.Common.i6WinformPubUIP().CheckIn("epm_variable", ssarr[0].ToString());
+                foreach (string s in ssarr) new BPM.UIProcess.Common.i6WinformPubUIP().CheckIn("epm_variable", s);
             }
             
         }

@@ -92,7 +92,7 @@ namespace BPM.Presentation.MA
                             DataRow dr = varListDT.NewRow();
                             for (int a = 0; a < DataSourceDT.Columns.Count; a++)
                             {
-                                dr[a] = DataSourceDT.Rows[0][a].ToString();
+                                dr[a] = DataSourceDT.Rows[0][a];
                             }
                             varListDT.Rows.Add(dr);
                         }
