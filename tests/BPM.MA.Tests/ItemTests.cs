@@ -107,6 +107,8 @@ namespace BPM.MA.Tests
                     Fill(d, "A1", "收入", "经营分析", "GetValue(\"fact_finance\",\"income\",\"year='2024'\")+GetVar(\"V1\")");
                     Ui.Click(d, "btn_ok");
                     left = Ui.Get<BPMXtraTextBox>(d, "txtitemcode").Text;
+                    Fill(d, "A2", "常数", null, "1");
+                    Ui.Click(d, "btn_ok");
                     Ui.Click(d, "btn_cancel");
                 });
                 Assert.Equal("", left);
@@ -117,6 +119,8 @@ namespace BPM.MA.Tests
                 DataTable paras = DbHelper.Query("SELECT paracode, paravalue FROM epm_performance_para WHERE moduletype='30' AND code=@p0 ORDER BY lineid", saved.Ccode);
                 Assert.Equal(new[] { "InfoTable=fact_finance", "ShowCol=income", "FiltrateInfo=year='2024'", "variable=V1" },
                     paras.Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]));
+                string second = new AnalyseItemUIP().GetInfo(new AnalyseItemFilter { ItemCode = "A2" }).Ccode;
+                Assert.Equal(0L, DbHelper.Scalar("SELECT COUNT(*) FROM epm_performance_para WHERE moduletype='30' AND code=@p0", second));
             });
         }
 
@@ -155,9 +159,11 @@ namespace BPM.MA.Tests
                     lockedForOthers = !new i6WinformPubUIP().CheckOut("epm_analyseitem", ccode);
                     BPM.DataEntity.Common.BPMAppInfoEntity.LoginID = "tester";
                     Ui.Get<BPMXtraTextBox>(d, "txtitemname").Text = "改名";
+                    Formula(d, "ebitemexpressions", "1");
                     Ui.Click(d, "btn_ok");
                 }, Ui.Ok);
                 Assert.True(lockedForOthers);
+                Assert.Equal(0L, DbHelper.Scalar("SELECT COUNT(*) FROM epm_performance_para WHERE moduletype='30' AND code=@p0", ccode));
                 Assert.Equal("改名", Rows(list).Rows[0]["itemname"]);
                 TreeView tree = Ui.Get<TreeView>(list, "tv");
                 tree.SelectedNode = Node(tree, "全部");
@@ -183,7 +189,9 @@ namespace BPM.MA.Tests
                     Ui.Click(d, "btn_ok");
                 });
                 Assert.Equal(new[] { "A1", "A2" }, Codes(list));
-                Assert.Equal("GetVar(\"V1\")*2", new AnalyseItemUIP().GetInfo(new AnalyseItemFilter { ItemCode = "A2" }).Itemexpressions);
+                AnalyseItemEntity copy = new AnalyseItemUIP().GetInfo(new AnalyseItemFilter { ItemCode = "A2" });
+                Assert.Equal("GetVar(\"V1\")*2", copy.Itemexpressions);
+                Assert.Equal("01/", copy.Fullpath);
 
                 Ui.Get<GridView>(list, "gridView1").FocusedRowHandle = 1;
                 Ui.Modal(() => Ui.DoubleClick(Ui.Get<BPMGridControl>(list, "bpmGridControl1")), d =>

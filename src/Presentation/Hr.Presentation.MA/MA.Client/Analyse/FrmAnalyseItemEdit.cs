@@ -261,6 +261,8 @@ namespace BPM.Presentation.MA
             ebfactfunction.Text = "";
             ebforecastfunction.Text = "";
             ebitemexpressions.Text = "";
+            paraDT = null;
+            saveParaDT = new DataTable();
         }
 
         private void CreateParaTable()
@@ -523,11 +525,11 @@ namespace BPM.Presentation.MA
                 {
                     groupFilter.Ccode = entity.Itemtype;
                     groupEntity = (GroupsEntity)new GroupsUIP().GetInfo(groupFilter);
-                    if (nType == NavType.OfNew)
+                    if (nType == NavType.OfNew || IsCopy == true)
                     {
                         entity.Fullpath = groupEntity.FullPath;
                     }
-                    if (nType == NavType.OfModify)
+                    if (nType == NavType.OfModify && IsCopy == false)
                     {
                         entity.Fullpath = groupEntity.FullPath + itemEntity.Ccode;
                     }
@@ -549,7 +551,7 @@ namespace BPM.Presentation.MA
             }
 
             //解析指标表达式存库.
-            if (paraDT != null && paraDT.Rows.Count > 0)
+            if (paraDT != null)
             {
                 IndicationEntity indicationEntity = new IndicationEntity();
                 indicationEntity.IndicationItemEntity = new IndicationItemEntity();
@@ -612,6 +614,7 @@ namespace BPM.Presentation.MA
                     ebitemexpressions.Text = frm.Expression;
                     paraDT = Expressions.GetExpressionParaList(frm.Expression);
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -642,6 +645,7 @@ namespace BPM.Presentation.MA
                     ebforecastfunction.Text = frm.Expression;
                     paraDT = Expressions.GetExpressionParaList(frm.Expression);
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -673,6 +677,7 @@ namespace BPM.Presentation.MA
                     ebfactfunction.Text = frm.Expression;
                     paraDT = Expressions.GetExpressionParaList(frm.Expression);
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -787,7 +792,10 @@ namespace BPM.Presentation.MA
                 {
                     GroupsEntity Entity = frm.GroupsEntity;
                     if (Entity == null)
+                    {
+                        frm.Dispose();
                         throw new Exception("请选择一个项目组，再操作!");
+                    }
                     ebitemtype.Text = Entity.Groupname;
                     itemtype = Entity.Ccode;
                 }
