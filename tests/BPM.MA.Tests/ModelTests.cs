@@ -244,9 +244,19 @@ namespace BPM.MA.Tests
                 string ccode = Rows(list).Rows[0]["ccode"].ToString();
                 bool lockedForOthers = false;
                 string method = null, viewed = null;
+                // the model still names a variable and a group that have since been deleted
+                DbHelper.Execute("INSERT INTO epm_analysemodel_var (modelcode, lineid, varcode) VALUES (@p0, 1, 'V1')", ccode);
+                DbHelper.Execute("DELETE FROM epm_groups WHERE ccode='M01'");
                 Ui.Modal(() => Ui.Tool(list, "tbb_edit"), w =>
                 {
                     Assert.False(Ui.Get<BPMXtraTextBox>(w, "txtmodelcode").Enabled);
+                    Assert.Equal("", Ui.Get<BPMXtraButtonEdit>(w, "ebgenus").Text);
+                    Ui.Modal(() => Ui.Press(Ui.Get<BPMXtraButtonEdit>(w, "ebgenus")), g =>
+                    {
+                        TreeView tree = Ui.Get<TreeView>(g, "tvGroups");
+                        tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                        Ui.Click(g, "btnOk");
+                    });
                     BPMAppInfoEntity.LoginID = "other";
                     lockedForOthers = !new i6WinformPubUIP().CheckOut("epm_analysemodel", ccode);
                     BPMAppInfoEntity.LoginID = "tester";
@@ -261,7 +271,8 @@ namespace BPM.MA.Tests
                 Assert.True(lockedForOthers);
                 Assert.StartsWith("定基分析 定基分析是", method);
                 Assert.Equal("改过的", Rows(list).Rows[0]["modelname"]);
-                Assert.Equal("CB", new AnalyseModelUIP().GetInfo(new AnalyseModelFilter { Ccode = ccode }).AnalyseModelDetail.epm_analysemodel_item.Rows[0]["itemcode"]);
+                AnalyseModelEntity saved = new AnalyseModelUIP().GetInfo(new AnalyseModelFilter { Ccode = ccode });
+                Assert.Equal("CB M02 0", saved.AnalyseModelDetail.epm_analysemodel_item.Rows[0]["itemcode"] + " " + saved.Modelgroup + " " + saved.AnalyseModelDetail.epm_analysemodel_var.Count);
                 BPMAppInfoEntity.LoginID = "other";
                 Assert.True(new i6WinformPubUIP().CheckOut("epm_analysemodel", ccode));
                 BPMAppInfoEntity.LoginID = "tester";

@@ -331,6 +331,7 @@ namespace BPM.Presentation.MA
 							filter.ItemCode= selectItemDT.Rows [i]["itemcode"].ToString ();
 							filter.Ocode = BPMAppInfoEntity.OCode;
 							AnalyseItemEntity aentity=(AnalyseItemEntity)new BPM.UIProcess.MA.AnalyseItemUIP().GetInfo (filter);
+							if(aentity!=null)
 							new BPM.UIProcess.MA.AnalyseItemUIP().Delete(aentity.Ccode);
 						}
 					}

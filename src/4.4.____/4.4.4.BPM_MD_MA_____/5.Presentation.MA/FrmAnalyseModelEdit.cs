@@ -470,6 +470,7 @@ namespace BPM.Presentation.MA
                 }
 
                 selectvarlist.Close();
+                selectvarlist.Dispose();
 
             }
             catch (System.Exception ex)
@@ -520,11 +521,11 @@ namespace BPM.Presentation.MA
                     BPM.DataEntity.MA.VariableEntity entity = (BPM.DataEntity.MA.VariableEntity)new BPM.UIProcess.MA.VariableUIP().GetInfo(filter);
 
                     int j = gridView1.FocusedRowHandle;
-                    selectVarDT.Rows[j]["varcode"] = entity.Varcode;
-                    selectVarDT.Rows[j]["varname"] = entity.Varname;
-                    selectVarDT.Rows[j]["varvalue"] = entity.Varvalue;
-                    selectVarDT.Rows[j]["vartype"] = entity.Vartype;
-                    selectVarDT.Rows[j]["vargenus"] = entity.Vargenus;
+                    gridView1.GetDataRow(j)["varcode"] = entity.Varcode;
+                    gridView1.GetDataRow(j)["varname"] = entity.Varname;
+                    gridView1.GetDataRow(j)["varvalue"] = entity.Varvalue;
+                    gridView1.GetDataRow(j)["vartype"] = entity.Vartype;
+                    gridView1.GetDataRow(j)["vargenus"] = entity.Vargenus;
                     bpmGridControl1.DataSource = selectVarDT;
                     btn_varEdit.Enabled = false;
                 }
@@ -553,9 +554,9 @@ namespace BPM.Presentation.MA
                 }
                 if (gridView1.OptionsSelection.MultiSelectMode == DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.RowSelect)
                 {
-                    foreach (int i in gridView1.GetSelectedRows())
+                    foreach (int i in System.Linq.Enumerable.Reverse(gridView1.GetSelectedRows()))
                     {
-                        System.Data.DataRow row = gridView1.GetDataRow(gridView1.FocusedRowHandle);
+                        System.Data.DataRow row = gridView1.GetDataRow(i);
                         string varcode = row["varcode"].ToString();
 
                         string jibie = row["vargenus"].ToString();
@@ -570,13 +571,13 @@ namespace BPM.Presentation.MA
                                 BPM.DataEntity.MA.VariableEntity entity = (BPM.DataEntity.MA.VariableEntity)new BPM.UIProcess.MA.VariableUIP().GetInfo(filter);
 
                                 new BPM.UIProcess.MA.VariableUIP().Delete(entity.Ccode);
-                                gridView1.DeleteRow(gridView1.FocusedRowHandle);
+                                gridView1.DeleteRow(i);
                             }
                             btn_varEdit.Enabled = false;
                         }
                         else
                         {
-                            gridView1.DeleteRow(gridView1.FocusedRowHandle);
+                            gridView1.DeleteRow(i);
                         }
                     }
                 }
@@ -675,6 +676,7 @@ namespace BPM.Presentation.MA
                     gridView4.FocusedRowHandle = gridView4.FocusedRowHandle - 1;
                     btn_itemEdit.Enabled = true;
                 }
+                FrmAnalyseItemEdit.Dispose();
             }
             catch (System.Exception ex)
             {
@@ -694,6 +696,7 @@ namespace BPM.Presentation.MA
                     if (!CheckItemCode(measureCode, BPM.DataEntity.MA.AnalyseModelEntity.Eisindication.Yes.ToString()))
                     {
                         BPM.Framework.BPM.ShowMessage("该基础指标已经存在!");
+                        indicationSelect.Dispose();
                         return;
                     }
 
@@ -734,6 +737,7 @@ namespace BPM.Presentation.MA
                         this.SetParaTableNewValue(indication.IndicationItemEntity.epm_performance_para);
                     }
                 }
+                indicationSelect.Dispose();
             }
             catch (System.Exception ex)
             {

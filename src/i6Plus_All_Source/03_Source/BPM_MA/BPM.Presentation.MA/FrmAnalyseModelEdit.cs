@@ -132,7 +132,10 @@ namespace BPM.Presentation.MA
                 gpFilter.Ccode = entity.Modelgroup;
                 gentity = (GroupsEntity)new GroupsUIP().GetInfo(gpFilter);
                 modelgenus = entity.Modelgroup;
-                ebgenus.Text = gentity.Groupname;
+                if (gentity != null)
+                {
+                    ebgenus.Text = gentity.Groupname;
+                }
             }
             meremark.Text = entity.Remark;
             if (entity.Refreshman.ToString().Trim() != "")
@@ -286,6 +289,7 @@ namespace BPM.Presentation.MA
                 r["varcode"] = m["varcode"].ToString();
                 varFilter.Varcode = m["varcode"].ToString();
                 varEntity = (VariableEntity)new VariableUIP().GetInfo(varFilter);
+                if (varEntity == null) { continue; }
                 r["varname"] = varEntity.Varname;
                 r["varvalue"] = varEntity.Varvalue;
                 r["vartype"] = varEntity.Vartype;
