@@ -340,7 +340,7 @@ namespace BPM.Presentation.MA
                         inFilter1.MeasureCode = dr["itemcode"].ToString();
 
                         inFilter1.Ocode = OCode;
-                        inentity = (IndicationEntity)new IndicationUIP().GetInfo(inFilter1);
+                        inentity = new IndicationUIP().GetInfo(inFilter1);
                         if (inentity == null)
                         {
                             BPM.Framework.BPM.ShowMessage("之前导入的基础指标 " + dr["itemcode"].ToString() + " 已不存在!");
@@ -357,7 +357,7 @@ namespace BPM.Presentation.MA
                         pfFilter.Performancecode = dr["itemcode"].ToString();
 
                         pfFilter.Ocode = OCode;
-                        DataEntity.IC.PerformanceEntity pfEntity = (DataEntity.IC.PerformanceEntity)new PerformanceUIP().GetInfo(pfFilter);
+                        DataEntity.IC.PerformanceEntity pfEntity = new PerformanceUIP().GetInfo(pfFilter);
                         if (pfEntity == null)
                         {
                             BPM.Framework.BPM.ShowMessage("之前导入的绩效指标 " + dr["itemcode"].ToString() + " 已不存在!");
@@ -372,7 +372,7 @@ namespace BPM.Presentation.MA
                     {
                         itemFilter.ItemCode = dr["itemcode"].ToString();
                         itemFilter.Ocode = BPM.DataEntity.Common.BPMAppInfoEntity.OCode;
-                        itemEntity = (AnalyseItemEntity)new AnalyseItemUIP().GetInfo(itemFilter);
+                        itemEntity = new AnalyseItemUIP().GetInfo(itemFilter);
                         if (itemEntity == null)
                         {
                             continue;
@@ -391,7 +391,7 @@ namespace BPM.Presentation.MA
                     }
                     itemDT.Rows.Add(newdr);
                 }
-                this.bpmGridControl1.DataSource = (DataTable)this.itemDT;
+                this.bpmGridControl1.DataSource = this.itemDT;
                 this.SetSelectRows();
             }
             catch (System.Exception ex)
@@ -773,7 +773,7 @@ namespace BPM.Presentation.MA
         {
             try
             {
-                if (((ColumnView)this.gridView1).SelectedRowsCount < 1)
+                if (this.gridView1.SelectedRowsCount < 1)
                 {
                     BPM.Framework.BPM.ShowMessage("请选择分析项目!");
                     return;
@@ -862,7 +862,7 @@ namespace BPM.Presentation.MA
         {
             try
             {
-                if (((ColumnView)this.gridView2).SelectedRowsCount < 1)//当没选择维度时
+                if (this.gridView2.SelectedRowsCount < 1)//当没选择维度时
                 {
                     DataRow newdr = this.selectColumnsDT.NewRow();
                     newdr[0] = "";
@@ -900,11 +900,11 @@ namespace BPM.Presentation.MA
                 {
                     this.tempEntity.ArrSelectDimensionValue.Clear();
                 }
-                int[] rowheight = ((ColumnView)this.gridView2).GetSelectedRows();
+                int[] rowheight = this.gridView2.GetSelectedRows();
                 for (int i = 0; i < rowheight.Length; i++)
                 {
-                    int rowindex = ((ColumnView)this.gridView2).GetSelectedRows()[i];
-                    this.tempEntity.ArrSelectDimensionValue.Add(Convert.ToInt32(((ColumnView)this.gridView2).GetDataRow(rowindex)["bpmlineid"]));
+                    int rowindex = this.gridView2.GetSelectedRows()[i];
+                    this.tempEntity.ArrSelectDimensionValue.Add(Convert.ToInt32(this.gridView2.GetDataRow(rowindex)["bpmlineid"]));
                 }
             }
         }
@@ -921,7 +921,7 @@ namespace BPM.Presentation.MA
                 this.txtforecast.Text = tempEntity.Forecastvalue.ToString();
                 this.cmbhuimode.SelectedIndex = tempEntity.HuiMode;
                 this.cmbcolhuimode.SelectedIndex = tempEntity.ColHuiMode;
-                this.semove.Value = (decimal)tempEntity.Movenum;
+                this.semove.Value = tempEntity.Movenum;
                 this.txtsmooth.Text = tempEntity.SmoothNum.ToString();
                 this.rgAnalyseMethod.SelectedIndex = tempEntity.Trendmethod;
 
@@ -1169,9 +1169,9 @@ namespace BPM.Presentation.MA
                 if (gridView3.OptionsSelection.MultiSelectMode == GridMultiSelectMode.RowSelect)
                 {
                     DataRow dr = null;
-                    foreach (Int32 i in ((ColumnView)this.gridView3).GetSelectedRows())
+                    foreach (Int32 i in this.gridView3.GetSelectedRows())
                     {
-                        dr = ((ColumnView)this.gridView3).GetDataRow(i);
+                        dr = this.gridView3.GetDataRow(i);
                         paracode = dr["paracode"].ToString();
                     }
                 }

@@ -209,7 +209,7 @@ namespace BPM.Presentation.MA
             TypeEnum = typeof(AnalyseItemEntity.Eisshow);
             foreach (var enumValue in Enum.GetValues(TypeEnum))
             {
-                cmbisshow.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem((Object)enumValue));
+                cmbisshow.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(enumValue));
             }
             //绑定启用默认选择第一项
             cmbisshow.SelectedIndex = 0;
@@ -220,7 +220,7 @@ namespace BPM.Presentation.MA
             TypeEnum = typeof(AnalyseItemEntity.Estatus);
             foreach (var enumValue in Enum.GetValues(TypeEnum))
             {
-                cmbstatus.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem((Object)enumValue));
+                cmbstatus.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(enumValue));
             }
             //绑定项目状态默认选择第一项
             cmbstatus.SelectedIndex = 0;
@@ -288,7 +288,7 @@ namespace BPM.Presentation.MA
                     //编码(唯一码)
                     filter.Ccode = itemccode;
                 }
-                AnalyseItemEntity infoEntity = (AnalyseItemEntity)new AnalyseItemUIP().GetInfo(filter);
+                AnalyseItemEntity infoEntity = new AnalyseItemUIP().GetInfo(filter);
 
                 SetControlValue(infoEntity);
                 itemEntity = infoEntity;
@@ -435,7 +435,7 @@ namespace BPM.Presentation.MA
                 {
                     GroupsFilter groupFilter = new GroupsFilter();
                     groupFilter.Ccode = entity.Itemtype;
-                    GroupsEntity groupEntity = (GroupsEntity)new GroupsUIP().GetInfo(groupFilter);
+                    GroupsEntity groupEntity = new GroupsUIP().GetInfo(groupFilter);
                     ebitemtype.Text = groupEntity.Groupname;
                 }
                 else
@@ -489,7 +489,7 @@ namespace BPM.Presentation.MA
                 AnalyseItemFilter filter = new AnalyseItemFilter();
 
                 filter.ItemCode = txtitemcode.Text;
-                AnalyseItemEntity infoEntity = (AnalyseItemEntity)new AnalyseItemUIP().GetInfo(filter);
+                AnalyseItemEntity infoEntity = new AnalyseItemUIP().GetInfo(filter);
                 entity.Ccode = infoEntity.Ccode;
 
 
@@ -524,7 +524,7 @@ namespace BPM.Presentation.MA
                 if (entity.Itemtype != "-1")
                 {
                     groupFilter.Ccode = entity.Itemtype;
-                    groupEntity = (GroupsEntity)new GroupsUIP().GetInfo(groupFilter);
+                    groupEntity = new GroupsUIP().GetInfo(groupFilter);
                     if (nType == NavType.OfNew || IsCopy == true)
                     {
                         entity.Fullpath = groupEntity.FullPath;

@@ -69,7 +69,7 @@ namespace BPM.Presentation.MA
             AnalyseItemFilter analyseitemFilter = new AnalyseItemFilter();
             analyseitemFilter.Ccode = code;
             AnalyseItemEntity analyseitemEntity = new AnalyseItemEntity();
-            analyseitemEntity = (AnalyseItemEntity)new AnalyseItemUIP().GetInfo(analyseitemFilter);
+            analyseitemEntity = new AnalyseItemUIP().GetInfo(analyseitemFilter);
             if (analyseitemEntity.Status == AnalyseItemEntity.Estatus.noout)
             {
                 return true;
@@ -528,7 +528,7 @@ namespace BPM.Presentation.MA
             {
                 GroupsFilter filter = new GroupsFilter();
                 filter.Ccode = pe.Itemtype;
-                GroupsEntity gpEntity = (GroupsEntity)(new GroupsUIP()).GetInfo(filter);
+                GroupsEntity gpEntity = new GroupsUIP().GetInfo(filter);
                 dr["itemtype"] = gpEntity.Groupname;
             }
             else
@@ -582,7 +582,7 @@ namespace BPM.Presentation.MA
                 {
                     GroupsFilter filter = new GroupsFilter();
                     filter.Ccode = pe.Itemtype;
-                    GroupsEntity gpEntity = (GroupsEntity)(new GroupsUIP()).GetInfo(filter);
+                    GroupsEntity gpEntity = new GroupsUIP().GetInfo(filter);
                     drs[0]["itemtype"] = gpEntity.Groupname;
                 }
                 else
@@ -654,7 +654,7 @@ namespace BPM.Presentation.MA
                 {
                     GroupsFilter filter = new GroupsFilter();
                     filter.Ccode = dt.Rows[i]["itemtype"].ToString();
-                    GroupsEntity gpEntity = (GroupsEntity)(new GroupsUIP()).GetInfo(filter);
+                    GroupsEntity gpEntity = new GroupsUIP().GetInfo(filter);
                     dr[3] = gpEntity.Groupname;
                 }
                 else

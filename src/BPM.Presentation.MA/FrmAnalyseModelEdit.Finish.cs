@@ -240,7 +240,7 @@ namespace BPM.Presentation.MA
                     {
                         GroupsFilter grpfilter = new GroupsFilter();
                         grpfilter.Ccode = modelgenus;
-                        GroupsEntity grpEntity = (GroupsEntity)new GroupsUIP().GetInfo(grpfilter);
+                        GroupsEntity grpEntity = new GroupsUIP().GetInfo(grpfilter);
                         strpath = grpEntity.FullPath ;
                     }
                     else
@@ -262,7 +262,7 @@ namespace BPM.Presentation.MA
                     {
                         GroupsFilter grpfilter = new GroupsFilter();
                         grpfilter.Ccode = hospentity.Modelgroup;
-                        GroupsEntity grpEntity = (GroupsEntity)new GroupsUIP().GetInfo(grpfilter);
+                        GroupsEntity grpEntity = new GroupsUIP().GetInfo(grpfilter);
                         if (groutype == BPM.DataEntity.Common.GroupsEntity.Egrouptype.Report)
                         {
                             hospentity.Fullpath = grpEntity.FullPath + hospentity.Ccode;
@@ -330,7 +330,7 @@ namespace BPM.Presentation.MA
 							AnalyseItemFilter filter=new AnalyseItemFilter ();
 							filter.ItemCode= selectItemDT.Rows [i]["itemcode"].ToString ();
 							filter.Ocode = BPMAppInfoEntity.OCode;
-							AnalyseItemEntity aentity=(AnalyseItemEntity)new BPM.UIProcess.MA.AnalyseItemUIP().GetInfo (filter);
+							AnalyseItemEntity aentity=new BPM.UIProcess.MA.AnalyseItemUIP().GetInfo (filter);
 							if(aentity!=null)
 							new BPM.UIProcess.MA.AnalyseItemUIP().Delete(aentity.Ccode);
 						}
@@ -359,7 +359,7 @@ namespace BPM.Presentation.MA
 									BPM.DataEntity.MA.AnalyseItemFilter filter=new AnalyseItemFilter ();
 									filter.ItemCode= selectItemDT.Rows [i]["itemcode"].ToString ();
 									filter.Ocode = BPMAppInfoEntity.OCode;
-									AnalyseItemEntity aentity=(AnalyseItemEntity)new BPM.UIProcess.MA.AnalyseItemUIP().GetInfo (filter);
+									AnalyseItemEntity aentity=new BPM.UIProcess.MA.AnalyseItemUIP().GetInfo (filter);
                                     if (aentity != null)
                                     {
                                         new BPM.UIProcess.MA.AnalyseItemUIP().Delete(aentity.Ccode);

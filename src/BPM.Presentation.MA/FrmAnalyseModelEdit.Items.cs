@@ -504,7 +504,7 @@ namespace BPM.Presentation.MA
                         {
                             filter.ItemCode = code;
                             filter.Ocode = BPMAppInfoEntity.OCode;
-                            entity = (AnalyseItemEntity)new AnalyseItemUIP().GetInfo(filter);
+                            entity = new AnalyseItemUIP().GetInfo(filter);
                             dr = selectItemDT.NewRow();
                             int lineid = -1;
                             if (this.gridView4.FocusedRowHandle < 0)
@@ -617,7 +617,7 @@ namespace BPM.Presentation.MA
                     AnalyseItemFilter filter = new AnalyseItemFilter();
                     filter.ItemCode = frm.txtitemcode.Text;
                     filter.Ocode = BPMAppInfoEntity.OCode;
-                    AnalyseItemEntity entity = (BPM.DataEntity.MA.AnalyseItemEntity)new AnalyseItemUIP().GetInfo(filter);
+                    AnalyseItemEntity entity = new AnalyseItemUIP().GetInfo(filter);
                     for (int i = 0; i < selectItemDT.Rows.Count; i++)
                     {
                         if (dr["lineid"].ToString() == selectItemDT.Rows[i]["lineid"].ToString())
@@ -683,7 +683,7 @@ namespace BPM.Presentation.MA
                                 AnalyseItemFilter filter = new AnalyseItemFilter();
                                 filter.ItemCode = itemcode;
                                 filter.Ocode = BPMAppInfoEntity.OCode;
-                                AnalyseItemEntity entity = (BPM.DataEntity.MA.AnalyseItemEntity)new AnalyseItemUIP().GetInfo(filter);
+                                AnalyseItemEntity entity = new AnalyseItemUIP().GetInfo(filter);
                                 new AnalyseItemUIP().Delete(entity.Ccode);
                             }
                             this.gridView4.DeleteRow(this.gridView4.FocusedRowHandle);
@@ -702,7 +702,7 @@ namespace BPM.Presentation.MA
                                     IndicationFilter indicatorfilter = new IndicationFilter();
                                     indicatorfilter.MeasureCode = itemcode;
                                     indicatorfilter.Ocode = BPMAppInfoEntity.OCode;
-                                    IndicationEntity indicator = (IndicationEntity)new IndicationUIP().GetInfo(indicatorfilter);
+                                    IndicationEntity indicator = new IndicationUIP().GetInfo(indicatorfilter);
                                     if (indicator != null)
                                     {
                                         detailcode = indicator.Ccode;
@@ -713,7 +713,7 @@ namespace BPM.Presentation.MA
                                     PerformanceFilter pindicatorfilter = new PerformanceFilter();
                                     pindicatorfilter.Performancecode = itemcode;
                                     pindicatorfilter.Ocode = BPMAppInfoEntity.OCode;
-                                    PerformanceEntity pindicator = (PerformanceEntity)new PerformanceUIP().GetInfo(pindicatorfilter);
+                                    PerformanceEntity pindicator = new PerformanceUIP().GetInfo(pindicatorfilter);
                                     if (pindicator != null)
                                     {
                                         detailcode = pindicator.Ccode;

@@ -54,7 +54,7 @@ namespace BPM.Presentation.MA
             BPM.DataEntity.MA.AnalyseTypeFilter filter = new BPM.DataEntity.MA.AnalyseTypeFilter();
             filter.Typecode = lists.GetKey(cmbanalysetype.SelectedIndex).ToString();
             filter.Ocode = OCode;
-            entity = (BPM.DataEntity.MA.AnalyseTypeEntity)new BPM.UIProcess.MA.AnalyseTypeUIP().GetInfo(filter);
+            entity = new BPM.UIProcess.MA.AnalyseTypeUIP().GetInfo(filter);
             if (entity.Attribute == BPM.DataEntity.MA.AnalyseTypeEntity.Eattribute.Yt)
             {
                 return true;
@@ -448,7 +448,7 @@ namespace BPM.Presentation.MA
                         if (CheckVarCode(str))
                         {
                             filter.Varcode = str;
-                            varEntity = (BPM.DataEntity.MA.VariableEntity)new BPM.UIProcess.MA.VariableUIP().GetInfo(filter);
+                            varEntity = new BPM.UIProcess.MA.VariableUIP().GetInfo(filter);
                             row = selectVarDT.NewRow();
                             row["varcode"] = varEntity.Varcode;
                             row["varname"] = varEntity.Varname;
@@ -518,7 +518,7 @@ namespace BPM.Presentation.MA
                 {
                     BPM.DataEntity.MA.VariableFilter filter = new BPM.DataEntity.MA.VariableFilter();
                     filter.Varcode = FrmVariableEdit.txtvarcode.Text;
-                    BPM.DataEntity.MA.VariableEntity entity = (BPM.DataEntity.MA.VariableEntity)new BPM.UIProcess.MA.VariableUIP().GetInfo(filter);
+                    BPM.DataEntity.MA.VariableEntity entity = new BPM.UIProcess.MA.VariableUIP().GetInfo(filter);
 
                     int j = gridView1.FocusedRowHandle;
                     gridView1.GetDataRow(j)["varcode"] = entity.Varcode;
@@ -568,7 +568,7 @@ namespace BPM.Presentation.MA
                             {
                                 BPM.DataEntity.MA.VariableFilter filter = new BPM.DataEntity.MA.VariableFilter();
                                 filter.Varcode = varcode;
-                                BPM.DataEntity.MA.VariableEntity entity = (BPM.DataEntity.MA.VariableEntity)new BPM.UIProcess.MA.VariableUIP().GetInfo(filter);
+                                BPM.DataEntity.MA.VariableEntity entity = new BPM.UIProcess.MA.VariableUIP().GetInfo(filter);
 
                                 new BPM.UIProcess.MA.VariableUIP().Delete(entity.Ccode);
                                 gridView1.DeleteRow(i);

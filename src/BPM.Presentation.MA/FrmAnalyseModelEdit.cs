@@ -75,7 +75,7 @@ namespace BPM.Presentation.MA
                 AnalyseModelFilter filter = new AnalyseModelFilter();
                 filter.Ccode = modelccode.Trim();
                 AnalyseModelEntity entity = new AnalyseModelEntity();
-                entity = (AnalyseModelEntity)new AnalyseModelUIP().GetInfo(filter);
+                entity = new AnalyseModelUIP().GetInfo(filter);
                 modelEntity = entity;
                 this.SetControlData(entity);
                 modelEntity = entity;
@@ -115,7 +115,7 @@ namespace BPM.Presentation.MA
             AnalyseTypeFilter filter2 = new AnalyseTypeFilter();
             filter2.Typecode = entity.Analysetype;
             filter2.Ocode = BPMAppInfoEntity.OCode;
-            AnalyseTypeEntity entity2 = (AnalyseTypeEntity)new AnalyseTypeUIP().GetInfo(filter2);
+            AnalyseTypeEntity entity2 = new AnalyseTypeUIP().GetInfo(filter2);
             if (entity2 != null)
             {
                 cmbanalysetype.Text = entity2.Typename;
@@ -130,7 +130,7 @@ namespace BPM.Presentation.MA
             else
             {
                 gpFilter.Ccode = entity.Modelgroup;
-                gentity = (GroupsEntity)new GroupsUIP().GetInfo(gpFilter);
+                gentity = new GroupsUIP().GetInfo(gpFilter);
                 modelgenus = entity.Modelgroup;
                 if (gentity != null)
                 {
@@ -201,7 +201,7 @@ namespace BPM.Presentation.MA
                     IndicationFilter indFilter = new IndicationFilter();
                     indFilter.MeasureCode = m["itemcode"].ToString();
                     indFilter.Ocode = OCode;
-                    IndicationEntity indItem = (IndicationEntity)new IndicationUIP().GetInfo(indFilter);
+                    IndicationEntity indItem = new IndicationUIP().GetInfo(indFilter);
                     if (indItem == null)
                     {
                         BPMFrm.ShowMessage("之前导入的基础指标 " + m["itemcode"].ToString() + " 已不存在!");
@@ -230,7 +230,7 @@ namespace BPM.Presentation.MA
                     PerformanceFilter preFilter = new PerformanceFilter();
                     preFilter.Performancecode = m["itemcode"].ToString();
                     preFilter.Ocode = OCode;
-                    PerformanceEntity preItem = (PerformanceEntity)new PerformanceUIP().GetInfo(preFilter);
+                    PerformanceEntity preItem = new PerformanceUIP().GetInfo(preFilter);
                     if (preItem == null)
                     {
                         BPMFrm.ShowMessage("之前导入的绩效指标 " + m["itemcode"].ToString() + " 已不存在!");
@@ -258,7 +258,7 @@ namespace BPM.Presentation.MA
                 {
                     itemfilter.ItemCode = m["itemcode"].ToString();
                     itemfilter.Ocode = BPMAppInfoEntity.OCode;
-                    itementity = (AnalyseItemEntity)new AnalyseItemUIP().GetInfo(itemfilter);
+                    itementity = new AnalyseItemUIP().GetInfo(itemfilter);
                     if (itementity == null) { continue; }
                     r["itemname"] = itementity.ItemName;
                     r["iscol"] = itementity.Iscol;
@@ -288,7 +288,7 @@ namespace BPM.Presentation.MA
                 DataRow r = selectVarDT.NewRow();
                 r["varcode"] = m["varcode"].ToString();
                 varFilter.Varcode = m["varcode"].ToString();
-                varEntity = (VariableEntity)new VariableUIP().GetInfo(varFilter);
+                varEntity = new VariableUIP().GetInfo(varFilter);
                 if (varEntity == null) { continue; }
                 r["varname"] = varEntity.Varname;
                 r["varvalue"] = varEntity.Varvalue;
@@ -529,7 +529,7 @@ namespace BPM.Presentation.MA
                         IndicationFilter indFilter = new IndicationFilter();
                         indFilter.MeasureCode = selectItemDT.Rows[i]["itemcode"].ToString();
                         indFilter.Ocode = OCode;
-                        IndicationEntity indItem = (IndicationEntity)new IndicationUIP().GetInfo(indFilter);
+                        IndicationEntity indItem = new IndicationUIP().GetInfo(indFilter);
                         if (indItem == null)
                         {
                             BPMFrm.ShowMessage("之前导入的基础指标 " + itemrow["itemcode"].ToString() + " 已不存在!");
@@ -545,7 +545,7 @@ namespace BPM.Presentation.MA
                         PerformanceFilter preFilter = new PerformanceFilter();
                         preFilter.Performancecode = selectItemDT.Rows[i]["itemcode"].ToString();
                         preFilter.Ocode = OCode;
-                        PerformanceEntity preItem = (PerformanceEntity)new PerformanceUIP().GetInfo(preFilter);
+                        PerformanceEntity preItem = new PerformanceUIP().GetInfo(preFilter);
                         if (preItem == null)
                         {
                             BPMFrm.ShowMessage("之前导入的绩效指标 " + itemrow["itemcode"].ToString() + " 已不存在!");

@@ -279,7 +279,7 @@ namespace BPM.Presentation.MA
 			row["modelname"] = model.ModelName;
 			AnalyseTypeFilter filter = new AnalyseTypeFilter();
 			filter.Typecode = model.Analysetype;
-			AnalyseTypeEntity type = (AnalyseTypeEntity)new AnalyseTypeUIP().GetInfo(filter);
+			AnalyseTypeEntity type = new AnalyseTypeUIP().GetInfo(filter);
 			if (type == null)
 			{
 				row["analysetype"] = "";
@@ -331,7 +331,7 @@ namespace BPM.Presentation.MA
 				drs[0]["modelname"] = model.ModelName;
 				AnalyseTypeFilter filter = new AnalyseTypeFilter();
 				filter.Typecode = model.Analysetype;
-				AnalyseTypeEntity type = (AnalyseTypeEntity)new AnalyseTypeUIP().GetInfo(filter);
+				AnalyseTypeEntity type = new AnalyseTypeUIP().GetInfo(filter);
 				if (type == null)
 				{
 					drs[0]["analysetype"] = "";
@@ -422,7 +422,7 @@ namespace BPM.Presentation.MA
 				row[2] = dt.Rows[i]["modelname"].ToString();
 				AnalyseTypeFilter filter = new AnalyseTypeFilter();
 				filter.Typecode = dt.Rows[i]["analysetype"].ToString();
-				AnalyseTypeEntity type = (AnalyseTypeEntity)new AnalyseTypeUIP().GetInfo(filter);
+				AnalyseTypeEntity type = new AnalyseTypeUIP().GetInfo(filter);
 				if (type == null)
 				{
 					row[3] = "";

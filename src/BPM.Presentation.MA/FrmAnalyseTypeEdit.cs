@@ -91,7 +91,7 @@ namespace BPM.Presentation.MA
                     AnalyseTypeEntity setclass = new AnalyseTypeEntity();
                     AnalyseTypeFilter Filter = new AnalyseTypeFilter();
                     Filter.Ccode = typeccode;
-                    setclass = (AnalyseTypeEntity)new AnalyseTypeUIP().GetInfo(Filter);
+                    setclass = new AnalyseTypeUIP().GetInfo(Filter);
                     SetControlData(setclass);
                     TypeEntity = setclass;
                     if (nType == NavType.Review)

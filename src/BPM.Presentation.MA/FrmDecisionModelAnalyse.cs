@@ -405,7 +405,7 @@ namespace BPM.Presentation.MA
                 AnalyseModelFilter _filter = new AnalyseModelFilter();
                 _filter.Ccode = ccode;
                 _filter.Ocode = OCode;
-                AnalyseModelEntity _modelEntity = (AnalyseModelEntity)new AnalyseModelUIP().GetInfo(_filter);
+                AnalyseModelEntity _modelEntity = new AnalyseModelUIP().GetInfo(_filter);
                 SaveParaFilter _savefilter = new SaveParaFilter();
                 _savefilter.Modelccode = ccode;
                 int _modeltype = 0;
@@ -498,7 +498,7 @@ namespace BPM.Presentation.MA
                 AnalyseModelFilter _filter = new AnalyseModelFilter();
                 _filter.Ccode = ccode;
                 _filter.Ocode = OCode;
-                AnalyseModelEntity _modelEntity = (AnalyseModelEntity)new AnalyseModelUIP().GetInfo(_filter);
+                AnalyseModelEntity _modelEntity = new AnalyseModelUIP().GetInfo(_filter);
                 SaveParaFilter _savefilter = new SaveParaFilter();
                 _savefilter.Modelccode = ccode;
                 int _modeltype = 0;
@@ -741,7 +741,7 @@ namespace BPM.Presentation.MA
                     _addRow["modelname"] = dt.Rows[i]["modelname"].ToString();
                     AnalyseTypeFilter _typefilter = new AnalyseTypeFilter();
                     _typefilter.Typecode = dt.Rows[i]["analysetype"].ToString();
-                    AnalyseTypeEntity _typeEntity = (AnalyseTypeEntity)new AnalyseTypeUIP().GetInfo(_typefilter);
+                    AnalyseTypeEntity _typeEntity = new AnalyseTypeUIP().GetInfo(_typefilter);
                     if (_typeEntity != null)
                     {
                         _addRow["analysetype"] = _typeEntity.Typename;
@@ -749,7 +749,7 @@ namespace BPM.Presentation.MA
                     if (dt.Rows[i]["modelgroup"].ToString() != "-1")
                     {
                         _filter.Ccode = dt.Rows[i]["modelgroup"].ToString();
-                        _entity = (GroupsEntity)new GroupsUIP().GetInfo(_filter) ?? new GroupsEntity { Ccode = _filter.Ccode };
+                        _entity = new GroupsUIP().GetInfo(_filter) ?? new GroupsEntity { Ccode = _filter.Ccode };
                         _addRow["groupname"] = _entity.Groupname;
                         _addRow["groupccode"] = _entity.Ccode;
                     }
@@ -779,13 +779,13 @@ namespace BPM.Presentation.MA
                     _addRow = tempDT.NewRow();
                     _analysefilter.Ccode = dt.Rows[i]["modelccode"].ToString();
                     _analysefilter.Ocode = OCode;
-                    _analysemodelEntity = (AnalyseModelEntity)new AnalyseModelUIP().GetInfo(_analysefilter);
+                    _analysemodelEntity = new AnalyseModelUIP().GetInfo(_analysefilter);
                     _addRow["ccode"] = dt.Rows[i]["modelccode"].ToString();
                     _addRow["modelcode"] = _analysemodelEntity.ModelCode;
                     _addRow["modelname"] = dt.Rows[i]["itemmodelname"].ToString();
                     AnalyseTypeFilter _typefilter = new AnalyseTypeFilter();
                     _typefilter.Typecode = _analysemodelEntity.Analysetype;
-                    AnalyseTypeEntity _analysetypeEntity = (AnalyseTypeEntity)new AnalyseTypeUIP().GetInfo(_typefilter);
+                    AnalyseTypeEntity _analysetypeEntity = new AnalyseTypeUIP().GetInfo(_typefilter);
                     if (_analysetypeEntity != null)
                     {
                         _addRow["analysetype"] = _analysetypeEntity.Typename;
@@ -793,7 +793,7 @@ namespace BPM.Presentation.MA
                     if (dt.Rows[i]["groupccode"].ToString() != "-1")
                     {
                         _filter.Ccode = dt.Rows[i]["groupccode"].ToString();
-                        _entity = (GroupsEntity)new GroupsUIP().GetInfo(_filter) ?? new GroupsEntity { Ccode = _filter.Ccode };
+                        _entity = new GroupsUIP().GetInfo(_filter) ?? new GroupsEntity { Ccode = _filter.Ccode };
                         _addRow["groupname"] = _entity.Groupname;
                         _addRow["groupccode"] = _entity.Ccode;
                     }
@@ -950,7 +950,7 @@ namespace BPM.Presentation.MA
                 if (tmpDT.Rows.Count > 0)
                 {
                     _filter.Ccode = ccode;
-                    _modelEntity = (AnalyseModelEntity)new AnalyseModelUIP().GetInfo(_filter);
+                    _modelEntity = new AnalyseModelUIP().GetInfo(_filter);
                     byte[] read = new SaveParaUIP().GetEntityInfo(_savefilter);
                     entity = this.Deserialization(read);
                 }
@@ -967,7 +967,7 @@ namespace BPM.Presentation.MA
                 if (tmpDT.Rows.Count > 0)
                 {
                     _filter.Ccode = dt.Rows[0]["modelccode"].ToString();
-                    _modelEntity = (AnalyseModelEntity)new AnalyseModelUIP().GetInfo(_filter);
+                    _modelEntity = new AnalyseModelUIP().GetInfo(_filter);
                     byte[] read = new SaveParaUIP().GetEntityInfo(_savefilter);
                     entity = this.Deserialization(read);
                 }

@@ -2195,7 +2195,7 @@ namespace BPM.Presentation.MA
                         AnalyseItemFilter aitemfilter = new AnalyseItemFilter();
                         aitemfilter.ItemCode = item["itemcode"].ToString();
                         aitemfilter.Ocode = BPMAppInfoEntity.OCode;
-                        AnalyseItemEntity aitementity = (AnalyseItemEntity)new AnalyseItemUIP().GetInfo(aitemfilter);
+                        AnalyseItemEntity aitementity = new AnalyseItemUIP().GetInfo(aitemfilter);
                         if (aitementity == null)
                         {
                             continue;
@@ -2215,7 +2215,7 @@ namespace BPM.Presentation.MA
                         IndicationFilter ifilter = new IndicationFilter();
                         ifilter.MeasureCode = item["itemcode"].ToString();
                         ifilter.Ocode = BPMAppInfoEntity.OCode;
-                        IndicationEntity ientity = (IndicationEntity)new IndicationUIP().GetInfo(ifilter);
+                        IndicationEntity ientity = new IndicationUIP().GetInfo(ifilter);
                         if (ientity == null)
                         {
                             continue;
@@ -2227,7 +2227,7 @@ namespace BPM.Presentation.MA
                         PerformanceFilter bfilter = new PerformanceFilter();
                         bfilter.Performancecode = item["itemcode"].ToString();
                         bfilter.Ocode = BPMAppInfoEntity.OCode;
-                        PerformanceEntity bentity = (PerformanceEntity)new PerformanceUIP().GetInfo(bfilter);
+                        PerformanceEntity bentity = new PerformanceUIP().GetInfo(bfilter);
                         if (bentity == null)
                         {
                             continue;

@@ -114,18 +114,18 @@ namespace BPM.Presentation.MA
             if (myRow.focustype==(int)MyFocusEntity.EnumFocusType.我的分析模型)
             {
                 filter.Ccode = modelccode;
-                anEntity = (AnalyseModelEntity)new AnalyseModelUIP().GetInfo(filter);
+                anEntity = new AnalyseModelUIP().GetInfo(filter);
                 myBindRow.dataname = anEntity.ModelName ;
             }
             else
             {
                 GroupModelFilter filter1 = new GroupModelFilter();
                 filter1.Ccode = modelccode;
-                GroupModelEntity entity1 = (GroupModelEntity)new GroupModelUIP().GetInfo(filter1);
+                GroupModelEntity entity1 = new GroupModelUIP().GetInfo(filter1);
 
                 myBindRow.dataname = entity1.ItemModelName;
                 filter.Ccode = entity1.Modelccode;
-                anEntity = (AnalyseModelEntity)new AnalyseModelUIP().GetInfo(filter);
+                anEntity = new AnalyseModelUIP().GetInfo(filter);
             }
             myBindRow.datacode = anEntity.ModelCode;
             myBindRow.focustypename = ((MyFocusEntity.EnumFocusType)cmbType.SelectedItem).ToString();

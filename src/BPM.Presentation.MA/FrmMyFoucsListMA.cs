@@ -107,7 +107,7 @@ namespace BPM.Presentation.MA
                 {
                     GroupModelFilter groupModelFilter = new GroupModelFilter();
                     groupModelFilter.Ccode = ccode;
-                    GroupModelEntity groupModelEntity = (GroupModelEntity)new GroupModelUIP().GetInfo(groupModelFilter);
+                    GroupModelEntity groupModelEntity = new GroupModelUIP().GetInfo(groupModelFilter);
                     if (groupModelEntity == null)
                     {
                         return;
@@ -117,7 +117,7 @@ namespace BPM.Presentation.MA
                 }
                 
                 analyseModelFilter.Ocode = BPM.DataEntity.Common.BPMAppInfoEntity.OCode;
-                AnalyseModelEntity analyseModelEntity = (AnalyseModelEntity)new AnalyseModelUIP().GetInfo(analyseModelFilter);
+                AnalyseModelEntity analyseModelEntity = new AnalyseModelUIP().GetInfo(analyseModelFilter);
 
                 SaveParaFilter saveParaFilter = new SaveParaFilter();
                 saveParaFilter.Modelccode = analyseModelEntity.Ccode;
@@ -320,7 +320,7 @@ namespace BPM.Presentation.MA
                 {
                     GroupModelFilter groupModelFilter = new GroupModelFilter();
                     groupModelFilter.Ccode = ccode;
-                    GroupModelEntity groupModelEntity = (GroupModelEntity)new GroupModelUIP().GetInfo(groupModelFilter);
+                    GroupModelEntity groupModelEntity = new GroupModelUIP().GetInfo(groupModelFilter);
                     if (groupModelEntity == null)
                     {
                         return;

@@ -197,7 +197,7 @@ namespace BPM.Presentation.MA
                 {
                     GroupsFilter filter = new GroupsFilter();
                     filter.Ccode = dt.Rows[i]["itemtype"].ToString();
-                    GroupsEntity en = (GroupsEntity)(new GroupsUIP().GetInfo(filter));
+                    GroupsEntity en = new GroupsUIP().GetInfo(filter);
                     dr[3] = en.Groupname;
                 }
                 else

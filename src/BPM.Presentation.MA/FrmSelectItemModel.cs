@@ -347,7 +347,7 @@ namespace BPM.Presentation.MA
                 //模型编码
                 AnalyseModelFilter amwf = new AnalyseModelFilter();
                 amwf.Ccode = dt.Rows[i]["modelccode"].ToString();
-                AnalyseModelEntity ame = (AnalyseModelEntity)new AnalyseModelUIP().GetInfo(amwf);
+                AnalyseModelEntity ame = new AnalyseModelUIP().GetInfo(amwf);
 
                 dr[0] = dt.Rows[i]["modelccode"].ToString();
                 dr[1] = ame.ModelCode;
@@ -356,7 +356,7 @@ namespace BPM.Presentation.MA
                 {
                     GroupsFilter gf = new GroupsFilter();
                     gf.Ccode = dt.Rows[i]["groupccode"].ToString();
-                    GroupsEntity ge = (GroupsEntity)new GroupsUIP().GetInfo(gf);
+                    GroupsEntity ge = new GroupsUIP().GetInfo(gf);
                     dr[3] = ge.Groupname;
                 }
                 else

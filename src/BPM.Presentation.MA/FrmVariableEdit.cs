@@ -140,7 +140,7 @@ namespace BPM.Presentation.MA
                     {
                         filter.Varcode = txtvarcode.Text;     
                     }
-                    entity = (VariableEntity)new VariableUIP().GetInfo(filter);
+                    entity = new VariableUIP().GetInfo(filter);
                     SetControlData(entity);
                     this.VarEntity = entity;
 
@@ -201,7 +201,7 @@ namespace BPM.Presentation.MA
             {
                 VariableFilter filter = new VariableFilter();
                 filter.Varcode = txtvarcode.Text;
-                VariableEntity entity1 = (VariableEntity)new VariableUIP().GetInfo(filter);
+                VariableEntity entity1 = new VariableUIP().GetInfo(filter);
                 entity.Ccode = entity1.Ccode;
             }
             entity.Varcode = txtvarcode.Text;

@@ -376,7 +376,7 @@ namespace BPM.Presentation.MA
             VariableFilter filter = new VariableFilter();
             filter.Ccode = code;
             VariableEntity entity = new VariableEntity();
-            entity = (VariableEntity)new VariableUIP().GetInfo(filter);
+            entity = new VariableUIP().GetInfo(filter);
             if (entity.Varstatus == VariableEntity.Evarstatus.正常)
             {
                 return true;

@@ -279,7 +279,7 @@ namespace DevExpress.XtraEditors
             {
                 ImageComboBoxItem item = SelectedItem as ImageComboBoxItem;
                 if (item != null) return item.Value;
-                return SelectedItem ?? (object)Text;
+                return SelectedItem ?? Text;
             }
             set
             {
