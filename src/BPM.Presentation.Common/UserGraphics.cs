@@ -184,11 +184,11 @@ namespace BPM.Presentation.Common
         {
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.FillRectangle(Brushes.White, bounds);
-            int type = (int)kind;
+            ChatEntity.Edefaultchart type = kind;
             //立体图画成平面图
-            if (type == 9) type = 0;
-            if (type == 10) type = 3;
-            if (type < 0 || type > 10) type = 0;
+            if (type == ChatEntity.Edefaultchart.立体柱状图) type = ChatEntity.Edefaultchart.簇状柱状图;
+            if (type == ChatEntity.Edefaultchart.立体饼状图) type = ChatEntity.Edefaultchart.饼状图;
+            if (type < ChatEntity.Edefaultchart.簇状柱状图 || type > ChatEntity.Edefaultchart.立体饼状图) type = ChatEntity.Edefaultchart.簇状柱状图;
 
             float top = bounds.Top + 6;
             using (Font titleFont = new Font(this.Font.FontFamily, this.Font.Size + 4, FontStyle.Bold))
@@ -208,7 +208,7 @@ namespace BPM.Presentation.Common
             }
 
             //图例：饼状图为分类，其余为系列
-            List<string> legend = type == 3 ? categories : series;
+            List<string> legend = type == ChatEntity.Edefaultchart.饼状图 ? categories : series;
             float legendWidth = 0;
             foreach (string text in legend)
             {
@@ -228,7 +228,7 @@ namespace BPM.Presentation.Common
             }
             area.Width -= legendWidth + 10;
 
-            if (type == 3)
+            if (type == ChatEntity.Edefaultchart.饼状图)
             {
                 DrawPies(g, area);
             }
@@ -283,10 +283,10 @@ namespace BPM.Presentation.Common
         /// <summary>
         /// 有坐标轴的图：柱状图、折线图、面积图（含堆积、百分比）
         /// </summary>
-        private void DrawAxes(Graphics g, RectangleF area, int type)
+        private void DrawAxes(Graphics g, RectangleF area, ChatEntity.Edefaultchart type)
         {
-            bool stacked = type == 1 || type == 2 || type == 7 || type == 8;
-            bool percent = type == 2 || type == 8;
+            bool stacked = type == ChatEntity.Edefaultchart.堆积柱状图 || type == ChatEntity.Edefaultchart.百分比柱状图 || type == ChatEntity.Edefaultchart.堆积面积图 || type == ChatEntity.Edefaultchart.百分比面积图;
+            bool percent = type == ChatEntity.Edefaultchart.百分比柱状图 || type == ChatEntity.Edefaultchart.百分比面积图;
             int sCount = series.Count, cCount = categories.Count;
 
             //每个点的下沿和上沿：堆积时正负值分别累加，否则从 0 起
@@ -354,10 +354,10 @@ namespace BPM.Presentation.Common
             {
                 Color color = Palette[s % Palette.Length];
                 using (SolidBrush brush = new SolidBrush(color))
-                using (SolidBrush fill = new SolidBrush(Color.FromArgb(type == 6 ? 150 : 220, color)))
+                using (SolidBrush fill = new SolidBrush(Color.FromArgb(type == ChatEntity.Edefaultchart.面积图 ? 150 : 220, color)))
                 using (Pen pen = new Pen(color, 2))
                 {
-                    if (type <= 2)
+                    if (type <= ChatEntity.Edefaultchart.百分比柱状图)
                     {
                         //柱状图：簇状时每个分类内并排，堆积时叠放
                         float width = stacked ? slot * 0.6f : slot * 0.8f / sCount;
@@ -368,13 +368,13 @@ namespace BPM.Presentation.Common
                             g.FillRectangle(brush, x, y1, width, Math.Max(y2 - y1, 0.5f));
                         }
                     }
-                    else if (type <= 5)
+                    else if (type <= ChatEntity.Edefaultchart.梯级折线图)
                     {
                         //折线图，梯级折线图先横后竖
                         List<PointF> points = new List<PointF>();
                         for (int c = 0; c < cCount; c++)
                         {
-                            if (type == 5 && c > 0) points.Add(new PointF(toX(c), toY(high[s][c - 1])));
+                            if (type == ChatEntity.Edefaultchart.梯级折线图 && c > 0) points.Add(new PointF(toX(c), toY(high[s][c - 1])));
                             points.Add(new PointF(toX(c), toY(high[s][c])));
                         }
                         if (points.Count > 1) g.DrawLines(pen, points.ToArray());
