@@ -1231,12 +1231,12 @@ namespace BPM.Presentation.MA
 
                 //在对应的时间序列的基础上，求出预测值
                 ForecastParm fParm = new ForecastParm();
-                double[] powervalue = new double[(columnDT.Rows.Count - 1)];
+                double[] initvalue = new double[(columnDT.Rows.Count - 1)];
                 for (int j = 0; j < (columnDT.Rows.Count - 1); j++)
                 {
-                    powervalue[j] = double.Parse(col[j + 1].ToString());
+                    initvalue[j] = double.Parse(col[j + 1].ToString());
                 }
-                fParm.InitValue = powervalue;
+                fParm.InitValue = initvalue;
 
                 ForecastFactory forecast = null;
 
@@ -1252,12 +1252,12 @@ namespace BPM.Presentation.MA
                     //加权计算法
                     case 1:
                         {
-                            double[] powervalue2 = new double[powervalueDT.Rows.Count];
+                            double[] powervalue = new double[powervalueDT.Rows.Count];
                             for (int j = 0; j < powervalueDT.Rows.Count; j++)
                             {
-                                powervalue2[j] = double.Parse(powervalueDT.Rows[j]["powervalue"].ToString());
+                                powervalue[j] = double.Parse(powervalueDT.Rows[j]["powervalue"].ToString());
                             }
-                            fParm.InitPower = powervalue2;
+                            fParm.InitPower = powervalue;
                             forecast = new ForecastFactory(new PowerAverage(), fParm);
                             break;
                         }
