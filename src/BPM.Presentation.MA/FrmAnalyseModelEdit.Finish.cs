@@ -160,8 +160,7 @@ namespace BPM.Presentation.MA
 		}
 		private void SetAnalyse()
 		{
-			string ttt=this.cmbdefaultanalyse.Text;
-			switch (ttt)
+			switch (this.cmbdefaultanalyse.Text)
 			{
 				case "绝对数分析":
 					this.meanalyse.Text="绝对数分析是将不同时期或不同范围、相同项目的数据同时显示、观察其绝对数值的变化和差异.";

@@ -69,8 +69,7 @@ namespace BPM.Presentation.MA
                 {
                     if (nTypes == Hr.UIProcess.Common.NavType.Add)
                     {
-                        bool b = new BPM.UIProcess.MA.AnalyseModelUIP().CheckCode(txtmodelcode.Text.Trim(), OCode);
-                        if (b == false)
+                        if (new BPM.UIProcess.MA.AnalyseModelUIP().CheckCode(txtmodelcode.Text.Trim(), OCode) == false)
                         {
                             BPM.Framework.BPM.ShowMessage("录入的模型代码重复!请重新输入!");
                             txtmodelcode.Focus();
@@ -319,8 +318,7 @@ namespace BPM.Presentation.MA
 
         private void cmbanalysetype_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            bool isforecast = Isforecast();
-            if (isforecast)
+            if (Isforecast())
             {
                 ceanalyse1.Checked = true;
                 ceanalyse1.Enabled = false;
