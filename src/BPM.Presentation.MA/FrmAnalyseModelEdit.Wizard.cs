@@ -666,8 +666,8 @@ namespace BPM.Presentation.MA
                     {
                         dr["itemexpressions"] = itemTab.Rows[0]["itemexpressions"].ToString();
                     }
-                    dr["isindication"] = (BPM.DataEntity.MA.AnalyseModelEntity.Eisindication)(int)BPM.DataEntity.MA.AnalyseModelEntity.Eisindication.No;
-                    dr["itemgenus"] = (BPM.DataEntity.MA.AnalyseItemEntity.Eitemgenus)(int)BPM.DataEntity.MA.AnalyseItemEntity.Eitemgenus.Sy;
+                    dr["isindication"] = BPM.DataEntity.MA.AnalyseModelEntity.Eisindication.No;
+                    dr["itemgenus"] = BPM.DataEntity.MA.AnalyseItemEntity.Eitemgenus.Sy;
                     selectItemDT.Rows.Add(dr);
                     CurLineid++;
                     bpmGridControl4.DataSource = selectItemDT;
