@@ -211,7 +211,7 @@ namespace BPM.Presentation.MA
                 }
                    
                 //=========================end
-				AnalyseModelEntity hospentity=new AnalyseModelEntity();
+				AnalyseModelEntity entity=new AnalyseModelEntity();
                 BPM.UIProcess.MA.AnalyseModelUIP modelUiPro = (AnalyseModelUIP)this.CommonEventUIP;
 				if(nTypes !=NavType.ReadOnly)
 				{
@@ -222,15 +222,15 @@ namespace BPM.Presentation.MA
 					}
 					if(IsExistAnalyseType ()==false)
 						return;
-					hospentity=DataFill();
-					if(hospentity.AnalyseModelDetail.epm_analysemodel_item.Rows.Count==0)
+					entity=DataFill();
+					if(entity.AnalyseModelDetail.epm_analysemodel_item.Rows.Count==0)
 					{
 						selectItemDT.Rows.Clear ();
                         BPM.Framework.BPM.ShowMessage("请至少选择一个决策项目!");
 						return;
 					}
 					if(modelEntity==null)
-						modelEntity=hospentity;
+						modelEntity=entity;
 				}
 				if(nTypes ==NavType.Add)
 				{
@@ -248,32 +248,32 @@ namespace BPM.Presentation.MA
                     }
                     if (groutype == BPM.DataEntity.Common.GroupsEntity.Egrouptype.Report)
                     {
-                        hospentity.Fullpath = strpath;
-                        hospentity.Itemfullpath = "";
+                        entity.Fullpath = strpath;
+                        entity.Itemfullpath = "";
                     }
-					modelUiPro.Insert(hospentity,null);
+					modelUiPro.Insert(entity,null);
 
 				}
 
 				else if (nTypes ==NavType.Modify)
 				{
-                    if (hospentity.Modelgroup != "-1")
+                    if (entity.Modelgroup != "-1")
                     {
                         GroupsFilter grpfilter = new GroupsFilter();
-                        grpfilter.Ccode = hospentity.Modelgroup;
+                        grpfilter.Ccode = entity.Modelgroup;
                         GroupsEntity grpEntity = new GroupsUIP().GetInfo(grpfilter);
                         if (groutype == BPM.DataEntity.Common.GroupsEntity.Egrouptype.Report)
                         {
-                            hospentity.Fullpath = grpEntity.FullPath + hospentity.Ccode;
-                            hospentity.Itemfullpath = "";
+                            entity.Fullpath = grpEntity.FullPath + entity.Ccode;
+                            entity.Itemfullpath = "";
                         }
                     }
                     else if (groutype == BPM.DataEntity.Common.GroupsEntity.Egrouptype.Report)
                     {
-                        hospentity.Fullpath = "-1." + hospentity.Ccode;
-                        hospentity.Itemfullpath = "";
+                        entity.Fullpath = "-1." + entity.Ccode;
+                        entity.Itemfullpath = "";
                     }
-					modelUiPro.Update(hospentity,null);
+					modelUiPro.Update(entity,null);
 				}
 				this.DialogResult=DialogResult.OK;
 				this.Close();
