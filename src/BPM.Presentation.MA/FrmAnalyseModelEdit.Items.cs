@@ -493,12 +493,12 @@ namespace BPM.Presentation.MA
                 frm.OCode = OCode;
                 if (frm.ShowDialog(this) == DialogResult.OK)
                 {
-                    ArrayList entities = frm.itemcodes;
+                    ArrayList itemcodes = frm.itemcodes;
                     AnalyseItemFilter filter = new AnalyseItemFilter();
                     AnalyseItemEntity entity = new AnalyseItemEntity();
                     DataRow dr = null;
                     int isrepeat = 0;
-                    foreach (string code in entities)
+                    foreach (string code in itemcodes)
                     {
                         if (CheckItemCode(code, AnalyseModelEntity.Eisindication.Indication.ToString()))
                         {
