@@ -340,11 +340,11 @@ namespace BPM.Presentation.MA
 
         private void InsertCodeToParaTable(ref IndicationItemEntity.epm_performance_paraDataTable dt,string ccode)
         {
-            IndicationItemEntity.epm_performance_paraRow paramtein = null;
+            IndicationItemEntity.epm_performance_paraRow pararow = null;
             for (int i = 0; i < dt.Rows.Count ; i++)
             {
-                paramtein = (IndicationItemEntity.epm_performance_paraRow)dt.Rows[i];
-                paramtein.ccode = ccode;
+                pararow = (IndicationItemEntity.epm_performance_paraRow)dt.Rows[i];
+                pararow.ccode = ccode;
             }
         }
 
