@@ -505,10 +505,10 @@ namespace BPM.Presentation.MA
         /// <param name="i"></param>
         private void GetDimensionEntity(int i)
         {
-            DimensionFilter dimEntity = new DimensionFilter();
-            dimEntity.Dimencode = this._modelEntity.AnalyseModelDetail.epm_modeldimenselect.Rows[dimensionNum[i]]["dimencode"].ToString();
-            dimEntity.Ocode = OCode;
-            DimensionEntity dim = new GetWebMethodUIP().GetInfoDimension(dimEntity);
+            DimensionFilter dimFilter = new DimensionFilter();
+            dimFilter.Dimencode = this._modelEntity.AnalyseModelDetail.epm_modeldimenselect.Rows[dimensionNum[i]]["dimencode"].ToString();
+            dimFilter.Ocode = OCode;
+            DimensionEntity dim = new GetWebMethodUIP().GetInfoDimension(dimFilter);
             this._dimEntity = dim;
         }
         /// <summary>
@@ -900,8 +900,8 @@ namespace BPM.Presentation.MA
                 {
                     this.tempEntity.ArrSelectDimensionValue.Clear();
                 }
-                int[] rowheight = this.gridView2.GetSelectedRows();
-                for (int i = 0; i < rowheight.Length; i++)
+                int[] rowids = this.gridView2.GetSelectedRows();
+                for (int i = 0; i < rowids.Length; i++)
                 {
                     int rowindex = this.gridView2.GetSelectedRows()[i];
                     this.tempEntity.ArrSelectDimensionValue.Add(Convert.ToInt32(this.gridView2.GetDataRow(rowindex)["bpmlineid"]));
