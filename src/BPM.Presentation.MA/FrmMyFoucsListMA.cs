@@ -208,25 +208,25 @@ namespace BPM.Presentation.MA
         /// </summary>
         private void OpenModelAnalyseWindow(BPM.DataEntity.MA.SaveParaEntity entity, BPM.DataEntity.MA.AnalyseModelEntity modelEntity)
         {
-            FrmModelAnalyseWindow fFrmAnalyseCondition = new FrmModelAnalyseWindow();
-            fFrmAnalyseCondition.rowDT = entity.ParaTables.selectRowsDT;
-            fFrmAnalyseCondition.columnDT = entity.ParaTables.selectColumnsDT;
-            fFrmAnalyseCondition.powervalueDT = entity.ParaTables.powervalueDT;
-            fFrmAnalyseCondition.paraDT = this.GetParaTable(entity.ParaTables.paraDT);
-            fFrmAnalyseCondition.methodNum = entity.Trendmethod;
-            fFrmAnalyseCondition.moveNum = entity.Movenum;
-            fFrmAnalyseCondition.smoothNum = entity.SmoothNum;
-            fFrmAnalyseCondition.forecastvalue = entity.Forecastvalue;
-            fFrmAnalyseCondition.chartType = entity.ChartType;
-            fFrmAnalyseCondition.chartTitle = entity.ChartTitle;
-            fFrmAnalyseCondition.AnalyseMethod = entity.Analysemethod;
+            FrmModelAnalyseWindow fFrmModelAnalyseWindow = new FrmModelAnalyseWindow();
+            fFrmModelAnalyseWindow.rowDT = entity.ParaTables.selectRowsDT;
+            fFrmModelAnalyseWindow.columnDT = entity.ParaTables.selectColumnsDT;
+            fFrmModelAnalyseWindow.powervalueDT = entity.ParaTables.powervalueDT;
+            fFrmModelAnalyseWindow.paraDT = this.GetParaTable(entity.ParaTables.paraDT);
+            fFrmModelAnalyseWindow.methodNum = entity.Trendmethod;
+            fFrmModelAnalyseWindow.moveNum = entity.Movenum;
+            fFrmModelAnalyseWindow.smoothNum = entity.SmoothNum;
+            fFrmModelAnalyseWindow.forecastvalue = entity.Forecastvalue;
+            fFrmModelAnalyseWindow.chartType = entity.ChartType;
+            fFrmModelAnalyseWindow.chartTitle = entity.ChartTitle;
+            fFrmModelAnalyseWindow.AnalyseMethod = entity.Analysemethod;
 
-            fFrmAnalyseCondition._modelEntity = modelEntity;
-            fFrmAnalyseCondition._grouptype = entity.ModelType;
-            fFrmAnalyseCondition._groupccode = entity.GroupCcode;
-            fFrmAnalyseCondition.huimode = entity.HuiMode;
-            fFrmAnalyseCondition.ShowDialog(this);
-            fFrmAnalyseCondition.Dispose();
+            fFrmModelAnalyseWindow._modelEntity = modelEntity;
+            fFrmModelAnalyseWindow._grouptype = entity.ModelType;
+            fFrmModelAnalyseWindow._groupccode = entity.GroupCcode;
+            fFrmModelAnalyseWindow.huimode = entity.HuiMode;
+            fFrmModelAnalyseWindow.ShowDialog(this);
+            fFrmModelAnalyseWindow.Dispose();
         }
         /// <summary>
         /// 用于耦合方案实例化绩效参数 结构，用于操作使用
