@@ -377,13 +377,13 @@ namespace BPM.Presentation.MA
             analyseModelFilter.Ocode = BPM.DataEntity.Common.BPMAppInfoEntity.OCode;
             analyseModelFilter.Refreshman = BPM.DataEntity.Common.BPMAppInfoEntity.LoginID;
             analyseModelFilter.Source = 20;
-            System.Data.DataTable dt_myfocus = (new AnalyseModelUIP()).GetListByShare(analyseModelFilter);
+            System.Data.DataTable dt_basemodel = (new AnalyseModelUIP()).GetListByShare(analyseModelFilter);
             //获得项目模型信息
             BPM.DataEntity.MA.GroupModelFilter groupModelFilter = new BPM.DataEntity.MA.GroupModelFilter();
             groupModelFilter.Ocode = BPM.DataEntity.Common.BPMAppInfoEntity.OCode;
             groupModelFilter.Logid = BPM.DataEntity.Common.BPMAppInfoEntity.LoginID;
             groupModelFilter.Source = 21;
-            System.Data.DataTable dt_outmode = (new GroupModelUIP()).GetListByShare(groupModelFilter);
+            System.Data.DataTable dt_itemmodel = (new GroupModelUIP()).GetListByShare(groupModelFilter);
 
             DataRow[] selectrows = null;//选中行
 
@@ -400,13 +400,13 @@ namespace BPM.Presentation.MA
 
                     if (myFocusRow.focustype == 21)
                     {
-                        selectrows = dt_myfocus.Select("ccode ='" + myFocusRow.relationccode.Replace("'", "''") + "'");
+                        selectrows = dt_basemodel.Select("ccode ='" + myFocusRow.relationccode.Replace("'", "''") + "'");
                         if (selectrows.Length == 0) continue;//模型已删除或不再共享
                         row.dataname = selectrows[0]["modelname"].ToString();
                     }
                     else
                     {
-                        selectrows = dt_outmode.Select("ccode ='" + myFocusRow.relationccode.Replace("'", "''") + "'");
+                        selectrows = dt_itemmodel.Select("ccode ='" + myFocusRow.relationccode.Replace("'", "''") + "'");
                         if (selectrows.Length == 0) continue;//模型已删除或不再共享
                         row.dataname = selectrows[0]["itemmodelname"].ToString();
                     }
