@@ -376,13 +376,13 @@ namespace BPM.Presentation.MA
             BPM.DataEntity.MA.AnalyseModelFilter analyseModelFilter = new BPM.DataEntity.MA.AnalyseModelFilter();
             analyseModelFilter.Ocode = BPM.DataEntity.Common.BPMAppInfoEntity.OCode;
             analyseModelFilter.Refreshman = BPM.DataEntity.Common.BPMAppInfoEntity.LoginID;
-            analyseModelFilter.Source = 20;
+            analyseModelFilter.Source = (int)ModelShareEntity.ModelType.AnalyseBase;
             System.Data.DataTable dt_basemodel = (new AnalyseModelUIP()).GetListByShare(analyseModelFilter);
             //获得项目模型信息
             BPM.DataEntity.MA.GroupModelFilter groupModelFilter = new BPM.DataEntity.MA.GroupModelFilter();
             groupModelFilter.Ocode = BPM.DataEntity.Common.BPMAppInfoEntity.OCode;
             groupModelFilter.Logid = BPM.DataEntity.Common.BPMAppInfoEntity.LoginID;
-            groupModelFilter.Source = 21;
+            groupModelFilter.Source = (int)ModelShareEntity.ModelType.AnalyseItem;
             System.Data.DataTable dt_itemmodel = (new GroupModelUIP()).GetListByShare(groupModelFilter);
 
             DataRow[] selectrows = null;//选中行
@@ -398,7 +398,7 @@ namespace BPM.Presentation.MA
                     myFocusRow = (BPM.DataEntity.Common.MyFocusDetail.epm_myfocusRow)entity.MyFocusDetail.epm_myfocus.Rows[i];
                     row = entity.MyFocusDetail.epm_myfocusbind.Newepm_myfocusbindRow();
 
-                    if (myFocusRow.focustype == 21)
+                    if (myFocusRow.focustype == (int)MyFocusEntity.EnumFocusType.我的分析模型)
                     {
                         selectrows = dt_basemodel.Select("ccode ='" + myFocusRow.relationccode.Replace("'", "''") + "'");
                         if (selectrows.Length == 0) continue;//模型已删除或不再共享
