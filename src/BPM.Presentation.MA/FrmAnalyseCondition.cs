@@ -508,8 +508,7 @@ namespace BPM.Presentation.MA
             DimensionFilter dimFilter = new DimensionFilter();
             dimFilter.Dimencode = this._modelEntity.AnalyseModelDetail.epm_modeldimenselect.Rows[dimensionNum[i]]["dimencode"].ToString();
             dimFilter.Ocode = OCode;
-            DimensionEntity dim = new GetWebMethodUIP().GetInfoDimension(dimFilter);
-            this._dimEntity = dim;
+            this._dimEntity = new GetWebMethodUIP().GetInfoDimension(dimFilter);
         }
         /// <summary>
         /// 设置已选择行

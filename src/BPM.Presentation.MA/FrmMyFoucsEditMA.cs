@@ -53,8 +53,7 @@ namespace BPM.Presentation.MA
                 if (result == DialogResult.OK)
                 {
                     modelccode = frm.modelccode;
-                    MyFocusEntity myen = SetMyFocusDetail(modelccode, en);
-                    return myen;
+                    return SetMyFocusDetail(modelccode, en);
 
                 }
                 return en;
@@ -77,8 +76,7 @@ namespace BPM.Presentation.MA
                 if (result == DialogResult.OK)
                 {
                     modelccode = frm.modelccode;
-                    MyFocusEntity myen = SetMyFocusDetail(modelccode, en);
-                    return myen;
+                    return SetMyFocusDetail(modelccode, en);
                 }
                 return en;
             }

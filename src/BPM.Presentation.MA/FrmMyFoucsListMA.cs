@@ -53,8 +53,7 @@ namespace BPM.Presentation.MA
       
         protected override void CreateToolbar()
         {
-            string BtnKey = "#1010101000000111000000001";
-            ngToolStrip1.ButtonKey = BtnKey;
+            ngToolStrip1.ButtonKey = "#1010101000000111000000001";
             ngToolStrip1.CreateButtonByKey();
 
             ngToolStrip1.SetButtonProperty("tbb_create", "分析", "分析", "analyse.gif");
