@@ -357,9 +357,8 @@ namespace BPM.Presentation.MA
 		/// </summary>
 		private void CreateTree()
 		{
-			int i = 5;
 			GroupsUIP groups = new GroupsUIP();
-			GroupsEntity.Egrouptype type = (GroupsEntity.Egrouptype)i;
+			GroupsEntity.Egrouptype type = GroupsEntity.Egrouptype.AnalysisModel;
 			groups.CreateTree(tv, type, type.ToString(), OCode);
 		}
 		#endregion
@@ -472,8 +471,7 @@ namespace BPM.Presentation.MA
 				FrmAnalyseModelEdit frm = new FrmAnalyseModelEdit();
 				frm.nTypes = NavType.Add;
 				frm.OCode = OCode;
-				int i = 5;
-				frm.groutype = (GroupsEntity.Egrouptype)i;
+				frm.groutype = GroupsEntity.Egrouptype.AnalysisModel;
 				if (entity != null)
 				{
 					frm.gpEntity = entity;
@@ -546,8 +544,7 @@ namespace BPM.Presentation.MA
 				frm.modelccode = mccode;
 				frm.gpEntity = entity;
 				frm.OCode = OCode;
-				int i = 5;
-				frm.groutype = (GroupsEntity.Egrouptype)i;
+				frm.groutype = GroupsEntity.Egrouptype.AnalysisModel;
 				frm.CommonEventUIP = this.CommonEventUIP;
 				frm.ShowDialog(this);
 				frm.Close();						
@@ -728,8 +725,7 @@ namespace BPM.Presentation.MA
 				frm.modelccode = mccode;
 				frm.OCode = OCode;
 				frm.gpEntity = entity;
-				int i = 5;
-				frm.groutype = (GroupsEntity.Egrouptype)i;
+				frm.groutype = GroupsEntity.Egrouptype.AnalysisModel;
 				frm.ShowDialog(this);
 				frm.Close();
 				frm.Dispose();
