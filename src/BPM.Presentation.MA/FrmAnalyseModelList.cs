@@ -80,7 +80,7 @@ namespace BPM.Presentation.MA
 				}
 
 				BPM.Presentation.Common.FrmShareSet frm = new BPM.Presentation.Common.FrmShareSet
-					(20);
+					((int)ModelShareEntity.ModelType.AnalyseBase);
 				frm.Relactioncode = row["ccode"].ToString();
 				frm.ShowDialog();
 			}
@@ -118,7 +118,7 @@ namespace BPM.Presentation.MA
 				}
 				filter.Refreshman = BPMAppInfoEntity.LoginID;
 				filter.Ocode = BPMAppInfoEntity.OCode;
-				filter.Source = 20;
+				filter.Source = (int)ModelShareEntity.ModelType.AnalyseBase;
 
 				System.Data.DataTable dt = new AnalyseModelUIP().GetListByShare(filter);
 				if (dt != null)
@@ -395,7 +395,7 @@ namespace BPM.Presentation.MA
 			}
 			filter.Ocode = OCode;
 			filter.Refreshman = BPMAppInfoEntity.LoginID;
-			filter.Source = 20;
+			filter.Source = (int)ModelShareEntity.ModelType.AnalyseBase;
 			
 			dt = new AnalyseModelUIP().GetListByShare(filter);
 
@@ -607,7 +607,7 @@ namespace BPM.Presentation.MA
 				{
                     ModelShareFilter filter = new ModelShareFilter();
                     filter.Relactioncode = mccode;
-                    filter.Source = 20;
+                    filter.Source = (int)ModelShareEntity.ModelType.AnalyseBase;
 
                     if (new ModelShareUIP().GetModelShareCount(filter) > 1 && modelStatus == "1")
                     {
@@ -624,7 +624,7 @@ namespace BPM.Presentation.MA
                     if (modelStatus == "0")
                     {
                         if (modelUIP.DeleteDataByShare(mccode, BPMAppInfoEntity.LoginID,
-                              20) == 0)
+                              (int)ModelShareEntity.ModelType.AnalyseBase) == 0)
                         {
                             throw new Exception("基础共享模型删除失败!");
                         }
