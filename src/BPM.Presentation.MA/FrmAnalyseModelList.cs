@@ -531,8 +531,7 @@ namespace BPM.Presentation.MA
 				}
 
 				//check the selected record is check out.
-				bool b = new i6WinformPubUIP().CheckOut("epm_analysemodel", mccode);
-				if (!b)
+				if (!new i6WinformPubUIP().CheckOut("epm_analysemodel", mccode))
 				{
 					BPM.Framework.BPM.ShowWarning("此记录正在被其他人修改!");
 					return;
@@ -590,8 +589,7 @@ namespace BPM.Presentation.MA
 			}
 
 			//check if the model is published.
-			bool b = new AnalyseModelUIP().CheckDelete(mccode, 0, 1);
-			if (b)
+			if (new AnalyseModelUIP().CheckDelete(mccode, 0, 1))
 			{
 				BPM.Framework.BPM.ShowMessage("该基础模型已发布到管理驾驶舱,不能删除!");
 				return;

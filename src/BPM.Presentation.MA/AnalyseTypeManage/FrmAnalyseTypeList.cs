@@ -214,9 +214,7 @@ namespace BPM.Presentation.MA
         {
             try
             {
-                int n = gridView1.SelectedRowsCount;
-
-                if (n < 1)
+                if (gridView1.SelectedRowsCount < 1)
                 {
                     BPM.Framework.BPM.ShowMessage("请选择一条记录!");
                     return;
@@ -247,8 +245,7 @@ namespace BPM.Presentation.MA
                 }
 
                 //Ç°¶Ë»¥³â¹ÜÀí
-                bool b = new i6WinformPubUIP().CheckOut("epm_analysetype", typeccode);
-                if (!b)
+                if (!new i6WinformPubUIP().CheckOut("epm_analysetype", typeccode))
                 {
                     BPM.Framework.BPM.ShowWarning("此记录正在被其他人修改!");
                     return;
@@ -275,9 +272,7 @@ namespace BPM.Presentation.MA
         /// </summary>
         private void FrmAnalyseType_ueDelete(object sender, EventArgs e)
         {
-            int n = gridView1.SelectedRowsCount;
-
-            if (n < 1)
+            if (gridView1.SelectedRowsCount < 1)
             {
                 BPM.Framework.BPM.ShowMessage("请选择一条记录!");
                 return;
