@@ -738,12 +738,12 @@ namespace BPM.Presentation.MA
                             return;
                         }
 
-                        string itemname = ebitemtype.Text;
+                        string groupname = ebitemtype.Text;
                         string itemgroup = itemtype;
                         if (ch1.Checked == true)
                         {
                             SetEmpty();
-                            ebitemtype.Text = itemname;
+                            ebitemtype.Text = groupname;
                             itemtype = itemgroup;
                         }
                         else
