@@ -290,14 +290,14 @@ namespace BPM.Presentation.MA
 		{
 			try
 			{
-				DataTable v = new DataTable();
-				v.Columns.Add("ccode");
-				v.Columns.Add("varcode");
-				v.Columns.Add("varname");
-				v.Columns.Add("varvalue");
-				v.Columns.Add("vartype");
-				v.Columns.Add("vargenus");
-				v.Columns.Add("varstatus");
+				DataTable varDT = new DataTable();
+				varDT.Columns.Add("ccode");
+				varDT.Columns.Add("varcode");
+				varDT.Columns.Add("varname");
+				varDT.Columns.Add("varvalue");
+				varDT.Columns.Add("vartype");
+				varDT.Columns.Add("vargenus");
+				varDT.Columns.Add("varstatus");
 
 				DataTable dt = new DataTable();
 				VariableFilter filter = new VariableFilter();
@@ -306,7 +306,7 @@ namespace BPM.Presentation.MA
 				dt = new VariableUIP().GetVariableList(filter);
 				for(int i=0;i<dt.Rows.Count;i++)
 				{
-					DataRow dr = v.NewRow();
+					DataRow dr = varDT.NewRow();
 					dr[0] = dt.Rows[i][0].ToString();
 					dr[1] = dt.Rows[i][1].ToString();
 					dr[2] = dt.Rows[i][2].ToString();
@@ -314,10 +314,10 @@ namespace BPM.Presentation.MA
 					dr[4] = (VariableEntity.Evartype)int.Parse(dt.Rows[i][4].ToString());
 					dr[5] = (VariableEntity.Evargenus)int.Parse(dt.Rows[i][5].ToString());
 					dr[6] = (VariableEntity.Evarstatus)int.Parse(dt.Rows[i][6].ToString());
-					v.Rows.Add(dr);
+					varDT.Rows.Add(dr);
 				}
 
-				this.bpmGridControl1.DataSource = v;
+				this.bpmGridControl1.DataSource = varDT;
 			}
 			catch(Exception ex)
 			{
