@@ -68,15 +68,15 @@ namespace BPM.Presentation.MA
             DataTable DataSourceDT = new DataTable();
             for (int i = 0; i < VarDT.Rows.Count; i++)
             {
-                bool flag = false;
+                bool isAdded = false;
                 for (int j = 0; j < varListDT.Rows.Count; j++)//是否已添加
                 {
                     if (VarDT.Rows[i]["paravalue"].ToString() == varListDT.Rows[j]["varcode"].ToString())
                     {
-                        flag = true;
+                        isAdded = true;
                     }
                 }
-                if (flag == false)
+                if (isAdded == false)
                 {
                     filter.Varcode = VarDT.Rows[i]["paravalue"].ToString();
                     filter.Ocode = BPMAppInfoEntity.OCode;
