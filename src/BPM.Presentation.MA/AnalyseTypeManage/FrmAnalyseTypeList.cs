@@ -18,18 +18,18 @@ using BPM.UIProcess.MA;
 namespace BPM.Presentation.MA
 {
     /// <summary>
-    /// Àà ÃèÊö£ºÊä³öÏîÀàÐÍ×ÊÁÏÍ³Ò»Á±±í
+    /// 类 描述：输出项类型资料统一帘表
     /// </summary>
     public partial class FrmAnalyseTypeList : BPM.XtraControl.BPMForm
     {
-        #region ºê¶¨Òå
+        #region 宏定义
         private DataTable typeDT;
         private string OCode = string.Empty;
 
         #endregion
 
         /// <summary>
-        /// ¹¹Ôì²Ù×÷
+        /// 构造操作
         /// </summary>
         public FrmAnalyseTypeList()
         {
@@ -52,7 +52,7 @@ namespace BPM.Presentation.MA
 
         private void FrmAnalyseType_Load(object sender, EventArgs e)
         {
-            //»ñÈ¡¿Í»§¶ËµÄÖìÇ¨ÐÅÏ¢
+            //获取客户端的朱迁信息
             OCode = BPMAppInfoEntity.OCode;
 
             this.SetBPMShow();
@@ -62,11 +62,11 @@ namespace BPM.Presentation.MA
             PageInit();
         }
 
-        #region ===========ÊÂ¼þ¡¢·½·¨¡¢º¯Êý======
+        #region ===========事件、方法、函数======
         private void CreateToolBar()
         {
             //		#					##10       1000		00001110    0001
-            //¼¯³É¼Æ»®¹ÜÀí È¨ÏÞ¹ÜÀí  
+            //集成计划管理 权限管理  
             this.ngToolStrip1.ButtonKey = "#11100010000001110001";
             this.ngToolStrip1.CreateButtonByKey();
         }
@@ -78,7 +78,7 @@ namespace BPM.Presentation.MA
         }
 
         /// <summary>
-        /// ²éÑ¯Êä³öÏîÀàÐÍ
+        /// 查询输出项类型
         /// </summary>
         private void DataBind()
         {
@@ -111,7 +111,7 @@ namespace BPM.Presentation.MA
         }
 
         /// <summary>
-        /// ¸üÐÂ±í¸ñ£¬ÇÐ»»ÏÔÊ¾µ½Ä³»õÖÖ
+        /// 更新表格，切换显示到某货种
         /// </summary>
         private void DataBind(DataTable dt, NavType ntype)
         {
@@ -123,7 +123,7 @@ namespace BPM.Presentation.MA
         }
 
         /// <summary>
-        /// ÏÔÊ¾Ìí¼ÓÏî
+        /// 显示添加项
         /// </summary>
         protected override void BPMShowAdd(object sender, EventBPMArgs e)
         {
@@ -142,7 +142,7 @@ namespace BPM.Presentation.MA
         }
 
         /// <summary>
-        /// ÏÔÊ¾É¾³ýÏî
+        /// 显示删除项
         /// </summary>
         protected override void BPMShowDelete(object sender, EventBPMArgs e)
         {
@@ -161,7 +161,7 @@ namespace BPM.Presentation.MA
         }
 
         /// <summary>
-        /// ÏÔÊ¾ÐÞ¸ÄÏî
+        /// 显示修改项
         /// </summary>
         protected override void BPMShowUpdte(object sender, EventBPMArgs e)
         {
@@ -186,7 +186,7 @@ namespace BPM.Presentation.MA
         }
 
         /// <summary>
-        /// ²Ù×÷ÀàÐÍÎªÌí¼Ó
+        /// 操作类型为添加
         /// </summary>
         private void FrmAnalyseType_ueAdd(object sender, EventArgs e)
         {
@@ -208,7 +208,7 @@ namespace BPM.Presentation.MA
         }
 
         /// <summary>
-        /// ²Ù×÷ÀàÐÍÎªÐÞ¸Ä
+        /// 操作类型为修改
         /// </summary>
         private void FrmAnalyseType_ueEdit(object sender, EventArgs e)
         {
@@ -244,14 +244,14 @@ namespace BPM.Presentation.MA
                     return;
                 }
 
-                //Ç°¶Ë»¥³â¹ÜÀí
+                //前端互斥管理
                 if (!new i6WinformPubUIP().CheckOut("epm_analysetype", typeccode))
                 {
                     BPM.Framework.BPM.ShowWarning("此记录正在被其他人修改!");
                     return;
                 }
 
-                //ÐÞ¸ÄÒ³Ãæ
+                //修改页面
                 FrmAnalyseTypeEdit analyseTypeEditFrm = new FrmAnalyseTypeEdit();
                 analyseTypeEditFrm.typeccode = typeccode;
                 analyseTypeEditFrm.nType = NavType.Update;
@@ -268,7 +268,7 @@ namespace BPM.Presentation.MA
         }
 
         /// <summary>
-        /// ²Ù×÷ÀàÐÍÎªÉ¾³ý
+        /// 操作类型为删除
         /// </summary>
         private void FrmAnalyseType_ueDelete(object sender, EventArgs e)
         {
@@ -307,7 +307,7 @@ namespace BPM.Presentation.MA
             int nCode;
             try
             {
-                //Ç°¶Ë»¥³â¹ÜÀí
+                //前端互斥管理
                 bool b = true;
                 foreach (string var in list) b &= new i6WinformPubUIP().CheckOut("epm_analysetype", var);
                 if (!b)
@@ -345,11 +345,11 @@ namespace BPM.Presentation.MA
         }
 
         /// <summary>
-        /// ¼ì²éÊý¾Ý£¬ÊÇÄãÒªÐÞ¸ÄµÄÊý¾ÝÊÇ·ñ±»Èç´ËÉ¾³ý
+        /// 检查数据，是你要修改的数据是否被如此删除
         /// </summary>
         private bool CheckDataIsExist(string ccode)
         {
-            //ÏÈ²éÑ¯£¬ÊÇÄãÒªÐÞ¸ÄµÄÊý¾ÝÊÇ·ñ±»Èç´ËÉ¾³ý
+            //先查询，是你要修改的数据是否被如此删除
             AnalyseTypeFilter typecon = new AnalyseTypeFilter();
             typecon.Ccode = ccode;
 
@@ -365,11 +365,11 @@ namespace BPM.Presentation.MA
         }
 
         /// <summary>
-        /// Ë«»÷²é¿´
+        /// 双击查看
         /// </summary>
         private void gridtypelist_DoubleClick(object sender, EventArgs e)
         {
-            #region ÐÞ¸ÄÊÂ¼þ
+            #region 修改事件
             #region
             string typeccode = "";
 
