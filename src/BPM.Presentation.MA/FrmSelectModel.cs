@@ -188,7 +188,7 @@ namespace BPM.Presentation.MA
             { filter.WhereQueryStr = WhereQueryStr; }
             filter.Ocode = OCode;
             filter.Refreshman = BPMAppInfoEntity.LoginID;
-            filter.Source = 20;
+            filter.Source = (int)ModelShareEntity.ModelType.AnalyseBase;
             dt = new AnalyseModelUIP().GetListByShare(filter);
             SetModelTable(dt);
         }
