@@ -220,8 +220,8 @@ namespace BPM.Presentation.MA
             filter.Refreshman = BPMAppInfoEntity.LoginID;
             filter.Ocode = BPMAppInfoEntity.OCode;
             AnalyseModelUIP uip = new AnalyseModelUIP();
-            DataTable boshi = uip.GetListByShare(filter);
-            if (boshi.Rows.Count > 0)
+            DataTable dt = uip.GetListByShare(filter);
+            if (dt.Rows.Count > 0)
             {
                 return false;
             }
