@@ -1,16 +1,13 @@
 namespace BPM.Presentation.MA
 {
-    using BPM.DataEntity.Common;
     using BPM.DataEntity.MA;
     using BPM.UIProcess.MA;
     using BPM.XtraControl;
-    using DevExpress.Utils;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using NG.Windows.Forms;
     using System;
     using System.ComponentModel;
-    using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
 
